@@ -1,0 +1,2046 @@
+internal partial class Module1
+{
+    /// <summary>
+    /// FixedAddressValueType keeps this static at one address for the whole life of the app domain,
+    /// so native code can hold a pointer to it. The same holds for every field below.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static f.Progress.State ProgressState;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool ExitRegistered;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static f.Progress.State UnloadState;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static f.Progress.State InitState;
+
+    /// <summary>
+    /// This is 0 until the first OnProcessExit call swaps it to 1. After that, further calls skip
+    /// the exit work unless ResetUnloadGuard clears it.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int UnloadGuard;
+
+    /// <summary>
+    /// While this is 0, OnProcessExit does nothing at all.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int UnloadRegistered;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static f.Progress.State ShutdownState;
+
+    /// <summary>
+    /// Capacity of the app-domain exit list in entries. _initatexit_app_domain sets it to 32, which
+    /// is 256 bytes divided by 8.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static ulong __exit_list_size_app_domain;
+
+    /// <summary>
+    /// Start of the app-domain exit list. It is stored encoded and must go through DecodePointer
+    /// before use.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal unsafe static delegate*<void>* __onexitbegin_app_domain;
+
+    /// <summary>
+    /// End of the used part of the list, also encoded. It equals the start while the list is empty.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal unsafe static delegate*<void>* __onexitend_app_domain;
+
+    /// <summary>
+    /// Nesting count of lock users. IncrementLockDepth raises it and DecrementLockDepth lowers it.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int LockDepth;
+
+    /// <summary>
+    /// Raw GCHandle of the lock object, where null means none. GetLockValue reads it.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal unsafe static void* LockObjectHandle;
+
+    /// <summary>
+    /// DecodePointer reverses EncodePointer within the same process. Both carry a
+    /// ReliabilityContract of Success so they may be called inside constrained regions during load
+    /// and unload.
+    /// </summary>
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint="DecodePointer")]
+    [System.Security.SecurityCritical]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    public unsafe static extern void* DecodePointer(void* Ptr);
+
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint="EncodePointer")]
+    [System.Security.SecurityCritical]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    public unsafe static extern void* EncodePointer(void* Ptr);
+
+    /// <summary>
+    /// Unmanaged with no DllImport means the body is native code in this same image. The same
+    /// applies to the other externs marked this way.
+    /// </summary>
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [System.STAThread]
+    internal static extern uint WinMainCRTStartup();
+
+    /// <summary>
+    /// The @ prefix lets the C# keyword new serve as the method name. The argument is a size in
+    /// bytes.
+    /// </summary>
+    [System.Runtime.InteropServices.DllImport("MSVCR90.dll", EntryPoint="??2@YAPAXI@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void* @new(ulong p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcr90.dll", EntryPoint="__CxxQueryExceptionSize", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern int __CxxQueryExceptionSize();
+
+    [System.Runtime.InteropServices.DllImport("msvcr90.dll", EntryPoint="__CxxDetectRethrow", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern int __CxxDetectRethrow(void* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcr90.dll", EntryPoint="_CxxThrowException", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
+
+    [System.Runtime.InteropServices.DllImport("msvcr90.dll", EntryPoint="__CxxUnregisterExceptionObject", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
+
+    [System.Runtime.InteropServices.DllImport("MSVCR90.dll", EntryPoint="??3@YAXPAX@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void delete(void* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcr90.dll", EntryPoint="__CxxExceptionFilter", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??1?$basic_streambuf@DU?$char_traits@D@std@@@std@@UAE@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void StreambufDestroy(void* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcr90.dll", EntryPoint="__CxxRegisterExceptionObject", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
+
+    /// <summary>
+    /// memmove copies correctly even when source and destination overlap. The count is in bytes.
+    /// </summary>
+    [System.Runtime.InteropServices.DllImport("msvcr90.dll", EntryPoint="memmove", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void* memmove(void* p0, void* p1, ulong p2);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?cout@std@@3V?$basic_ostream@DU?$char_traits@D@std@@@1@A", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void StdCout(sbyte* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?endl@std@@YAAAV?$basic_ostream@DU?$char_traits@D@std@@@1@AAV21@@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void StdEndl(sbyte* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??4exception@std@@QAEAAV01@ABV01@@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.exception* ExceptionAssign(std.exception* p0, std.exception* p1);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??0exception@std@@QAE@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.exception* ExceptionConstruct(std.exception* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??1exception@std@@UAE@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void ExceptionDestroy(std.exception* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcr90.dll", EntryPoint="terminate", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void CrtTerminate();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.bs* CtypeSet(xNormal.Localization* p0, std.bs* p1, std.bs* p2);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??1_Container_base0@std@@QAE@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void ContainerBase0Destroy(std._Container_base0* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="id_func@id@locale@std@@SAIPAV123@@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern ulong LocaleIdFunc(std.locale.id* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="_Addfac@_Locimp@locale@std@@AAEXPAVfacet@23@I@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void LocimpAddFacet(std.locale._Locimp* p0, std.locale.facet* p1, ulong p2);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="iswctype", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern int IsWCType(std.bq* p0, int* p1, char* p2, char* p3, char** p4, sbyte* p5, sbyte* p6, sbyte** p7);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Init@?$ctype@D@std@@IAEXABV_Locinfo@2@_N@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.bq* CtypeInit(std.bq* p0, ulong p1);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="_Getcat@_Locimp@locale@std@@CIIPAPBVfacet@23@PBV523@@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern ulong LocimpGetCat(std.locale.facet** p0, std.locale* p1);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Tidy@?$ctype@D@std@@MAEXXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void CtypeTidy(std.bq* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Dofind@?$ctype@D@std@@IAEPBDPAD@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.bz* CtypeDoFind(std.bz* p0, sbyte* p1);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="_Init@_Locimp@locale@std@@AAEPAV123@_N@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.locale._Locimp* LocimpInit([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="_Clone@_Locimp@locale@std@@CAPAV123@PBV523@@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.locale._Locimp* LocimpClone(std.locale._Locimp* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??0exception@std@@QAE@ABQBD@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.exception* ExceptionConstruct(std.exception* p0, sbyte** p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void SetStringSetting(xNormal.Settings* p0, char* p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void ClearStringSetting(xNormal.Settings* p0, char* p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void ResetSettings(xNormal.Settings* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern xNormalC_SDK_106.sGUID* GetGUIDOfFilter(xNormalC_SDK_106.sGUID* p0, xNormal.eLAST_FILTER_USED_TYPE p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void SetGUIDOfLastFilterUsed(xNormal.eLAST_FILTER_USED_TYPE p0, xNormalC_SDK_106.sGUID* p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.bs* GetPluginNameFromPluginCategory(xNormal.PluginManager* p0, std.bs* p1, std.ge* p2);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.bs* GetTemplateNameFromPluginCategory(xNormal.PluginManager* p0, std.bs* p1, std.ge* p2);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.bs* GetClassNameFromPluginCategory(xNormal.PluginManager* p0, std.bs* p1, std.ge* p2);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void UpdatePhotoCaptureStatisticsIfRequired(xNormal.NormalMapGenerator* p0, xNormal.Settings* p1, xNormal.PluginManager* p2, xNormal.NormalMapGenerator_Output_Stats* p3, xNormalC_SDK_106.IProgressCallback* p4, IRenderCallback* p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p7);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?bad@ios_base@std@@QBE_NXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static extern bool IosBad(std.ios_base* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?width@ios_base@std@@QBEHXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern int IosWidth(std.ios_base* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?tellg@?$basic_istream@DU?$char_traits@D@std@@@std@@QAE_JXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern long TellG(std.ios_base* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?seekg@?$basic_istream@DU?$char_traits@D@std@@@std@@QAEAAV12@_J@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern long SeekG(std.ios_base* p0, long p1);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??1?$basic_ifstream@DU?$char_traits@D@std@@@std@@UAE@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void IfstreamDestroy(std.cb* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??1?$basic_ofstream@DU?$char_traits@D@std@@@std@@UAE@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void OfstreamDestroy(std.cd* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Open@?$basic_filebuf@DU?$char_traits@D@std@@@std@@QAEPAV12@PBDHH@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void FilebufOpen(std.cd* p0, int p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?rdbuf@?$basic_ifstream@DU?$char_traits@D@std@@@std@@QBEPAV?$basic_filebuf@DU?$char_traits@D@std@@@2@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.cb* IfstreamRdbuf(std.cd* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??1ios_base@std@@UAE@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.ce* IosBaseDestroy(std.ce* p0, uint p1);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="_Init@Init@ios_base@std@@KAXPAV123@@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void IosInit(std.cg* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Myptr@?$basic_filebuf@DU?$char_traits@D@std@@@std@@IAEPADXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern char* FilebufMyPtr(std.cb* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?pbase@?$basic_streambuf@DU?$char_traits@D@std@@@std@@IBEPADXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern char* StreambufPBase(std.cb* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?eback@?$basic_streambuf@DU?$char_traits@D@std@@@std@@IBEPADXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern char* StreambufEBack(std.cb* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?gptr@?$basic_streambuf@DU?$char_traits@D@std@@@std@@IBEPADXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern char* StreambufGPtr(std.cb* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?pptr@?$basic_streambuf@DU?$char_traits@D@std@@@std@@IBEPADXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern char* StreambufPPtr(std.cb* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?setg@?$basic_streambuf@DU?$char_traits@D@std@@@std@@IAEXPAD00@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void StreambufSetG(std.cb* p0, char* p1, char* p2, char* p3);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?epptr@?$basic_streambuf@DU?$char_traits@D@std@@@std@@IBEPADXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern char* StreambufEPPtr(std.cb* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?pbump@?$basic_streambuf@DU?$char_traits@D@std@@@std@@IAEXH@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void StreambufPBump(std.cb* p0, char* p1, char* p2);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?setp@?$basic_streambuf@DU?$char_traits@D@std@@@std@@IAEXPAD0@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void StreambufSetP(std.cb* p0, char* p1, char* p2, char* p3);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?widen@ios_base@std@@QBEDD@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)]
+    internal unsafe static extern char IosWiden(std.cd* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Myfiles@ios_base@std@@QAEPAU_Fiopen@_Filet@stdext@@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.cd* IosMyFiles(std.cd* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?sync@?$basic_streambuf@DU?$char_traits@D@std@@@std@@IAEHXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.cg* StreambufSync(std.cg* p0, std.cb* p1, int p2);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Init@?$basic_filebuf@DU?$char_traits@D@std@@@std@@IAEXPAU_iobuf@@W4_Initfl@23@@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.cb* FilebufInit(std.cb* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Findarr@ios_base@std@@QAEPAU_Iosarray@12@H@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.ce* IosFindArr(std.cd* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="_Tidy@Init@ios_base@std@@AAEXXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void IosInitTidy(std.ce* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Findstd@ios_base@std@@QAEPAU_Ios_Index_Tag_struct@12@H@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.ce* IosFindStd(std.ce* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?sputc@?$basic_streambuf@DU?$char_traits@D@std@@@std@@QAEDD@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern ushort StreambufSPutC(std.cb* p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char p1);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?xsputn@?$basic_streambuf@DU?$char_traits@D@std@@@std@@QAE_JPBD_J@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern long StreambufXSPutN(std.cb* p0, char* p1, long p2);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern DistanceCalculator* DistanceCalculatorConstruct(DistanceCalculator* p0, xNormal.Settings* p1, xNormal.PluginManager* p2, xNormalC_SDK_106.IProgressCallback* p3);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void DistanceCalculatorDestroy(DistanceCalculator* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void DistanceCalculatorInit(DistanceCalculator* p0, std.gv* p1);
+
+    [System.Runtime.InteropServices.DllImport("msvcr90.dll", EntryPoint="clock", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern int clock();
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?empty@?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QBE_NXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static extern bool StringEmpty();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void HostImageDestroy(HostImage* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void CreateAmbientMap(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, SHCoefficients* p2, ulong p3, xNormalC_SDK_106.IProgressCallback* p4);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="_vcomp_for_static_simple_init", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void _vcomp_for_static_simple_init(int p0, int p1, int p2, nint p3, int* p4, int* p5);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="_vcomp_for_static_end", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void _vcomp_for_static_end();
+
+    [System.Runtime.InteropServices.DllImport("msvcr90d.dll", EntryPoint="_strftime", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern int StrFTime(std.bq* p0, int* p1, sbyte* p2, sbyte* p3, sbyte** p4, char* p5, char* p6, char** p7);
+
+    /// <summary>
+    /// The caller must set dwLength to the structure size before the call, or it fails and returns
+    /// 0.
+    /// </summary>
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern int GlobalMemoryStatusEx(_MEMORYSTATUSEX* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcr90d.dll", EntryPoint="__RTDynamicCast", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void* __RTDynamicCast(void* p0, int p1, void* p2, void* p3, int p4);
+
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern int ClipCursor(tagRECT* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void LowpolyFileDestroy(xNormal.sLOWPOLY_FILE* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void SetBoolSetting(xNormal.Settings* p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern xNormal.IViewer3D* CreateViewer3D(xNormal.Settings* p0, float p1, float p2, xNormal.PluginManager* p3, xNormalC_SDK_106.ITangentBasisCalculator* p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void HighpolyFileDestroy(xNormal.sHIGHPOLY_FILE* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void HostHostDoTheWork(HostHost* p0, sbyte* p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern uint HeightmapGetWidth(Heightmap* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern uint HeightmapGetHeight(Heightmap* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern float HeightmapGetPixel(Heightmap* p0, uint p1, uint p2);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void HeightmapSetPixel(Heightmap* p0, uint p1, uint p2, float p3);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??1_Container_base01@std@@QAE@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void ContainerBase01Destroy(std.ca* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??1_Container_base02@std@@QAE@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void ContainerBase02Destroy(std.cc* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Alloc_proxy@_Container_base02@std@@QAEXH_N@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void ContainerBase02AllocProxy(std.cc* p0, int p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Getproxy@_Container_base02@std@@QBEPAV_Container_proxy@conest@@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.ca* ContainerBase02GetProxy(std.cc* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Orphan_all@_Container_base0@std@@QAEXXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void ContainerBase0OrphanAll(std.cf* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Myfirstiter@_Container_base01@std@@QBEPAU_Iterator_base01@conest@@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern sbyte* ContainerBase01MyFirstIter(std.ca* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Get_next@_Iterator_base01@std@@QBEPAU12@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern sbyte* IteratorBase01GetNext(std.ca* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Getownerptr@_Iterator_base01@std@@IAEPAV_Container_base02@conest@@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern sbyte* IteratorBase01GetOwnerPtr(std.ca* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Myproxy@_Iterator_base01@std@@IAEPAV_Container_proxy@conest@@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern sbyte* IteratorBase01MyProxy(std.ca* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Adopt@_Container_base0@std@@QAEXPAU_Iterator_base0@conest@@@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern sbyte* ContainerBase0Adopt(std.ca* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Swappee@_Container_base01@std@@QAEXPAV123@@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void ContainerBase01Swappee(std.ca* p0, sbyte* p1, sbyte* p2, sbyte* p3);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Clone_owner@_Iterator_base01@std@@QAEPAV_Container_proxy@conest@@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern sbyte* IteratorBase01CloneOwner(std.ca* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Orphan_me@_Iterator_base0@std@@QAEXXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void IteratorBase0OrphanMe(std.ca* p0, sbyte* p1, sbyte* p2);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??1_Container_base02@std@@QAE@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.cc* ContainerBase02Release(std.cc* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Insert_node@?$_Tree@V?$_Tmap_traits@K_KU?$less@K@std@@V?$allocator@U?$pair@$$CBK_K@std@@@2@$0A@@std@@QAE?AU?$_Pairib@V?$_Tree_iterator@V?$_Tree_val@V?$_Tree_simple_types@U?$pair@$$CBK_K@std@@@std@@@std@@V?$_Tmap_traits@K_KU?$less@K@std@@V?$allocator@U?$pair@$$CBK_K@std@@@2@$0A@@std@@@2@@2@V?$_Tmap_traits@K_KU?$less@K@std@@V?$allocator@U?$pair@$$CBK_K@std@@@2@$0A@@std@@@2@PAU_Node@123@AAPAV312@@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.cf* TreeInsertNode(std.cf* p0, std.ca* p1, int p2);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Getfirst@?$_Tree_ptr@U?$_Tmap_traits@K_KU?$less@K@std@@V?$allocator@U?$pair@$$CBK_K@std@@@2@U?$integral_constant@_N$0A@@tr1@std@@@std@@QAEPAU_Node@?$_Tree@V?$_Tmap_traits@K_KU?$less@K@std@@V?$allocator@U?$pair@$$CBK_K@std@@@2@$0A@@2@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.ca* TreeGetFirst(std.ca* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?find@?$_Tree@V?$_Tmap_traits@K_KU?$less@K@std@@V?$allocator@U?$pair@$$CBK_K@std@@@2@$0A@@std@@QAE?AV?$_Tree_const_iterator@V?$_Tree_val@V?$_Tree_simple_types@U?$pair@$$CBK_K@std@@@std@@@2@ABK@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.br* TreeFind(std.cc* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Plus@?$_Tree_const_iterator@V?$_Tree_val@V?$_Tree_simple_types@U?$pair@$$CBK_K@std@@@std@@@std@@QAEXXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.br* TreeIteratorPlus(std.br* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Isnil@?$_Tree_ptr@U?$_Tmap_traits@K_KU?$less@K@std@@V?$allocator@U?$pair@$$CBK_K@std@@@2@U?$integral_constant@_N$0A@@tr1@std@@@std@@QAE_NXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern int TreeIsNil(std.ca* p0, sbyte p1);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Inc@?$_Tree_const_iterator@V?$_Tree_val@V?$_Tree_simple_types@U?$pair@$$CBK_K@std@@@std@@@std@@QAEXXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void TreeIteratorInc(std.br* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?erase@?$_Tree@V?$_Tmap_traits@K_KU?$less@K@std@@V?$allocator@U?$pair@$$CBK_K@std@@@2@$0A@@std@@QAEIABK@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern long TreeErase(std.ca* p0, sbyte* p1, long p2);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?_Empty@?$_Tree@V?$_Tmap_traits@K_KU?$less@K@std@@V?$allocator@U?$pair@$$CBK_K@std@@@2@$0A@@std@@QBE_NXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern sbyte TreeEmpty(std.cc* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern Heightmap* CreateHeightmap(Heightmap* p0, xNormalC_SDK_106.fo* p1, Heightmap.eHEIGHT_SOURCE p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern float HeightmapGetStep(Heightmap* p0, float p1, float p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3, xNormalC_SDK_106.IProgressCallback* p4);
+
+    /// <summary>
+    /// On input the size is the buffer length in characters. On success it is the count written,
+    /// including the terminating null.
+    /// </summary>
+    [System.Runtime.InteropServices.DllImport("advapi32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern int GetUserNameA(sbyte* p0, uint* p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern Growl* GrowlConstruct(Growl* p0, Growl_Protocol p1, sbyte* p2, sbyte* p3, sbyte** p4, int p5);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void GrowlRegister(Growl* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void GrowlSendNotification(Growl* p0, sbyte* p1, sbyte* p2, sbyte* p3);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern xNormalC_SDK_106.fo* HeightmapToConemapGL(Heightmap* p0, uint p1, xNormalC_SDK_106.IProgressCallback* p2);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern xNormalC_SDK_106.fo* HeightmapToConemapLone(Heightmap* p0, xNormalC_SDK_106.IProgressCallback* p1);
+
+    /// <summary>
+    /// On success the size returned excludes the terminating null. The buffer must be large enough
+    /// for the name plus one.
+    /// </summary>
+    [System.Runtime.InteropServices.DllImport("advapi32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern int GetComputerNameA(sbyte* p0, uint* p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern xNormalC_SDK_106.fo* HM2NMConverter(xNormalC_SDK_106.fo* p0, Heightmap.eHEIGHT_SOURCE p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2, Heightmap.eKERNEL_TYPE p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, sbyte* p7, xNormalC_SDK_106.IProgressCallback* p8);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void NM2RadNMConverter(xNormalC_SDK_106.fo* p0, uint p1, uint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, float p5, float p6, xNormalC_SDK_106.IProgressCallback* p7);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern xNormalC_SDK_106.fo* CreateOcclusionmap(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern xNormalC_SDK_106.fo* CreateOcclusionmapLoneO(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern xNormalC_SDK_106.fo* CreateCavitymap(xNormalC_SDK_106.fo* p0, eCREATECAVITY_METHOD p1, float p2, float p3, uint p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, xNormalC_SDK_106.IProgressCallback* p7);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern xNormalC_SDK_106.fo* GetOcclusionHalfSphereByCols(xNormal.PluginManager* p0, xNormalC_SDK_106.IProgressCallback* p1, char* p2, char* p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, int p5, uint p6, float* p7);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void ClearPrimitiveStorage(HostGeometry* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern xNormalC_SDK_106.fo* CreateNormalmapFromLitPhotos(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, xNormalC_SDK_106.fo* p2, xNormalC_SDK_106.fo* p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, xNormalC_SDK_106.IProgressCallback* p6);
+
+    /// <summary>
+    /// Outside a parallel region, and on the master thread, this returns 0.
+    /// </summary>
+    [System.Runtime.InteropServices.DllImport("vcomp90.dll", EntryPoint="omp_get_thread_num", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern int omp_get_thread_num();
+
+    [System.Runtime.InteropServices.DllImport("msvcr90d.dll", EntryPoint="_vcomp_atomic_add_i4", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void _vcomp_atomic_add_i4(int* p0, int p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void LoadPlugInsFromDirectory(xNormal.PluginManager* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void RecreateScene(IRenderCallback* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??0_Container_base01@std@@QAE@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.ce* ContainerBase01Construct(std.ce* p0, float p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern Triangulator_Default* TriangulatorDefaultConstruct(Triangulator_Default* p0, xNormalC_SDK_106.IHost* p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void TriangulatorDefaultDestroy(Triangulator_Default* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void MeshExporterSBMExport(MeshImporterExporter_sbm.MeshExporter_SBM* p0, xNormalC_SDK_106.IString* p1, xNormalC_SDK_106.IGeometry* p2, xNormalC_SDK_106.IString* p3, xNormalC_SDK_106.IProgressCallback* p4);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void TriangulateFast(HostGeometry* p0, xNormalC_SDK_106.ITriangulator* p1, xNormalC_SDK_106.IString* p2, xNormalC_SDK_106.IProgressCallback* p3);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern xNormalC_SDK_106.fo* GetHemisphereCosineWithColor(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.Color* p13, xNormalC_SDK_106.IProgressCallback* p14);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void GetHemisphereCosine(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.IProgressCallback* p13);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void GetHemisphereCosineLone(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, float p5, float p6, float p7, float p8, float p9, xNormalC_SDK_106.IProgressCallback* p10);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void OffsetCoords(HostGeometry* p0, float p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.bs* GetShortFriendlyName(xNormal.PluginManager* p0, std.bs* p1, std.ge* p2);
+
+    /// <summary>
+    /// The returned array must be released with LocalFree, imported below, and the int receives the
+    /// argument count.
+    /// </summary>
+    [System.Runtime.InteropServices.DllImport("shell32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern char** CommandLineToArgvW(char* p0, int* p1);
+
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void* LocalFree(void* p0);
+
+    /// <summary>
+    /// Each successful call needs one CoUninitialize on the same thread.
+    /// </summary>
+    [System.Runtime.InteropServices.DllImport("ole32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern int CoInitializeEx(void* p0, uint p1);
+
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern int IsProcessorFeaturePresent(uint p0);
+
+    [System.Runtime.InteropServices.DllImport("ole32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void CoUninitialize();
+
+    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??0exception@std@@QAE@ABQBDH@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern std.exception* ExceptionConstruct(std.exception* p0, sbyte** p1, int p2);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static extern bool FatalError();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern xNormal.PluginManager* CreatePluginManager(xNormal.PluginManager* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void LoadPlugIns(xNormal.PluginManager* p0, xNormalC_SDK_106.IProgressCallback* p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void PluginManagerDestroy(xNormal.PluginManager* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void HostHostDestroy(HostHost* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void HostHostCLITerminate(HostHost* p0);
+
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern char* GetCommandLineW();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void* _getFiberPtrId();
+
+    [System.Runtime.InteropServices.DllImport("msvcr90.dll", EntryPoint="_amsg_exit", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void _amsg_exit(int p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void __security_init_cookie();
+
+    /// <summary>
+    /// The argument is in milliseconds.
+    /// </summary>
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void Sleep(uint p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcr80d.dll", EntryPoint="_cexit", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void _cexit();
+
+    [System.Runtime.InteropServices.DllImport("msvcr80d.dll", EntryPoint="__FrameUnwindFilter", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
+
+    [System.Runtime.InteropServices.DllImport("msvcr90d.dll", EntryPoint="terminate", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void terminate();
+
+    internal unsafe static void delete(void* A_0, void* A_1)
+    {
+    }
+
+    internal unsafe static void ReleaseRuntimeError(std.runtime_error* a)
+    {
+        ExceptionDestroy((std.exception*)a);
+    }
+
+    internal unsafe static void ReleaseRangeError(std.range_error* a)
+    {
+        ExceptionDestroy((std.exception*)a);
+    }
+
+    internal unsafe static xNormalC_SDK_106.Vector* IdentityVector(xNormalC_SDK_106.Vector* a)
+    {
+        return a;
+    }
+
+    internal unsafe static void DisposeBuffer(std.bp* a)
+    {
+        bdr(a, true, 0ul);
+    }
+
+    internal unsafe static void DisposeStream(std.bs* a)
+    {
+        bdt(a, true, 0ul);
+    }
+
+    /// <summary>
+    /// Parameter order is value, then max, then min. Min is tested first, so when minv &gt; maxv,
+    /// (0, 1, 3) gives 3 and (5, 1, 3) gives 1. NaN fails both comparisons and comes back
+    /// unchanged.
+    /// </summary>
+    internal static float ClampFloat(float number, float maxv, float minv)
+    {
+        if (number < minv)
+        {
+            return minv;
+        }
+        if (number > maxv)
+        {
+            return maxv;
+        }
+        return number;
+    }
+
+    /// <summary>
+    /// This dialog reports failure through GetErr after it closes instead of throwing, and this
+    /// method turns a non-empty message into an exception.
+    /// </summary>
+    internal unsafe static void ShowSimpleAODialog(xNormal.PluginManager* pm, string inMsh, uint smoothNormals, float mshScl, bool pvao, string outRes, uint width, uint height, uint nRays, float aoBias, float bright, float intensity, float contrast, float gamma, uint aoDistrib, uint padding, uint precission, bool useCPU, float aoAngle, xNormalC_SDK_106.Color* aoBackgroundCol)
+    {
+        xNormal.SimpleAODlg simpleAODlg = new xNormal.SimpleAODlg(pm, inMsh, smoothNormals, mshScl, pvao, outRes, width, height, nRays, aoBias, bright, intensity, contrast, gamma, aoDistrib, padding, precission, useCPU, aoAngle, aoBackgroundCol);
+        try
+        {
+            // ShowDialog blocks until the dialog closes. Its result is ignored, so GetErr is the
+            // only failure signal.
+            simpleAODlg.ShowDialog();
+            string str = simpleAODlg.GetErr();
+            if (!string.IsNullOrEmpty(str))
+            {
+                // This is thrown after the dialog has closed. The finally block still disposes it.
+                throw new System.Exception(str);
+            }
+        }
+        finally
+        {
+            // A form shown with ShowDialog is not disposed on close, so this call is what releases
+            // its window resources.
+            simpleAODlg.Dispose();
+        }
+    }
+
+    internal unsafe static std.bp* AssignBuffer(std.bp* a, std.bp* _Right)
+    {
+        // The self check matters. bdr, the call DisposeBuffer makes, runs on a before bfv reads
+        // _Right. With a == _Right it would run on the source as well.
+        if ((nint)a != (nint)_Right)
+        {
+            bdr(a, true, 0ul);
+            bfv(a, _Right);
+        }
+        return a;
+    }
+
+    internal unsafe static std.bs* AssignStream(std.bs* a, std.bs* _Right)
+    {
+        // Same self-assignment rule as AssignBuffer: bdt on a must not run when a is also the
+        // source for bfx.
+        if ((nint)a != (nint)_Right)
+        {
+            bdt(a, true, 0ul);
+            bfx(a, _Right);
+        }
+        return a;
+    }
+
+    internal unsafe static void DisposeGe(std.ge* a)
+    {
+        bgd(a);
+    }
+
+    internal unsafe static xNormalC_SDK_106.sGUID* GetElementAt(std.ge* a, ulong _Pos)
+    {
+        // The first 8 bytes of a hold the base address of the elements, each 16 bytes (one sGUID).
+        // For example, _Pos 3 gives base + 48. There is no bounds check, so _Pos must be below the
+        // element count.
+        return (xNormalC_SDK_106.sGUID*)(*(long*)a + (long)(_Pos * 16ul));
+    }
+
+    /// <summary>
+    /// Only the pointer is stored, in the first 8 bytes. _Pstring is ignored, so the iterator keeps
+    /// no link to its container.
+    /// </summary>
+    internal unsafe static std.bc* InitFromSbytePointer(std.bc* a, sbyte* _Parg, std._Container_base0* _Pstring)
+    {
+        *(long*)a = (long)_Parg;
+        return a;
+    }
+
+    /// <summary>
+    /// The same one-field layout as InitFromSbytePointer, and _Pstring is ignored.
+    /// </summary>
+    internal unsafe static std.bd* InitFromCharPointer(std.bd* a, char* _Parg, std._Container_base0* _Pstring)
+    {
+        *(long*)a = (long)_Parg;
+        return a;
+    }
+
+    internal unsafe static xNormalC_SDK_106.Color* IdentityColor(xNormalC_SDK_106.Color* a)
+    {
+        return a;
+    }
+
+    internal unsafe static void ReleaseCp(std.cp* a)
+    {
+        bgt(a);
+    }
+
+    internal unsafe static void ReleaseCq(std.cq* a)
+    {
+        bgu(a);
+    }
+
+    internal unsafe static void ShowSBMConverterDialog(xNormal.PluginManager* pm, System.Collections.Generic.List<string> l)
+    {
+        xNormal.SBMConverterDlg sBMConverterDlg = new xNormal.SBMConverterDlg(pm, l);
+        try
+        {
+            // Same pattern as ShowSimpleAODialog: the error comes from GetErr after the modal
+            // dialog closes.
+            sBMConverterDlg.ShowDialog();
+            string str = sBMConverterDlg.GetErr();
+            if (!string.IsNullOrEmpty(str))
+            {
+                throw new System.Exception(str);
+            }
+        }
+        finally
+        {
+            // This call is needed because closing a modal form does not dispose it.
+            sBMConverterDlg.Dispose();
+        }
+    }
+
+    internal unsafe static void ShowObjectTangentSpaceDialog(xNormal.PluginManager* pm, string lpMsh, bool smoothNormals, string inputNM, string outputNM, bool os2ts, int edgePadding)
+    {
+        xNormal.ObjectTangentSpaceConverterDlg objectTangentSpaceConverterDlg = new xNormal.ObjectTangentSpaceConverterDlg(pm, lpMsh, smoothNormals, inputNM, outputNM, os2ts, edgePadding);
+        try
+        {
+            // Same pattern as ShowSimpleAODialog: the error comes from GetErr after the modal
+            // dialog closes.
+            objectTangentSpaceConverterDlg.ShowDialog();
+            string str = objectTangentSpaceConverterDlg.GetErr();
+            if (!string.IsNullOrEmpty(str))
+            {
+                throw new System.Exception(str);
+            }
+        }
+        finally
+        {
+            // This call is needed because closing a modal form does not dispose it.
+            objectTangentSpaceConverterDlg.Dispose();
+        }
+    }
+
+    internal static double GetClockSeconds()
+    {
+        // clock() counts in CLOCKS_PER_SEC units, 1000 for this C runtime, so 2500 ticks become
+        // 2.5 seconds. A failed clock() returns -1, giving -0.001.
+        int num = clock();
+        return num * 0.001;
+    }
+
+    [System.Security.SecuritySafeCritical, System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static gt* AllocGCHandle(gt* a)
+    {
+        // Alloc(null) gives a normal handle with an empty target, which SetGCHandleTarget fills
+        // later. The dialog stays reachable through the handle until FreeGCHandle.
+        System.IntPtr ptrValue = (System.IntPtr) System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(long*)a = (long)ptrValue.ToPointer();
+        return a;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void FreeGCHandle(gt* a)
+    {
+        System.IntPtr pointer = new System.IntPtr(*(long*)a);
+        // The slot's first 8 bytes hold the handle as an integer, which is turned back into a
+        // GCHandle here.
+        System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
+        // The slot is zeroed after Free. A zero slot no longer names a handle, so nothing may use
+        // it until a new Alloc.
+        gCHandle.Free();
+        *(long*)a = 0L;
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static gt* SetGCHandleTarget(gt* a, xNormal.DistanceCalculatorDlg t)
+    {
+        System.IntPtr pointer = new System.IntPtr(*(long*)a);
+        System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
+        // Only the target changes. The previous dialog is no longer held by this handle.
+        gCHandle.Target = t;
+        return a;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static xNormal.DistanceCalculatorDlg GetGCHandleTarget(gt* a)
+    {
+        System.IntPtr pointer = new System.IntPtr(*(long*)a);
+        System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
+        // The cast throws InvalidCastException if the target is not a DistanceCalculatorDlg. An
+        // empty target gives null.
+        return (xNormal.DistanceCalculatorDlg)gCHandle.Target;
+    }
+
+    internal unsafe static void DestroyDistanceCalculator(std.gu* a)
+    {
+        // The holder's first 8 bytes hold the owned pointer. Null means nothing is owned, so
+        // nothing is destroyed or freed.
+        DistanceCalculator* ptr = (DistanceCalculator*)(*(long*)a);
+        if (ptr != null)
+        {
+            // The destructor runs before the memory is freed. Freeing first would leave
+            // DistanceCalculatorDestroy working on released memory.
+            DistanceCalculatorDestroy(ptr);
+            delete((void*) ptr);
+        }
+    }
+
+    internal unsafe static void ReleaseGv(std.gv* a)
+    {
+        bhy(a);
+    }
+
+    internal unsafe static int MapStreamModeFlags(std.gw* a, int _Mode)
+    {
+        // Mode bits map as follows. Bit 1 clear starts from 4, set starts from 0. Bit 2 clear adds
+        // 2, bit 8 adds 8 and bit 4 adds 0x10. For example, _Mode 0 gives 6, 1 gives 2, 2 gives 4,
+        // 3 gives 0, 5 gives 0x12 and 0x0A gives 12. Other bits are ignored, and a is unused.
+        int num = 0;
+        int num3;
+        if ((_Mode & 1) != 0)
+        {
+            num3 = num;
+        }
+        else
+        {
+            num3 = 4;
+        }
+        num = num3;
+        if ((_Mode & 2) == 0)
+        {
+            int num4 = num;
+            num = num4 | 2;
+        }
+        if ((_Mode & 8) != 0)
+        {
+            int num5 = num;
+            num = num5 | 8;
+        }
+        if ((_Mode & 4) != 0)
+        {
+            int num6 = num;
+            num = num6 | 0x10;
+        }
+        return num;
+    }
+
+    internal unsafe static void ReleaseHk(std.hk* a)
+    {
+        bjk(a);
+    }
+
+    internal unsafe static void ReleaseHl(std.hl* a)
+    {
+        bjl(a);
+    }
+
+    /// <summary>
+    /// Any pointer already in the slot is overwritten without being released. Take or free it
+    /// first.
+    /// </summary>
+    internal unsafe static std.hn* InitFromHostImage(std.hn* a, HostImage* _Ptr)
+    {
+        *(long*)a = (long)_Ptr;
+        return a;
+    }
+
+    /// <summary>
+    /// This reads the pointer without clearing the slot, so the holder keeps ownership.
+    /// PeekHostImage and GetHostImagePointer behave the same way.
+    /// </summary>
+    internal unsafe static HostImage* GetHostImage(std.hn* a)
+    {
+        return (HostImage*)(*(long*)a);
+    }
+
+    internal unsafe static HostImage* PeekHostImage(std.hn* a)
+    {
+        return (HostImage*)(*(long*)a);
+    }
+
+    internal unsafe static HostImage* TakeHostImage(std.hn* a)
+    {
+        // The pointer is handed over and the slot cleared, so the holder reads null afterwards and
+        // the caller holds the only copy.
+        HostImage* value = (HostImage*)(*(long*)a);
+        *(long*)a = 0L;
+        return value;
+    }
+
+    /// <summary>
+    /// As with InitFromHostImage, a pointer already held is overwritten without being released.
+    /// </summary>
+    internal unsafe static xNormalC_SDK_106.ho* InitFromFo(xNormalC_SDK_106.ho* a, xNormalC_SDK_106.fo* ptr)
+    {
+        *(long*)a = (long)ptr;
+        return a;
+    }
+
+    internal unsafe static xNormalC_SDK_106.fo* GetFo(xNormalC_SDK_106.ho* a)
+    {
+        return (xNormalC_SDK_106.fo*)(*(long*)a);
+    }
+
+    internal unsafe static xNormalC_SDK_106.fo* TakeFo(xNormalC_SDK_106.ho* a)
+    {
+        // The pointer is handed over and the slot cleared. GetFo and GetFoFromHo then return null
+        // for this holder.
+        xNormalC_SDK_106.fo* value = (xNormalC_SDK_106.fo*)(*(long*)a);
+        *(long*)a = 0L;
+        return value;
+    }
+
+    internal unsafe static HostImage* GetHostImagePointer(std.hn* a)
+    {
+        return (HostImage*)(*(long*)a);
+    }
+
+    /// <summary>
+    /// Only the first 8 bytes of each side are compared, meaning the stored pointers, not what they
+    /// point to.
+    /// </summary>
+    internal unsafe static bool IsSameHandle(std.be* a, std.be* _Right)
+    {
+        return *(long*)a == *(long*)_Right;
+    }
+
+    /// <summary>
+    /// Only the node pointer is stored, and _Plist is not recorded.
+    /// </summary>
+    internal unsafe static std.dm* InitListIteratorFromNode(std.dm* a, std.ct* _Pnode, std.dj* _Plist)
+    {
+        *(long*)a = (long)_Pnode;
+        return a;
+    }
+
+    internal unsafe static std.dn* InitListIteratorFromCv(std.dn* a, std.cv* _Pnode, std.dk* _Plist)
+    {
+        *(long*)a = (long)_Pnode;
+        return a;
+    }
+
+    internal static float fabsf(float _X)
+    {
+        // Widening to double and back is exact for every float, so the result is exactly the
+        // magnitude. -0 gives +0, and NaN stays NaN.
+        return (float)System.Math.Abs((double)_X);
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void FreeIoHandle(io* a)
+    {
+        System.IntPtr pointer = new System.IntPtr(*(long*)a);
+        System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
+        // Same release rule as FreeGCHandle: free once, then the slot reads zero.
+        gCHandle.Free();
+        *(long*)a = 0L;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static xNormal.GenericProgressDlg GetProgressDialog(io* a)
+    {
+        System.IntPtr pointer = new System.IntPtr(*(long*)a);
+        System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
+        // The target must be a GenericProgressDlg or null, otherwise the cast throws.
+        return (xNormal.GenericProgressDlg)gCHandle.Target;
+    }
+
+    internal unsafe static int* MaxIntPointer(int* _Left, int* _Right)
+    {
+        int* result;
+        // A tie returns _Left. The result is a pointer, so the caller can write through it to the
+        // larger value.
+        if (*(_Left) >= *(_Right))
+        {
+            result = _Left;
+        }
+        else
+        {
+            result = _Right;
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// This is the same mapping as MapStreamModeFlags, with the same worked values, and the two
+    /// must stay identical.
+    /// </summary>
+    internal unsafe static int MapStreamModeFlagsIt(std.it* a, int _Mode)
+    {
+        int num = 0;
+        int num3;
+        if ((_Mode & 1) != 0)
+        {
+            num3 = num;
+        }
+        else
+        {
+            num3 = 4;
+        }
+        num = num3;
+        if ((_Mode & 2) == 0)
+        {
+            int num4 = num;
+            num = num4 | 2;
+        }
+        if ((_Mode & 8) != 0)
+        {
+            int num5 = num;
+            num = num5 | 8;
+        }
+        if ((_Mode & 4) != 0)
+        {
+            int num6 = num;
+            num = num6 | 0x10;
+        }
+        return num;
+    }
+
+    internal unsafe static void ReleaseGc(std.gc* a)
+    {
+        bnm(a);
+    }
+
+    internal unsafe static xNormalC_SDK_106.fo* GetFoFromHo(xNormalC_SDK_106.ho* a)
+    {
+        return (xNormalC_SDK_106.fo*)(*(long*)a);
+    }
+
+    internal unsafe static void ReleaseJc(std.jc* a)
+    {
+        bnx(a);
+    }
+
+    internal unsafe static int* GetJcElementAt(std.jc* a, ulong _Pos)
+    {
+        // Elements are 4-byte ints, so _Pos 5 gives base + 20. As in GetElementAt, _Pos must be
+        // below the element count.
+        return (int*)(*(long*)a + (long)(_Pos * 4ul));
+    }
+
+    /// <summary>
+    /// Only the element pointer is stored, and _Pvector is not recorded.
+    /// </summary>
+    internal unsafe static std.jf* InitPluginVectorIterator(std.jf* a, xNormalC_SDK_106.IPlugin** _Parg, std._Container_base0* _Pvector)
+    {
+        *(long*)a = (long)_Parg;
+        return a;
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void FreePreviewHandle(jg* a)
+    {
+        System.IntPtr pointer = new System.IntPtr(*(long*)a);
+        System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
+        // Same release rule as FreeGCHandle: free once, then the slot reads zero.
+        gCHandle.Free();
+        *(long*)a = 0L;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static xNormal.PreviewNewDlg GetPreviewDialog(jg* a)
+    {
+        System.IntPtr pointer = new System.IntPtr(*(long*)a);
+        System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
+        // The target must be a PreviewNewDlg or null, otherwise the cast throws.
+        return (xNormal.PreviewNewDlg)gCHandle.Target;
+    }
+
+    internal unsafe static bool IsEmptyStub(MeshImporterExporter_sbm.MeshExporter_SBM* a)
+    {
+        return false;
+    }
+
+    internal unsafe static void NoOpMeshExporter(MeshImporterExporter_sbm.MeshExporter_SBM* a)
+    {
+    }
+
+    internal unsafe static void DestroyHostGeometryHolder(std.jn* a)
+    {
+        // As in DestroyDistanceCalculator, a null slot means nothing is owned.
+        HostGeometry* ptr = (HostGeometry*)(*(long*)a);
+        if (ptr != null)
+        {
+            // bnd runs on the object before delete releases its memory, never after.
+            bnd(ptr);
+            delete((void*) ptr);
+        }
+    }
+
+    internal unsafe static xNormalC_SDK_106.fo* GetFoHolder(xNormalC_SDK_106.ho* a)
+    {
+        return (xNormalC_SDK_106.fo*)(*(long*)a);
+    }
+
+    internal static void ShowHelpMessage()
+    {
+        System.Reflection.AssemblyTitleAttribute assemblyTitleAttribute = (System.Reflection.AssemblyTitleAttribute)System.Attribute.GetCustomAttribute(System.Reflection.Assembly.GetExecutingAssembly(), typeof(System.Reflection.AssemblyTitleAttribute));
+        System.Reflection.AssemblyCopyrightAttribute assemblyCopyrightAttribute = (System.Reflection.AssemblyCopyrightAttribute)System.Attribute.GetCustomAttribute(System.Reflection.Assembly.GetExecutingAssembly(), typeof(System.Reflection.AssemblyCopyrightAttribute));
+        string str = "";
+        // The build label is fixed text and always reads "x64 Release".
+        str += "x64";
+        str = (str + " Release");
+        string value = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} v{1} [{2}] {3}", new object[]
+        {
+            assemblyTitleAttribute.Title,
+            System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(4),
+            str,
+            assemblyCopyrightAttribute.Copyright
+        });
+        System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
+        stringBuilder.AppendLine(value);
+        stringBuilder.AppendLine();
+        stringBuilder.AppendLine("Help:");
+        stringBuilder.AppendLine();
+        stringBuilder.AppendLine("    -h Shows help");
+        stringBuilder.AppendLine();
+        stringBuilder.AppendLine("    [XML fileName] render using a settings file");
+        stringBuilder.AppendLine();
+        // 21 values follow -aogpu: 18 single values in the order listed, then the three floats of
+        // the background colour. The two -aogpu examples below show the full count.
+        stringBuilder.AppendLine("    -aogpu Render ambient occlusion using the Simple AO GPU tool");
+        stringBuilder.AppendLine("        [Input mesh] The complete path, file and extension of the mesh");
+        stringBuilder.AppendLine("        [Smooth normals] 0=use exported normals, 1=average, 2=harden");
+        stringBuilder.AppendLine("        [Mesh scale] Separate the decimals using a '.'");
+        stringBuilder.AppendLine("        [pv/pi] Use 'pv' for per-vertex. Use 'pi' to write an image");
+        stringBuilder.AppendLine("        [Output mesh/output image] Complete path+file+extension. Better a .SBM.");
+        stringBuilder.AppendLine("        [width] Width in pixels");
+        stringBuilder.AppendLine("        [height] Height in pixels");
+        stringBuilder.AppendLine("        [nRays] Number of rays. Minimum is 24.");
+        stringBuilder.AppendLine("        [aoBias] Separate the decimals using a '.'");
+        stringBuilder.AppendLine("        [aoBright] Scalar value. Separate the decimals using a '.'. Default is 0");
+        stringBuilder.AppendLine("        [aoIntensity] Scalar value. Separate the decimals using a '.'. Default is 1");
+        stringBuilder.AppendLine("        [aoContrast] Scalar value. Separate the decimals using a '.'. Default is 1");
+        stringBuilder.AppendLine("        [aoGamma] Scalar value. Separate the decimals using a '.'. Default is 1");
+        stringBuilder.AppendLine("        [aoDistrib] 0==uniform, 1=cosine, 2=cosineSq");
+        stringBuilder.AppendLine("        [edgePadding] In pixels");
+        stringBuilder.AppendLine("        [precision] Use 'CPU', 'FP16' or 'FP32'");
+        stringBuilder.AppendLine("        [useCPU] FALSE to use the GPU, TRUE to use the CPU");
+        stringBuilder.AppendLine("        [aoAngle] In degrees(full cone, from 0.05 to 179,5)");
+        stringBuilder.AppendLine("        [aoBackroundColor] 3 RGB floats in range [0.0f,1.0f]. This parameter is ignored if you render per-vertex-ao.");
+        stringBuilder.AppendLine();
+        stringBuilder.AppendLine("    -osbm [Input OBJ file] Will trigger the OBJ to SBM tool converter");
+        stringBuilder.AppendLine();
+        stringBuilder.AppendLine("    -os2ts [Input mesh file] [Smooth normals] [Input normal map] [Output normal map] [Object space to tangent space] [Edge padding] Will trigger the object-tangent space convert tool");
+        stringBuilder.AppendLine();
+        stringBuilder.AppendLine();
+        stringBuilder.AppendLine("Examples:");
+        stringBuilder.AppendLine();
+        stringBuilder.AppendLine("    xNormal.exe c:\\smiley.xml c:\\parallaxWall.xml ");
+        stringBuilder.AppendLine("        (renders some maps based on XML settings files)");
+        stringBuilder.AppendLine();
+        stringBuilder.AppendLine("    xNormal.exe -h");
+        stringBuilder.AppendLine("        (shows help)");
+        stringBuilder.AppendLine();
+        // This line lists the 21 values in the order given above.
+        stringBuilder.AppendLine("    xNormal.exe -aogpu c:\\myMesh.obj 0 1.0 pv c:\\outMesh.sbm 512 512 64 0.01 0.0 1.0 1.0 1.0 0 2 CPU false 178.5 1.0 1.0 1.0");
+        stringBuilder.AppendLine("        (renders the per-vertex ambient occlusion for a mesh)");
+        stringBuilder.AppendLine();
+        stringBuilder.AppendLine("    xNormal.exe -aogpu c:\\myMesh.obj 0 1.0 pi c:\\ao.tga 512 512 64 0.01 0.0 1.0 1.0 1.0 0 2 CPU false 178.5 1.0 1.0 1.0");
+        stringBuilder.AppendLine("        (renders the ambient occlusion to an image for the specified mesh)");
+        stringBuilder.AppendLine();
+        stringBuilder.AppendLine("    xNormal.exe -osbm c:\\myMesh.obj -osbm c:\\otherMesh.obj -osbm c:\\Another.obj");
+        stringBuilder.AppendLine("        (converts all the .obj file into .sbm files)");
+        stringBuilder.AppendLine();
+        stringBuilder.AppendLine("    xNormal.exe -os2ts c:\\myMesh.obj false c:\\inputNM.tga c:\\outputNM.tga true 16");
+        stringBuilder.AppendLine("        (converts all the .obj file into .sbm files)");
+        stringBuilder.AppendLine();
+        // Asterisk shows the information icon. The box is modal, and this method returns once OK
+        // is pressed.
+        System.Windows.Forms.MessageBox.Show(stringBuilder.ToString(), "Info", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+    }
+
+    internal unsafe static void ParseObjectTangentArgs(xNormal.PluginManager* pm, string[] args)
+    {
+        // args[0] is the switch itself, so args must have at least 7 elements. A shorter array
+        // throws IndexOutOfRangeException before any dialog opens.
+        string inMsh = args[1];
+        // Convert.ToBoolean accepts only "true" or "false", in any case and with surrounding
+        // spaces. "1" or "0" throws FormatException. The help example passes false and true.
+        bool smoothNormals = System.Convert.ToBoolean(args[2], System.Globalization.CultureInfo.InvariantCulture);
+        string inputNM = args[3];
+        string outputNM = args[4];
+        bool os2ts = System.Convert.ToBoolean(args[5], System.Globalization.CultureInfo.InvariantCulture);
+        // The invariant culture keeps parsing the same on every locale. A non-integer or
+        // out-of-range value throws.
+        int edgePadding = System.Convert.ToInt32(args[6], System.Globalization.CultureInfo.InvariantCulture);
+        ShowObjectTangentSpaceDialog(pm, inMsh, smoothNormals, inputNM, outputNM, os2ts, edgePadding);
+    }
+
+    internal unsafe static void ReleaseCn(std.cn* a)
+    {
+        bqo(a);
+    }
+
+    internal unsafe static void DisposePluginManagerHolder(std.js* a)
+    {
+        // A null slot means no manager is owned and nothing is released.
+        xNormal.PluginManager* ptr = (xNormal.PluginManager*)(*(long*)a);
+        if (ptr != null)
+        {
+            // bqd runs on the manager before delete frees its memory.
+            bqd(ptr);
+            delete((void*) ptr);
+        }
+    }
+
+    internal unsafe static void ReleaseCr(std.cr* a)
+    {
+        // Only the memory is released here, with no other call first. In C++, deleting a null
+        // pointer does nothing, so an empty slot is harmless.
+        delete((void*)(*(long*)a));
+    }
+
+    internal static bool IsNativeProcessAttach()
+    {
+        int num;
+        // uint.MaxValue means no DllMain reason has been recorded, and in that case the result is
+        // true.
+        if (__native_dllmain_reason == uint.MaxValue)
+        {
+            num = 0;
+        }
+        else
+        {
+            num = 1;
+        }
+
+        if (num == 0)
+        {
+            return true;
+        }
+        int num2;
+        // Windows passes 1 for process attach and 0 for process detach. So the result is false
+        // only during those two reasons, and true for the thread reasons 2 and 3.
+        if (__native_dllmain_reason != 1u && __native_dllmain_reason != 0u)
+        {
+            num2 = 1;
+        }
+        else
+        {
+            num2 = 0;
+        }
+        return num2 != 0;
+    }
+
+    internal static void ThrowHandlerException(System.Exception innerException, System.Exception nestedException)
+    {
+        // This is used when cleanup after a failed load fails as well. The first failure becomes
+        // the inner exception and the cleanup failure the nested one.
+        throw new f.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+    }
+
+    internal static void ThrowModuleLoadException(string errorMessage)
+    {
+        throw new f.ModuleLoadException(errorMessage);
+    }
+
+    internal static void ThrowModuleLoadExceptionWithInner(string errorMessage, System.Exception innerException)
+    {
+        throw new f.ModuleLoadException(errorMessage, innerException);
+    }
+
+    internal static void RegisterUnloadHandler(System.EventHandler handler)
+    {
+        // The handler is added to the list kept by f.ModuleUninitializer._ModuleUninitializer.
+        // Adding the same handler twice adds it twice.
+        f.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static int KeepAliveCookie(void* cookie)
+    {
+        System.GC.KeepAlive(2147483647);
+        return 0;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static bool ShouldRunShutdown()
+    {
+        int num;
+        // The result is true in two cases. The first is brd() holding while bbu is clear. The
+        // second is bre() holding while bbx is clear and the native startup state is
+        // __uninitialized. RunExitCallback clears bbu and bbx, so after it has run those flags no
+        // longer rule either case out.
+        if ((brd() && !bbu) || (bre() && !bbx && __native_startup_state == __enative_startup_state.__uninitialized))
+        {
+            num = 1;
+        }
+        else
+        {
+            num = 0;
+        }
+
+        return num != 0;
+    }
+
+    internal static bool GetPendingFlag()
+    {
+        return bbw;
+    }
+
+    internal static void ResetUnloadRegistered()
+    {
+        // With UnloadRegistered at 0, OnProcessExit skips its whole body, including bry.
+        UnloadRegistered = 0;
+    }
+
+    internal static void ResetUnloadGuard()
+    {
+        // Clearing the guard lets the next OnProcessExit call through the Exchange check again.
+        // The exit work can then run a second time.
+        UnloadGuard = 0;
+    }
+
+    internal static void ResetExitRegistered()
+    {
+        ExitRegistered = false;
+    }
+
+    internal static void ResetProgressState()
+    {
+        ProgressState = f.Progress.State.Unregistered;
+    }
+
+    internal static void ResetInitState()
+    {
+        InitState = f.Progress.State.Unregistered;
+    }
+
+    internal static void ResetShutdownState()
+    {
+        ShutdownState = f.Progress.State.Unregistered;
+    }
+
+    internal static void ResetUnloadState()
+    {
+        UnloadState = f.Progress.State.Unregistered;
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static void ReportInitFailure(f.LanguageSupport* a)
+    {
+        // The message is stored before brh runs, so a throw from brh is reported with this text.
+        SetHandleHolderTarget((jt*) a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        brh();
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void ReportUnloadRegistrationFailure(f.LanguageSupport* a)
+    {
+        // The message is stored before registering, so if registration throws, the holder already
+        // names this stage.
+        SetHandleHolderTarget((jt*) a, "The C++ module failed to load during registration for the unload events.\n");
+        // Registering the handler does not arm it on its own. OnProcessExit still waits for
+        // UnloadRegistered to become nonzero.
+        RegisterUnloadHandler(new System.EventHandler(OnProcessExit));
+    }
+
+    [System.Security.SecurityCritical]
+    internal static void RunAppExitCallback()
+    {
+        _app_exit_callback();
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static int RunExitCallback(void* cookie)
+    {
+        // Order matters here. _exit_callback runs first, then bbu is cleared. _cexit runs only
+        // while bcb is set, and bcb is cleared right after, so a second call never runs _cexit
+        // twice.
+        _exit_callback();
+        bbu = false;
+        if (bcb)
+        {
+            _cexit();
+            // The startup state goes back to __uninitialized. ShouldRunShutdown tests this value
+            // together with bre() and bbx.
+            __native_startup_state = __enative_startup_state.__uninitialized;
+            bcb = false;
+        }
+        bbx = false;
+        return 0;
+    }
+
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success), System.Runtime.ConstrainedExecution.PrePrepareMethod, System.Security.SecurityCritical]
+    internal static void OnProcessExit(object source, System.EventArgs arguments)
+    {
+        // Both checks are needed. UnloadRegistered must be nonzero, meaning unload handling was
+        // armed. Interlocked.Exchange lets only the first caller through, even when several exit
+        // or unload events arrive on different threads.
+        if (UnloadRegistered != 0 && System.Threading.Interlocked.Exchange(ref UnloadGuard, 1) == 0)
+        {
+            // The decrement and the zero test are one Interlocked step. Only the caller that
+            // brings bby to zero runs bry, so bry runs once, for the last user.
+            bool flag = System.Threading.Interlocked.Decrement(ref bby) == 0;
+            // RunAppExitCallback runs for every caller that passes the guard, before bry, whether
+            // or not the count reached zero.
+            RunAppExitCallback();
+            if (flag)
+            {
+                bry();
+            }
+        }
+    }
+
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success), System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void ReleaseAfterFailure(f.LanguageSupport* a, System.Exception innerException)
+    {
+        try
+        {
+            // This is the same drop-and-test as in OnProcessExit. It undoes the increment taken in
+            // LoadCppModule before the failure.
+            bool flag = System.Threading.Interlocked.Decrement(ref bby) == 0;
+            RunAppExitCallback();
+            if (flag)
+            {
+                bry();
+            }
+        }
+        catch (System.Exception nestedException)
+        {
+            // A failure during cleanup is rethrown with the original failure attached, so the
+            // first cause is not hidden behind the second.
+            ThrowHandlerException(innerException, nestedException);
+        }
+        catch
+        {
+            // Thrown objects that are not System.Exception give no nested exception, so null is
+            // passed and only the original failure is kept.
+            ThrowHandlerException(innerException, null);
+        }
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static f.LanguageSupport* InitLanguageSupport(f.LanguageSupport* a)
+    {
+        // The first 8 bytes of a serve as the handle slot that the holder helpers below read and
+        // write.
+        AllocHandleHolder((jt*) a);
+        return a;
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static void ReleaseLanguageSupport(f.LanguageSupport* a)
+    {
+        FreeHandleHolder((jt*) a);
+    }
+
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success), System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void LoadCppModule(f.LanguageSupport* a)
+    {
+        // flag records whether the bby increment below has already happened. The catch blocks undo
+        // the increment only when it was taken. A decrement with no matching increment could bring
+        // bby to zero while other users remain, and bry would then run for them.
+        bool flag = false;
+        System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+        try
+        {
+            // The message is stored before any work is done, so a failure at any later step is
+            // reported with at least this text. Later stages may replace it with a more specific
+            // one, as ReportInitFailure and ReportUnloadRegistrationFailure do.
+            SetHandleHolderTarget((jt*) a, "The C++ module failed to load.\n");
+            // The increment and the flag sit in the finally block of a constrained region. A
+            // thread abort does not cut a finally block short, so bby and flag always change
+            // together.
+            System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+            }
+            finally
+            {
+                System.Threading.Interlocked.Increment(ref bby);
+                flag = true;
+            }
+            // brv runs only after bby has been raised. The catch blocks depend on that order to
+            // know that the count must be dropped again.
+            brv(a);
+        }
+        catch (System.Exception innerException)
+        {
+            // ReleaseAfterFailure can throw a ModuleLoadExceptionHandlerException that carries
+            // both failures. When it does, the ModuleLoadException below is never reached.
+            if (flag)
+            {
+                ReleaseAfterFailure(a, innerException);
+            }
+            // The message is read back from the holder, not from a local. The text that the
+            // failing stage stored last is what the caller sees.
+            ThrowModuleLoadExceptionWithInner(GetHandleHolderTarget((jt*) a), innerException);
+        }
+        catch
+        {
+            // This block catches any thrown object that is not a System.Exception. There is no
+            // exception object to attach, so null is passed as the inner exception.
+            if (flag)
+            {
+                ReleaseAfterFailure(a, null);
+            }
+            ThrowModuleLoadExceptionWithInner(GetHandleHolderTarget((jt*) a), null);
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
+    internal unsafe static jt* AllocHandleHolder(jt* a)
+    {
+        // Alloc(null) creates a normal handle with no target. SetHandleHolderTarget fills it in
+        // later. A normal handle keeps its target reachable until Free, so each Alloc needs a
+        // FreeHandleHolder.
+        System.IntPtr ptrValue = (System.IntPtr) System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(long*)a = (long)ptrValue.ToPointer();
+        return a;
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void FreeHandleHolder(jt* a)
+    {
+        System.IntPtr pointer = new System.IntPtr(*(long*)a);
+        System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
+        // After Free the slot is zeroed. A zero slot no longer converts to a handle, so Set and
+        // Get need a fresh Alloc first.
+        gCHandle.Free();
+        *(long*)a = 0L;
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static jt* SetHandleHolderTarget(jt* a, string t)
+    {
+        System.IntPtr pointer = new System.IntPtr(*(long*)a);
+        System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
+        // The new message replaces the previous one, and only the latest text is kept.
+        gCHandle.Target = t;
+        return a;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static string GetHandleHolderTarget(jt* a)
+    {
+        System.IntPtr pointer = new System.IntPtr(*(long*)a);
+        System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
+        // The result is null if no message was stored since the Alloc.
+        return (string)gCHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static System.ValueType GetLockValue()
+    {
+        // A null LockObjectHandle means no handle exists. Returning null here avoids
+        // GCHandle.FromIntPtr, which rejects a zero pointer with InvalidOperationException.
+        if (LockObjectHandle != null)
+        {
+            System.IntPtr pointer = new System.IntPtr(LockObjectHandle);
+            // The GCHandle itself is returned, boxed as a ValueType, not the object it refers to.
+            return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
+        }
+        return null;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static void SetLockValue(object value)
+    {
+        // The raw field is cleared before bsl stores the new value. From here on GetLockValue
+        // returns null unless bsl sets the field again.
+        LockObjectHandle = null;
+        bsl(value);
+    }
+
+    [System.Security.SecuritySafeCritical, System.Diagnostics.DebuggerStepThrough]
+    internal static bool HasLockValue()
+    {
+        int num;
+        if (bsm() == null)
+        {
+            num = 0;
+        }
+        else
+        {
+            num = 1;
+        }
+
+        return num != 0;
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
+    internal static void IncrementLockDepth()
+    {
+        // The lock object is created on first use, and the depth restarts from 0 so that a count
+        // left from an earlier lock does not carry over.
+        if (!HasLockValue()) 
+        {
+            SetLockValue(new object());
+            LockDepth = 0;
+        }
+        LockDepth = LockDepth + 1;
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
+    internal static void DecrementLockDepth()
+    {
+        // Every decrement must match an earlier IncrementLockDepth. bsn runs only on the step that
+        // lands exactly on 0.
+        LockDepth = LockDepth + -1;
+        if (LockDepth == 0)
+        {
+            bsn();
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal static void EnterLock()
+    {
+        // This assumes the lock object exists. If bsm() returns null, Monitor.Enter throws
+        // ArgumentNullException, so use TryEnterLock when that is uncertain.
+        System.Threading.Monitor.Enter(bsm());
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
+    internal static void ExitLock()
+    {
+        // Monitor.Exit throws SynchronizationLockException if the calling thread does not hold the
+        // lock.
+        System.Threading.Monitor.Exit(bsm());
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
+    internal static bool TryEnterLock()
+    {
+        bool result = false;
+        // The lock is entered only when it exists, and the result tells the caller whether a
+        // TryExitLock is owed. Monitor locks are reentrant, so nested entries on one thread each
+        // need their own exit.
+        if (HasLockValue())
+        {
+            EnterLock();
+            result = true;
+        }
+        return result;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal static bool TryExitLock()
+    {
+        bool result = false;
+        // This exits only when the lock exists. It must pair with a TryEnterLock that returned
+        // true on the same thread.
+        if (HasLockValue())
+        {
+            ExitLock();
+            result = true;
+        }
+        return result;
+    }
+
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
+    internal static bool IncrementAndCheckLock()
+    {
+        // The depth is raised before the check, so a false result still leaves one increment to
+        // undo.
+        IncrementLockDepth();
+        return HasLockValue();
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal static void DecrementLock()
+    {
+        DecrementLockDepth();
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static int _initatexit_m()
+    {
+        bool flag = true;
+        int result = 0;
+        // IncrementAndCheckLock raises LockDepth on every call, even when it returns false, so
+        // each call needs a matching DecrementLock. The list is set up only when a lock object
+        // exists. Otherwise the fields are left untouched and 0 is returned.
+        if (IncrementAndCheckLock() == flag)
+        {
+            // 256 bytes hold 32 function pointers of 8 bytes each, which is where the capacity of
+            // 32 below comes from. Changing either number means changing the other. AllocHGlobal
+            // throws OutOfMemoryException rather than returning zero.
+            System.IntPtr zero = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
+            // The list start is kept encoded by EncodePointer. Code that walks the list must pass
+            // it through DecodePointer before dereferencing it.
+            bcj = (delegate*<void>*)EncodePointer(zero.ToPointer());
+            // Start equal to end means the list holds no entries yet.
+            bck = bcj;
+            // Capacity is counted in entries, not bytes: 256 / 8 = 32.
+            bci = 32;
+            result = 1;
+        }
+        return result;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static int _initatexit_app_domain()
+    {
+        bool flag = true;
+        // As in _initatexit_m, LockDepth goes up here on every call, and the app-domain list is
+        // created only when a lock object exists.
+        if (IncrementAndCheckLock() == flag)
+        {
+            System.IntPtr zero = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
+            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(zero.ToPointer());
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            // 32 entries fit the 256 bytes allocated above at 8 bytes per pointer.
+            __exit_list_size_app_domain = 32;
+        }
+        // Unlike _initatexit_m, the result is 1 whether or not the list was set up. Check
+        // __onexitbegin_app_domain to learn whether a list exists.
+        return 1;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static System.ModuleHandle GetThisModuleHandle()
+    {
+        // Tokens are resolved against the module that defines f.ThisModule. A token from any other
+        // module names something else or fails.
+        return typeof(f.ThisModule).Module.ModuleHandle;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
+    internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
+    {
+        // methodToken is not treated as an address here. Its low 32 bits are read as a metadata
+        // token of this module and resolved to that method's native entry point. A value that is
+        // not a method token of this module makes ResolveMethodHandle throw.
+        System.RuntimeMethodHandle runtimeMethodHandle = GetThisModuleHandle().ResolveMethodHandle(((int)((nint) methodToken)));
+        System.IntPtr functionPointer = runtimeMethodHandle.GetFunctionPointer();
+        return (delegate*<void*>)functionPointer.ToPointer();
+    }
+}

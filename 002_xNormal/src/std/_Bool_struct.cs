@@ -1,0 +1,1 @@
+namespace std { [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)] [System.Runtime.CompilerServices.NativeCppClass] [Microsoft.VisualC.MiscellaneousBits(65)] [Microsoft.VisualC.DebugInfoInPDB] internal struct _Bool_struct { private int bsn; } }

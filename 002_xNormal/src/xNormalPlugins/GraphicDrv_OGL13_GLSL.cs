@@ -1,0 +1,1 @@
+namespace xNormalPlugins { [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 35928)] internal struct GraphicDrv_OGL13_GLSL { private long cbu; } }

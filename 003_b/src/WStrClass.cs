@@ -1,0 +1,37 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque native value with a fixed size. Copying and releasing are done by native helpers.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct WStr
+{
+  private long dummy;
+
+  public static unsafe void AssignFrom(WStr* target, WStr* source)
+  {
+    Module1.anp(target, source);
+  }
+
+  public static unsafe void Release(WStr* target)
+  {
+    Module1.anq(target);
+  }
+}
+
+/// <summary>
+/// Opaque native value kept at exactly 12 bytes.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 12)]
+[NativeCppClass]
+internal struct Point3
+{
+  private int dummy;
+
+  public static unsafe void AssignFrom(Point3* target, Point3* source)
+  {
+    Module1.anj(target, source);
+  }
+}
