@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using xNormalC_SDK_105;
+using xNormalC_SDK_106;
 
 
 namespace std
@@ -271,6 +271,8 @@ internal class XmlOptionsWMP
 
 namespace b
 {
+    using Exception = System.Exception;
+
     [Serializable]
     internal class ModuleLoadException : Exception
     {

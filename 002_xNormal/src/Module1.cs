@@ -5,16 +5,16 @@ internal partial class Module1
     /// so native code can hold a pointer to it. The same holds for every field below.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static f.Progress.State ProgressState;
+    internal static b.Progress.State ProgressState;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static bool ExitRegistered;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static f.Progress.State UnloadState;
+    internal static b.Progress.State UnloadState;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static f.Progress.State InitState;
+    internal static b.Progress.State InitState;
 
     /// <summary>
     /// This is 0 until the first OnProcessExit call swaps it to 1. After that, further calls skip
@@ -30,7 +30,7 @@ internal partial class Module1
     internal static int UnloadRegistered;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static f.Progress.State ShutdownState;
+    internal static b.Progress.State ShutdownState;
 
     /// <summary>
     /// Capacity of the app-domain exit list in entries. _initatexit_app_domain sets it to 32, which
@@ -94,10 +94,12 @@ internal partial class Module1
     /// The @ prefix lets the C# keyword new serve as the method name. The argument is a size in
     /// bytes.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("MSVCR90.dll", EntryPoint="??2@YAPAXI@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void* @new(ulong p0);
+    internal unsafe static void* @new(ulong p0)
+    {
+        // operator new of the C runtime, on the process heap. It throws OutOfMemoryException
+        // rather than returning null.
+        return System.Runtime.InteropServices.Marshal.AllocHGlobal((System.IntPtr)(long)p0).ToPointer();
+    }
 
     [System.Runtime.InteropServices.DllImport("msvcr90.dll", EntryPoint="__CxxQueryExceptionSize", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -119,10 +121,14 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("MSVCR90.dll", EntryPoint="??3@YAXPAX@Z", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void delete(void* p0);
+    internal unsafe static void delete(void* p0)
+    {
+        // Deleting null does nothing, as in C++.
+        if (p0 != null)
+        {
+            System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)p0);
+        }
+    }
 
     [System.Runtime.InteropServices.DllImport("msvcr90.dll", EntryPoint="__CxxExceptionFilter", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -807,17 +813,26 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static extern bool FatalError();
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormal.PluginManager* CreatePluginManager(xNormal.PluginManager* p0);
+    internal unsafe static xNormal.PluginManager* CreatePluginManager(xNormal.PluginManager* p0)
+    {
+        *(nint*)p0 = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(new xNormal.PluginRegistry()));
+        return p0;
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void LoadPlugIns(xNormal.PluginManager* p0, xNormalC_SDK_106.IProgressCallback* p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2);
+    internal unsafe static void LoadPlugIns(xNormal.PluginManager* p0, xNormalC_SDK_106.IProgressCallback* p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2)
+    {
+        GetManaged<xNormal.PluginRegistry>(p0).LoadPlugIns(GetManaged<xNormalC_SDK_106.ProgressCallback>(p1), p2);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void PluginManagerDestroy(xNormal.PluginManager* p0);
+    internal unsafe static void PluginManagerDestroy(xNormal.PluginManager* p0)
+    {
+        if (*(nint*)p0 != 0)
+        {
+            GetManaged<xNormal.PluginRegistry>(p0).Release();
+            System.Runtime.InteropServices.GCHandle.FromIntPtr(*(nint*)p0).Free();
+            *(nint*)p0 = 0;
+        }
+    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -1562,24 +1577,24 @@ internal partial class Module1
     {
         // This is used when cleanup after a failed load fails as well. The first failure becomes
         // the inner exception and the cleanup failure the nested one.
-        throw new f.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
 
     internal static void ThrowModuleLoadException(string errorMessage)
     {
-        throw new f.ModuleLoadException(errorMessage);
+        throw new b.ModuleLoadException(errorMessage);
     }
 
     internal static void ThrowModuleLoadExceptionWithInner(string errorMessage, System.Exception innerException)
     {
-        throw new f.ModuleLoadException(errorMessage, innerException);
+        throw new b.ModuleLoadException(errorMessage, innerException);
     }
 
     internal static void RegisterUnloadHandler(System.EventHandler handler)
     {
-        // The handler is added to the list kept by f.ModuleUninitializer._ModuleUninitializer.
+        // The handler is added to the list kept by b.ModuleUninitializer._ModuleUninitializer.
         // Adding the same handler twice adds it twice.
-        f.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
     [System.Security.SecuritySafeCritical]
@@ -1634,26 +1649,26 @@ internal partial class Module1
 
     internal static void ResetProgressState()
     {
-        ProgressState = f.Progress.State.Unregistered;
+        ProgressState = b.Progress.State.Unregistered;
     }
 
     internal static void ResetInitState()
     {
-        InitState = f.Progress.State.Unregistered;
+        InitState = b.Progress.State.Unregistered;
     }
 
     internal static void ResetShutdownState()
     {
-        ShutdownState = f.Progress.State.Unregistered;
+        ShutdownState = b.Progress.State.Unregistered;
     }
 
     internal static void ResetUnloadState()
     {
-        UnloadState = f.Progress.State.Unregistered;
+        UnloadState = b.Progress.State.Unregistered;
     }
 
     [System.Security.SecurityCritical]
-    internal unsafe static void ReportInitFailure(f.LanguageSupport* a)
+    internal unsafe static void ReportInitFailure(b.LanguageSupport* a)
     {
         // The message is stored before brh runs, so a throw from brh is reported with this text.
         SetHandleHolderTarget((jt*) a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
@@ -1661,7 +1676,7 @@ internal partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void ReportUnloadRegistrationFailure(f.LanguageSupport* a)
+    internal unsafe static void ReportUnloadRegistrationFailure(b.LanguageSupport* a)
     {
         // The message is stored before registering, so if registration throws, the holder already
         // names this stage.
@@ -1719,7 +1734,7 @@ internal partial class Module1
     }
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success), System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void ReleaseAfterFailure(f.LanguageSupport* a, System.Exception innerException)
+    internal unsafe static void ReleaseAfterFailure(b.LanguageSupport* a, System.Exception innerException)
     {
         try
         {
@@ -1747,7 +1762,7 @@ internal partial class Module1
     }
 
     [System.Security.SecurityCritical]
-    internal unsafe static f.LanguageSupport* InitLanguageSupport(f.LanguageSupport* a)
+    internal unsafe static b.LanguageSupport* InitLanguageSupport(b.LanguageSupport* a)
     {
         // The first 8 bytes of a serve as the handle slot that the holder helpers below read and
         // write.
@@ -1756,13 +1771,13 @@ internal partial class Module1
     }
 
     [System.Security.SecurityCritical]
-    internal unsafe static void ReleaseLanguageSupport(f.LanguageSupport* a)
+    internal unsafe static void ReleaseLanguageSupport(b.LanguageSupport* a)
     {
         FreeHandleHolder((jt*) a);
     }
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success), System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void LoadCppModule(f.LanguageSupport* a)
+    internal unsafe static void LoadCppModule(b.LanguageSupport* a)
     {
         // flag records whether the bby increment below has already happened. The catch blocks undo
         // the increment only when it was taken. A decrement with no matching increment could bring
@@ -2028,9 +2043,9 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static System.ModuleHandle GetThisModuleHandle()
     {
-        // Tokens are resolved against the module that defines f.ThisModule. A token from any other
+        // Tokens are resolved against the module that defines b.ThisModule. A token from any other
         // module names something else or fails.
-        return typeof(f.ThisModule).Module.ModuleHandle;
+        return typeof(b.ThisModule).Module.ModuleHandle;
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
@@ -2042,5 +2057,209 @@ internal partial class Module1
         System.RuntimeMethodHandle runtimeMethodHandle = GetThisModuleHandle().ResolveMethodHandle(((int)((nint) methodToken)));
         System.IntPtr functionPointer = runtimeMethodHandle.GetFunctionPointer();
         return (delegate*<void*>)functionPointer.ToPointer();
+    }
+
+    // C runtime start-up state and helpers that the module start-up code above reads. They belong to
+    // the native C runtime, which no job of the program runs.
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+
+    internal static __enative_startup_state __native_startup_state;
+
+    internal enum __enative_startup_state { __uninitialized, __initializing, __initialized }
+
+    internal static bool bbu;
+
+    internal static bool bbx;
+
+    internal static bool bcb;
+
+    internal static bool bbw;
+
+    internal static int bby;
+
+    internal unsafe static delegate*<void>* bcj;
+
+    internal unsafe static delegate*<void>* bck;
+
+    internal static ulong bci;
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void bgd(std.ge* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void bgt(std.cp* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void bgu(std.cq* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void bhy(std.gv* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void bjk(std.hk* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void bjl(std.hl* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void bnm(std.gc* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void bnx(std.jc* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void bqo(std.cn* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void bnd(HostGeometry* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void bfv(std.bp* p0, std.bp* p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void bdr(std.bp* p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p1, ulong p2);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static extern bool brd();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static extern bool bre();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void brh();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void bry();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void brv(b.LanguageSupport* p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void bsl(object p0);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern object bsm();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void bsn();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void _app_exit_callback();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void _exit_callback();
+
+    /// <summary>
+    /// basic_string&lt;wchar_t&gt;::_Tidy: frees the buffer of a string made by InitString and leaves it empty.
+    /// </summary>
+    internal unsafe static void bdt(std.bs* a, bool built, ulong newsize)
+    {
+        if (built && a->m_ptr != null)
+        {
+            delete(a->m_ptr);
+        }
+        a->m_ptr = null;
+        a->m_length = 0;
+    }
+
+    /// <summary>
+    /// basic_string&lt;wchar_t&gt; copy: a takes its own copy of _Right's text.
+    /// </summary>
+    internal unsafe static void bfx(std.bs* a, std.bs* _Right)
+    {
+        InitString(a, ToManagedString(_Right));
+    }
+
+    /// <summary>
+    /// PluginManager destructor: releases every plug-in object it registered.
+    /// </summary>
+    internal unsafe static void bqd(xNormal.PluginManager* a)
+    {
+        PluginManagerDestroy(a);
+    }
+
+    /// <summary>
+    /// Fills the native wide string a with the text of value (null gives an empty string).
+    /// </summary>
+    internal unsafe static std.bs* InitString(std.bs* a, string value)
+    {
+        value = value ?? "";
+        char* buffer = (char*)@new((ulong)(value.Length + 1) * 2ul);
+        for (int i = 0; i < value.Length; i++)
+        {
+            buffer[i] = value[i];
+        }
+        buffer[value.Length] = '\0';
+        a->m_ptr = buffer;
+        a->m_length = (ulong)value.Length;
+        return a;
+    }
+
+    internal unsafe static string ToManagedString(std.bs* a)
+    {
+        return (a == null || a->m_ptr == null) ? "" : new string(a->m_ptr, 0, (int)a->m_length);
+    }
+
+    /// <summary>
+    /// A native object that stands for a managed one holds a GCHandle to it in its first 8 bytes.
+    /// This allocates such an object of the given size and points it at target.
+    /// </summary>
+    internal unsafe static void* NewManagedHolder(object target, ulong size)
+    {
+        byte* p = (byte*)@new(size);
+        for (ulong i = 0; i < size; i++)
+        {
+            p[i] = 0;
+        }
+        *(nint*)p = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(target));
+        return p;
+    }
+
+    /// <summary>
+    /// The managed object behind a native holder made by NewManagedHolder; null for a null pointer.
+    /// </summary>
+    internal unsafe static T GetManaged<T>(void* holder) where T : class
+    {
+        if (holder == null || *(nint*)holder == 0)
+        {
+            return null;
+        }
+        return (T)System.Runtime.InteropServices.GCHandle.FromIntPtr(*(nint*)holder).Target;
+    }
+
+    internal unsafe static void FreeManagedHolder(void* holder)
+    {
+        if (holder != null)
+        {
+            if (*(nint*)holder != 0)
+            {
+                System.Runtime.InteropServices.GCHandle.FromIntPtr(*(nint*)holder).Free();
+            }
+            delete(holder);
+        }
     }
 }

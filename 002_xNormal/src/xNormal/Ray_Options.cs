@@ -10,13 +10,13 @@ namespace xNormal
         internal uint GIRadius;
         internal uint GISamples;
         private System.Globalization.NumberFormatInfo m_nfi;
-        private unsafe xNormalC_SDK_105.IHost* m_host;
+        private unsafe xNormalC_SDK_106.IHost* m_host;
 
         /// <summary>
         /// Holds the host pointer without owning it. The number format writes whole numbers with a
         /// "." separator and no grouping, e.g. 8192 stays "8192".
         /// </summary>
-        public unsafe Ray_Options(xNormalC_SDK_105.IHost* h)
+        public unsafe Ray_Options(xNormalC_SDK_106.IHost* h)
         {
             m_host = h;
             m_nfi = new System.Globalization.NumberFormatInfo();

@@ -1,0 +1,1 @@
+internal enum Growl_Protocol { }

@@ -1,0 +1,8 @@
+namespace b
+{
+    /// <summary>Load state of one part of the module's start-up (C++/CLI runtime support).</summary>
+    internal class Progress
+    {
+        internal enum State { Unregistered, Started, Completed }
+    }
+}

@@ -1,0 +1,1 @@
+internal enum eCREATECAVITY_METHOD { }

@@ -1,0 +1,6 @@
+namespace xNormal
+{
+    internal class GenericProgressDlg : System.Windows.Forms.Form
+    {
+    }
+}

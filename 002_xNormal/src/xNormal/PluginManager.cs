@@ -1,0 +1,1 @@
+namespace xNormal { [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] public struct PluginManager { /* GCHandle of the PluginRegistry doing the work. */ internal nint m_handle; } }

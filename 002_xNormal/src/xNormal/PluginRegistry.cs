@@ -1,0 +1,49 @@
+namespace xNormal
+{
+    using xNormalC_SDK_106;
+
+    /// <summary>
+    /// The managed object behind the native PluginManager: every plug-in built into the program,
+    /// registered by LoadPlugIns.
+    /// </summary>
+    internal unsafe class PluginRegistry
+    {
+        internal readonly System.Collections.Generic.List<Plugin> Plugins = new System.Collections.Generic.List<Plugin>();
+
+        internal void LoadPlugIns(ProgressCallback progress, bool verbose)
+        {
+        }
+
+        internal void Register(Plugin plugin)
+        {
+            plugin.Native = (IPlugin*)Module1.NewManagedHolder(plugin, (ulong)sizeof(IPlugin));
+            Plugins.Add(plugin);
+        }
+
+        internal System.Collections.Generic.IEnumerable<T> Of<T>() where T : Plugin
+        {
+            foreach (Plugin plugin in Plugins)
+            {
+                if (plugin is T t)
+                {
+                    yield return t;
+                }
+            }
+        }
+
+        internal Plugin Find(System.Guid guid)
+        {
+            return Plugins.Find(p => p.GUID == guid);
+        }
+
+        internal void Release()
+        {
+            foreach (Plugin plugin in Plugins)
+            {
+                Module1.FreeManagedHolder(plugin.Native);
+                plugin.Native = null;
+            }
+            Plugins.Clear();
+        }
+    }
+}

@@ -1,1 +1,0 @@
-namespace xNormalC_SDK_105 { [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)] [System.Runtime.CompilerServices.NativeCppClass] [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] internal struct IImageExporter { private long bto; } }

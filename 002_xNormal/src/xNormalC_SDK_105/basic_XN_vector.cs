@@ -1,1 +1,0 @@
-namespace xNormalC_SDK_105 { [Microsoft.VisualC.MiscellaneousBits(65)] [Microsoft.VisualC.DebugInfoInPDB] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)] [System.Runtime.CompilerServices.NativeCppClass] internal struct basic_XN_vector { private float bth; } }

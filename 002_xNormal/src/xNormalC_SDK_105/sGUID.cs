@@ -1,1 +1,0 @@
-namespace xNormalC_SDK_105 { [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)] [System.Runtime.CompilerServices.NativeCppClass] [Microsoft.VisualC.MiscellaneousBits(65)] [Microsoft.VisualC.DebugInfoInPDB] internal struct sGUID { private int btf; } }

@@ -1,0 +1,1 @@
+namespace xNormalC_SDK_106 { [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 36)] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [Microsoft.VisualC.DebugInfoInPDB] internal struct Matrix3x3 { private int btj; } }

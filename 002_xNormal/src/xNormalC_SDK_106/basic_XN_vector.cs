@@ -1,0 +1,1 @@
+namespace xNormalC_SDK_106 { [Microsoft.VisualC.MiscellaneousBits(65)] [Microsoft.VisualC.DebugInfoInPDB] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)] [System.Runtime.CompilerServices.NativeCppClass] internal struct basic_XN_vector { private float bth; } }
