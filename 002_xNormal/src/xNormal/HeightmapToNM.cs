@@ -38,5 +38,54 @@ namespace xNormal
             // Runs last, after the controls exist and are localized.
             LoadOptions();
         }
+
+        void Localize()
+        {
+            Localization.Localize(this);
+        }
+        void LoadOptions()
+        {
+            // filled by: Tool: height map to normal map (HeightmapToNM)
+        }
+        void SaveOptions()
+        {
+            // filled by: Tool: height map to normal map (HeightmapToNM)
+        }
+        void ReleaseHeightmaps()
+        {
+            // filled by: Tool: height map to normal map (HeightmapToNM)
+        }
+        void ReleaseNormalmaps()
+        {
+            // filled by: Tool: height map to normal map (HeightmapToNM)
+        }
+        void SetHeightmapInPictureBox(int level)
+        {
+            // filled by: Tool: height map to normal map (HeightmapToNM)
+        }
+        void SetNormalmapInPictureBox(int level)
+        {
+            // filled by: Tool: height map to normal map (HeightmapToNM)
+        }
+        void HeightmapContextMenu_Load_Click(object sender, System.EventArgs e)
+        {
+            // filled by: Tool: height map to normal map (HeightmapToNM)
+        }
+        void HeightmapContextMenu_Paste_Click(object sender, System.EventArgs e)
+        {
+            // filled by: Tool: height map to normal map (HeightmapToNM)
+        }
+        void OnHeightDrop(object sender, DragEventArgs e)
+        {
+            // filled by: Tool: height map to normal map (HeightmapToNM)
+        }
+        void NMContextMenu_Generate_Click(object sender, System.EventArgs e)
+        {
+            // filled by: Tool: height map to normal map (HeightmapToNM)
+        }
+        void NMContextMenu_Save_Click(object sender, System.EventArgs e)
+        {
+            // filled by: Tool: height map to normal map (HeightmapToNM)
+        }
     }
 }

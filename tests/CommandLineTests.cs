@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+public unsafe class CommandLineTests
+{
+    /// <summary>Runs the program's Main with args, closing the first window titled caption and returning its texts.</summary>
+    private static string RunAndClose(string[] args, string caption, out int exitCode)
+    {
+        string shown = null;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (f.Text == caption)
+                {
+                    shown = string.Join("\n", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                        .Where(fi => fi.FieldType == typeof(string)).Select(fi => (string)fi.GetValue(f)));
+                    timer.Stop();
+                    f.Close();
+                }
+            }
+        };
+        timer.Start();
+        exitCode = Module1.Main(args);
+        timer.Dispose();
+        return shown;
+    }
+
+    [Fact]
+    public void HelpShowsTitleVersionAndSwitches()
+    {
+        string text = RunAndClose(new[] { "-h" }, "Info", out int exitCode);
+        Assert.Equal(0, exitCode);
+        Assert.Matches(@"MapBaker v\d+\.\d+\.\d+\.\d+ \[x64 Release\] Copyright", text);
+        foreach (string sw in new[] { "-h Shows help", "[XML fileName]", "-aogpu", "-osbm", "-os2ts" })
+        {
+            Assert.Contains(sw, text);
+        }
+    }
+
+    [Fact]
+    public void AogpuWithTheHelpExampleRunsTheSimpleAOTool()
+    {
+        xNormal.PluginManager pm;
+        Module1.CreatePluginManager(&pm);
+        try
+        {
+            Module1.ParseSimpleAOArgs(&pm, "-aogpu in.obj 0 1.0 pi ao.tga 512 512 64 0.01 0.0 1.0 1.0 1.0 0 2 CPU false 178.5 1.0 1.0 1.0".Split(' '));
+        }
+        finally
+        {
+            Module1.PluginManagerDestroy(&pm);
+        }
+    }
+
+    [Fact]
+    public void AogpuWithTooFewValuesIsReported()
+    {
+        string text = RunAndClose("-aogpu in.obj 0 1.0 pi ao.tga".Split(' '), "Error", out int exitCode);
+        Assert.Equal(1, exitCode);
+        Assert.Contains("-aogpu needs 21 values", text);
+    }
+}
