@@ -267,6 +267,25 @@ internal class XmlOptionsWMP
         Quality = 100;
     }
 
+    /// <summary>Reads the quality from the options store, or the defaults when it holds none.</summary>
+    internal void Load()
+    {
+        string value = xNormal.OptionsStore.Get("ImageExporter_WMP.Quality");
+        if (value == null)
+        {
+            SetDefaults();
+        }
+        else
+        {
+            Quality = Byte.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+
+    internal void Save()
+    {
+        xNormal.OptionsStore.Set("ImageExporter_WMP.Quality", Quality.ToString(System.Globalization.CultureInfo.InvariantCulture));
+    }
+
 }
 
 namespace b
@@ -814,29 +833,91 @@ internal struct IUnknown
 
 [Microsoft.VisualC.DebugInfoInPDB]
 [Microsoft.VisualC.MiscellaneousBits(64)]
-[System.Runtime.CompilerServices.NativeCppClass]
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 24)]
-internal struct ImageExporter_WMP
+internal sealed unsafe class ImageExporter_WMP : ImageExporter
 {
-    private long storage;
+    /// <summary>The plug-in's options; Save writes with their quality.</summary>
+    private XmlOptionsWMP m_options = new XmlOptionsWMP(null);
+
+    internal ImageExporter_WMP()
+    {
+        m_options.Load();
+    }
+
+    internal override string Name => "WMP image exporter";
+
+    internal override System.Guid GUID => new System.Guid("e7955570-0303-4205-8252-c0fb52db1b0b");
+
+    internal override string Description => "Windows Media Photo images";
+
+    internal override string[] Extensions => new string[] { "wdp", "hdp" };
+
+    internal override bool IsConfigurable => true;
+
+    internal override void Configure(IWin32Window owner)
+    {
+        using (ImageImporterExporter_wmp.OptionsDlg dlg = new ImageImporterExporter_wmp.OptionsDlg())
+        {
+            dlg.Quality.Value = m_options.Quality;
+            dlg.ShowDialog(owner);
+            m_options.Quality = (byte)dlg.Quality.Value;
+            m_options.Save();
+        }
+    }
+
+    internal override void Save(fo* image, string path)
+    {
+        byte[] rgba = new byte[image->m_width * image->m_height * 4];
+        for (int i = 0; i < rgba.Length; i++)
+        {
+            rgba[i] = fo.ToByte(image->m_pixels[i]);
+        }
+        ImageImporterExporter_wmp.WmpCodec.Encode(path, image->m_width, image->m_height, m_options.Quality, rgba);
+    }
 }
 
 [Microsoft.VisualC.DebugInfoInPDB]
 [Microsoft.VisualC.MiscellaneousBits(64)]
-[System.Runtime.CompilerServices.NativeCppClass]
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)]
-internal struct ImageImporter_TIFF
+internal sealed unsafe class ImageImporter_TIFF : ImageImporter
 {
-    private long storage;
+    internal override string Name => "TIFF image importer";
+
+    internal override System.Guid GUID => new System.Guid("41800c90-ca24-41dc-b30a-942ac865631a");
+
+    internal override string Description => "TIFF images";
+
+    internal override string[] Extensions => new string[] { "tif", "tiff" };
+
+    internal override fo* Load(string path)
+    {
+        using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(path))
+        {
+            return fo.FromBitmap(bitmap);
+        }
+    }
 }
 
 [Microsoft.VisualC.DebugInfoInPDB]
 [Microsoft.VisualC.MiscellaneousBits(64)]
-[System.Runtime.CompilerServices.NativeCppClass]
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)]
-internal struct ImageImporter_WMP
+internal sealed unsafe class ImageImporter_WMP : ImageImporter
 {
-    private long storage;
+    internal override string Name => "WMP image importer";
+
+    internal override System.Guid GUID => new System.Guid("a52f653d-d515-43fb-b92b-758c789da6e0");
+
+    internal override string Description => "Windows Media Photo images";
+
+    internal override string[] Extensions => new string[] { "wdp", "hdp" };
+
+    internal override fo* Load(string path)
+    {
+        byte[] rgba = ImageImporterExporter_wmp.WmpCodec.Decode(path, out int width, out int height, out byte quality);
+        fo* img = fo.Create(width, height);
+        for (int i = 0; i < rgba.Length; i++)
+        {
+            img->m_pixels[i] = rgba[i] / 255f;
+        }
+        return img;
+    }
 }
 
 [Microsoft.VisualC.DebugInfoInPDB]

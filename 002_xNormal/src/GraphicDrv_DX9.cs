@@ -1,4 +1,11 @@
 /// <summary>
-/// Opaque native class of 3008 bytes; managed code only passes pointers to it.
+/// The Direct3D 9 graphics driver: a stand-in for the 3D viewer's renderer (see GraphicsDrv).
 /// </summary>
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 3008)] [Microsoft.VisualC.DebugInfoInPDB] [System.Runtime.CompilerServices.NativeCppClass] [Microsoft.VisualC.MiscellaneousBits(64)] internal struct GraphicDrv_DX9 { private long cdk; }
+[Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] internal sealed class GraphicDrv_DX9 : xNormalC_SDK_106.GraphicsDrv
+{
+    internal override string Name => "Direct3D 9 graphics driver";
+
+    internal override System.Guid GUID => new System.Guid("e30c2880-f93e-4f41-907d-739d96175fef");
+
+    internal override string Description => "Hardware viewer driver, Direct3D 9";
+}

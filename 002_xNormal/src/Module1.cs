@@ -183,9 +183,14 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void CrtTerminate();
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern std.bs* CtypeSet(xNormal.Localization* p0, std.bs* p1, std.bs* p2);
+    /// <summary>
+    /// The current language's text for the key p2, into p1; empty when the table lacks the key, so
+    /// the caller keeps its own text.
+    /// </summary>
+    internal unsafe static std.bs* CtypeSet(xNormal.Localization* p0, std.bs* p1, std.bs* p2)
+    {
+        return InitString(p1, xNormal.Localization.Lookup(ToManagedString(p2)));
+    }
 
     [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??1_Container_base0@std@@QAE@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -254,25 +259,49 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void ResetSettings(xNormal.Settings* p0);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.sGUID* GetGUIDOfFilter(xNormalC_SDK_106.sGUID* p0, xNormal.eLAST_FILTER_USED_TYPE p1);
+    /// <summary>
+    /// The GUID of the plug-in whose filter was last used in this kind of file dialog, kept in the
+    /// options store; the empty GUID when none was.
+    /// </summary>
+    internal unsafe static xNormalC_SDK_106.sGUID* GetGUIDOfFilter(xNormalC_SDK_106.sGUID* p0, xNormal.eLAST_FILTER_USED_TYPE p1)
+    {
+        string value = xNormal.OptionsStore.Get("LastFilter." + p1);
+        *(System.Guid*)p0 = value == null ? System.Guid.Empty : new System.Guid(value);
+        return p0;
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void SetGUIDOfLastFilterUsed(xNormal.eLAST_FILTER_USED_TYPE p0, xNormalC_SDK_106.sGUID* p1);
+    internal unsafe static void SetGUIDOfLastFilterUsed(xNormal.eLAST_FILTER_USED_TYPE p0, xNormalC_SDK_106.sGUID* p1)
+    {
+        xNormal.OptionsStore.Set("LastFilter." + p0, ((System.Guid*)p1)->ToString());
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// The category's name as the plug-in manager shows it. p2 points at the ePLUGIN_CATEGORY; the
+    /// text goes into p1 (DisposeStream frees it). The same holds for the two functions below.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern std.bs* GetPluginNameFromPluginCategory(xNormal.PluginManager* p0, std.bs* p1, std.ge* p2);
+    internal unsafe static std.bs* GetPluginNameFromPluginCategory(xNormal.PluginManager* p0, std.bs* p1, std.ge* p2)
+    {
+        return InitString(p1, new string[] { "Image importer", "Image exporter", "Mesh importer", "Mesh exporter", "Renderer", "Tangent basis calculator", "Graphics driver", "Video maker", "Triangulator" }[*(int*)p2]);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// The class a plug-in of the category is written from (Plugin itself where the category adds no calls).
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern std.bs* GetTemplateNameFromPluginCategory(xNormal.PluginManager* p0, std.bs* p1, std.ge* p2);
+    internal unsafe static std.bs* GetTemplateNameFromPluginCategory(xNormal.PluginManager* p0, std.bs* p1, std.ge* p2)
+    {
+        return InitString(p1, "xNormalC_SDK_106." + new string[] { "ImageImporter", "ImageExporter", "MeshImporter", "MeshExporter", "Plugin", "TangentBasisCalculator", "GraphicsDrv", "Plugin", "Triangulator" }[*(int*)p2]);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// The SDK interface a plug-in of the category implements.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern std.bs* GetClassNameFromPluginCategory(xNormal.PluginManager* p0, std.bs* p1, std.ge* p2);
+    internal unsafe static std.bs* GetClassNameFromPluginCategory(xNormal.PluginManager* p0, std.bs* p1, std.ge* p2)
+    {
+        return InitString(p1, "xNormalC_SDK_106." + new string[] { "IImageImporter", "IImageExporter", "IMeshImporter", "IMeshExporter", "IRenderer", "ITangentBasisCalculator", "IGraphicsDrv", "IVideoMaker", "ITriangulator" }[*(int*)p2]);
+    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -701,13 +730,24 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern xNormalC_SDK_106.fo* GetOcclusionHalfSphereByCols(xNormal.PluginManager* p0, xNormalC_SDK_106.IProgressCallback* p1, char* p2, char* p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, int p5, uint p6, float* p7);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Frees the meshes the geometry holds.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void ClearPrimitiveStorage(HostGeometry* p0);
+    internal unsafe static void ClearPrimitiveStorage(HostGeometry* p0)
+    {
+        GetManaged<xNormalC_SDK_106.Geometry>(p0).Meshes.Clear();
+    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern xNormalC_SDK_106.fo* CreateNormalmapFromLitPhotos(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, xNormalC_SDK_106.fo* p2, xNormalC_SDK_106.fo* p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, xNormalC_SDK_106.IProgressCallback* p6);
+
+    // fp::empty(): true when the image container holds no image.
+    internal unsafe static bool bph(xNormalC_SDK_106.fp* p0)
+    {
+        return p0->m_count == 0;
+    }
 
     /// <summary>
     /// Outside a parallel region, and on the master thread, this returns 0.
@@ -735,21 +775,59 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern std.ce* ContainerBase01Construct(std.ce* p0, float p1);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Builds the default triangulator in p0: a GCHandle of its managed plug-in object, so p0 can be
+    /// passed on as an ITriangulator.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Triangulator_Default* TriangulatorDefaultConstruct(Triangulator_Default* p0, xNormalC_SDK_106.IHost* p1);
+    internal unsafe static Triangulator_Default* TriangulatorDefaultConstruct(Triangulator_Default* p0, xNormalC_SDK_106.IHost* p1)
+    {
+        p0->m_handle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(new xNormalPlugins.Triangulator_DefaultPlugin(p1)));
+        return p0;
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void TriangulatorDefaultDestroy(Triangulator_Default* p0);
+    internal unsafe static void TriangulatorDefaultDestroy(Triangulator_Default* p0)
+    {
+        System.Runtime.InteropServices.GCHandle.FromIntPtr(p0->m_handle).Free();
+        p0->m_handle = 0;
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Writes the geometry p2 as the SBM file named by p1; a failure is appended to p3.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void MeshExporterSBMExport(MeshImporterExporter_sbm.MeshExporter_SBM* p0, xNormalC_SDK_106.IString* p1, xNormalC_SDK_106.IGeometry* p2, xNormalC_SDK_106.IString* p3, xNormalC_SDK_106.IProgressCallback* p4);
+    internal unsafe static void MeshExporterSBMExport(MeshImporterExporter_sbm.MeshExporter_SBM* p0, xNormalC_SDK_106.IString* p1, xNormalC_SDK_106.IGeometry* p2, xNormalC_SDK_106.IString* p3, xNormalC_SDK_106.IProgressCallback* p4)
+    {
+        try
+        {
+            MeshImporterExporter_sbm.MeshExporter_SBM.Write(GetManaged<System.Text.StringBuilder>(p1).ToString(), GetManaged<xNormalC_SDK_106.Geometry>(p2));
+        }
+        catch (System.Exception ex)
+        {
+            GetManaged<System.Text.StringBuilder>(p3).Append(ex.Message);
+        }
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Triangulates every mesh of the geometry with the triangulator plug-in p1; a failure is appended
+    /// to p2.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void TriangulateFast(HostGeometry* p0, xNormalC_SDK_106.ITriangulator* p1, xNormalC_SDK_106.IString* p2, xNormalC_SDK_106.IProgressCallback* p3);
+    internal unsafe static void TriangulateFast(HostGeometry* p0, xNormalC_SDK_106.ITriangulator* p1, xNormalC_SDK_106.IString* p2, xNormalC_SDK_106.IProgressCallback* p3)
+    {
+        try
+        {
+            foreach (xNormalC_SDK_106.PolyMesh mesh in GetManaged<xNormalC_SDK_106.Geometry>(p0).Meshes)
+            {
+                GetManaged<xNormalC_SDK_106.Triangulator>(p1).Triangulate(mesh);
+            }
+        }
+        catch (System.Exception ex)
+        {
+            GetManaged<System.Text.StringBuilder>(p2).Append(ex.Message);
+        }
+    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -763,9 +841,14 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void GetHemisphereCosineLone(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, float p5, float p6, float p7, float p8, float p9, xNormalC_SDK_106.IProgressCallback* p10);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// The mesh scale: multiplies the coordinates of the geometry by p1.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void OffsetCoords(HostGeometry* p0, float p1);
+    internal unsafe static void OffsetCoords(HostGeometry* p0, float p1)
+    {
+        HostGeometry.OffsetCoords(GetManaged<xNormalC_SDK_106.Geometry>(p0), p1);
+    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]

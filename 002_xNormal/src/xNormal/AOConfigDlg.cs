@@ -8,6 +8,13 @@ namespace xNormal
 	{
 		unsafe private PluginManager* m_pPM;
 
+		public unsafe AOConfigDlg(PluginManager* pm)
+		{
+			InitializeComponent();
+			m_pPM = pm;
+			Localization.Localize(this);
+		}
+
 		#region Form code
 
 		private void OnClosing(object sender, FormClosingEventArgs e)

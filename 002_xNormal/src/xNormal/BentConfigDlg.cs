@@ -78,6 +78,11 @@ public unsafe partial class BentConfigDlg : Form
 		}
 	}
 
+	void SetLocalization()
+	{
+		Localization.Localize(this);
+	}
+
 	private void DisposeComponents()
 	{
 		IContainer iContainer = components;

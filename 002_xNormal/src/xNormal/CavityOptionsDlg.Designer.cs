@@ -44,6 +44,10 @@ namespace xNormal
 				}
 			}
 		}
+		void SetLocalization()
+		{
+			Localization.Localize(this);
+		}
 		private void DisposeComponents()
 		{
 			Container container = this.components;

@@ -18,6 +18,11 @@ namespace xNormal
 			SetLocalization();
 		}
 
+		void SetLocalization()
+		{
+			Localization.Localize(this);
+		}
+
 		void OnFormClosing(Object sender, FormClosingEventArgs e)
 		{
 			// Cancelling the close and hiding keeps this instance and its settings alive, so the

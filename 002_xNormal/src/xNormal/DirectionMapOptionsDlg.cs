@@ -8,6 +8,9 @@ namespace xNormal
     {
         private unsafe PluginManager* m_pPM;
 
+        // Same order as the Normalization combo's items.
+        internal enum VDMNormalizationType { k_nvtInteractive, k_nvtManual, k_nvtRaw }
+
         //constructor, destructor
         public unsafe DirectionMapOptionsDlg(PluginManager* pm)
         {
@@ -32,6 +35,11 @@ namespace xNormal
                 base.Dispose(true);
                 throw;
             }
+        }
+
+        void SetLocalization()
+        {
+            Localization.Localize(this);
         }
         
         //destroys UI elements

@@ -97,6 +97,49 @@ namespace xNormal {
 
     /////////////////////////////////////////////////////////////////////////////
 
+    // Unattended (-aogpu): the values fill the controls and m_bUserIntervention stays false, so
+    // OnFormLoaded generates and closes.
+    public unsafe SimpleAODlg(PluginManager* pm, string inMsh, uint smoothNormals, float mshScl, bool pvao, string outRes, uint width, uint height, uint nRays, float aoBias, float bright, float intensity, float contrast, float gamma, uint aoDistrib, uint padding, uint precission, bool useCPU, float aoAngle, xNormalC_SDK_106.Color* aoBackgroundCol) {
+      InitializeComponent();
+
+      m_pPM = pm;
+      m_pForm1 = null;
+      m_bUserIntervention = false;
+      m_strErr = null;
+
+      Localize();
+      // Saved settings load first, so the values below override them.
+      LoadSettings();
+
+      InputMeshFile.Text = inMsh;
+      SmoothNormals.SelectedIndex = (int)smoothNormals;
+      MeshScale.Value = (decimal)mshScl;
+      OutputTab.SelectedTab = pvao ? PerVertexTabPage : ImageTabPage;
+      if(pvao) {
+        OutputMeshFile.Text = outRes;
+        SMWidth.Value = width;
+        SMHeight.Value = height;
+      } else {
+        OutputMapFile.Text = outRes;
+        ImageWidth.Value = width;
+        ImageHeight.Value = height;
+      }
+      NSamples.Value = nRays;
+      AOBias.Value = (decimal)aoBias;
+      Bright.Value = (decimal)bright;
+      Intensity.Value = (decimal)intensity;
+      Contrast.Value = (decimal)contrast;
+      Gamma.Value = (decimal)gamma;
+      AODistribution.SelectedIndex = (int)aoDistrib;
+      Padding.Value = padding;
+      PrecissionMode.SelectedIndex = (int)precission;
+      UseCPU.Checked = useCPU;
+      AOAngle.Value = (decimal)aoAngle;
+      AOImgBackgroundColorPanel.BackColor = Color.FromArgb((int)(aoBackgroundCol->r * 255f), (int)(aoBackgroundCol->g * 255f), (int)(aoBackgroundCol->b * 255f));
+    }
+
+    /////////////////////////////////////////////////////////////////////////////
+
     protected override void Dispose(bool disposing) {
       if (disposing) {
         if (components != null) {
@@ -1288,6 +1331,40 @@ namespace xNormal {
         Color selectedColor = cd.Color;
         bgp.BackColor = selectedColor;
       }
+    }
+
+    /////////////////////////////////////////////////////////////////////////////
+
+    private void Localize() {
+      Localization.Localize(this);
+    }
+
+    private void LoadSettings() {
+      // filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+    }
+
+    private void SaveSettings() {
+      // filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+    }
+
+    private void SetDefaults() {
+      // filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+    }
+
+    private void BrowseMeshButton_Click(object sender, EventArgs e) {
+      // filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+    }
+
+    private void BrowseOutputMap_Click(object sender, EventArgs e) {
+      // filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+    }
+
+    private void BrowseOutputMeshButton_Click(object sender, EventArgs e) {
+      // filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+    }
+
+    private void GenerateButton_Click(object sender, EventArgs e) {
+      // filled by: Tool: simple ambient occlusion (GUI and -aogpu)
     }
   }
 }

@@ -19,6 +19,15 @@ unsafe	internal sealed partial class HMToOccDlg : Form
 
 		private Form1						m_pForm1;
 
+		public HMToOccDlg(Form1 parent, PluginManager* pm)
+		{
+			InitializeComponent();
+			m_pPM=pm;
+			m_pForm1=parent;
+			Localize();
+			LoadOptions();
+		}
+
 		// ----------
 		
 		private void OnMinMaxValueClick(object sender,System.EventArgs e)
@@ -186,5 +195,64 @@ unsafe	internal sealed partial class HMToOccDlg : Form
 			}
 		}
 
+		private void Localize()
+		{
+			Localization.Localize(this);
+		}
+
+		private void LoadOptions()
+		{
+			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+		}
+
+		private void SaveOptions()
+		{
+			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+		}
+
+		private void ReleaseHeightmaps()
+		{
+			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+		}
+
+		private void ReleaseOcclusionmaps()
+		{
+			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+		}
+
+		private void SetHeightmapInPictureBox(int level)
+		{
+			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+		}
+
+		private void SetOcclusionmapInPictureBox(int level)
+		{
+			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+		}
+
+		private void HeightContextMenu_Load_Click(object sender,EventArgs e)
+		{
+			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+		}
+
+		private void HeightContextMenu_Paste_Click(object sender,EventArgs e)
+		{
+			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+		}
+
+		private void OnHeightDragDrop(object sender,DragEventArgs e)
+		{
+			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+		}
+
+		private void OcclusionContextMenu_Generate_Click(object sender,EventArgs e)
+		{
+			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+		}
+
+		private void OcclusionContextMenu_Save_Click(object sender,EventArgs e)
+		{
+			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+		}
 	}
 }

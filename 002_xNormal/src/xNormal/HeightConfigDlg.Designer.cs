@@ -46,6 +46,11 @@ namespace xNormal
 			} // end catch
 		} // end constructor
 
+		void SetLocalization()
+		{
+			Localization.Localize(this);
+		}
+
 		/// <summary>Clean up any resources being used.</summary>
 		protected override void Dispose(bool disposing)
 		{

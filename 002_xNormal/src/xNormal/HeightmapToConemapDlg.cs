@@ -8,6 +8,7 @@ namespace xNormal
     using System.Runtime.ExceptionServices;
     using System.Windows.Forms;
     using xNormalC_SDK_106;
+    using Color = System.Drawing.Color;
 
     internal sealed unsafe partial class HeightmapToConemapDlg : Form
     {
@@ -50,6 +51,15 @@ namespace xNormal
         private int m_iHMLvl;
         private int m_iCMLvl;
         private Form1 m_pForm1;
+
+        public HeightmapToConemapDlg(Form1 parent, PluginManager* pm)
+        {
+            this.InitializeComponent();
+            this.m_pPM = pm;
+            this.m_pForm1 = parent;
+            this.Localize();
+            this.LoadOptions();
+        }
 
         private void DisposeComponents()
         {
@@ -533,6 +543,56 @@ namespace xNormal
                     base.Dispose(true);
                 }
             }
+        }
+
+        private void Localize()
+        {
+            Localization.Localize(this);
+        }
+
+        private void LoadOptions()
+        {
+            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+        }
+
+        private void SaveOptions()
+        {
+            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+        }
+
+        private void SetHeightmapInPictureBox(int level)
+        {
+            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+        }
+
+        private void SetConemapInPictureBox(int level)
+        {
+            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+        }
+
+        private void HeightContextMenu_Load_Click(object sender, EventArgs e)
+        {
+            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+        }
+
+        private void HeightContextMenu_Paste_Click(object sender, EventArgs e)
+        {
+            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+        }
+
+        private void OnHeightDragDrop(object sender, DragEventArgs e)
+        {
+            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+        }
+
+        private void ConemapContextMenu_Generate_Click(object sender, EventArgs e)
+        {
+            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+        }
+
+        private void ConemapContextMenu_Save_Click(object sender, EventArgs e)
+        {
+            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
         }
     }
 }

@@ -13,6 +13,13 @@ namespace xNormal
         private TableLayoutPanel tableLayoutPanel1;
         private Container components = null;
 
+        public unsafe LegalDlg(PluginManager* pm)
+        {
+            InitializeComponent();
+            m_pm = pm;
+            Localization.Localize(this);
+        }
+
         /// <summary>
         /// Disposing the container also disposes every component registered in it; setting it to
         /// null makes a second call do nothing.

@@ -23,6 +23,12 @@ namespace xNormal
 		private ToolTip toolTip1;
 		private IContainer components;
 		unsafe PluginManager* m_pPM;
+		public unsafe MultiHighLoadDlg(PluginManager* pm)
+		{
+			InitializeComponent();
+			m_pPM = pm;
+			Localization.Localize(this);
+		}
 		#region Windows Form Designer generated code
 
 		/// <summary>

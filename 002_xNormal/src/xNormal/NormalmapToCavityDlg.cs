@@ -948,5 +948,65 @@ namespace xNormal
 				e.Effect = DragDropEffects.All;
 			}
 		}
+
+		void Localize()
+		{
+			Localization.Localize(this);
+		}
+
+		void LoadOptions()
+		{
+			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+		}
+
+		void SaveOptions()
+		{
+			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+		}
+
+		void ReleaseCavitymaps()
+		{
+			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+		}
+
+		void ReleaseNormalmaps()
+		{
+			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+		}
+
+		void SetNormalmapInPictureBox(int level)
+		{
+			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+		}
+
+		void SetCavitymapInPictureBox(int level)
+		{
+			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+		}
+
+		void NormalmapContextMenu_Load_Click(object sender, EventArgs e)
+		{
+			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+		}
+
+		void NormalmapContextMenu_Paste_Click(object sender, EventArgs e)
+		{
+			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+		}
+
+		void OnNormalDragDrop(object sender, DragEventArgs e)
+		{
+			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+		}
+
+		void CavitymapContextMenu_Generate_Click(object sender, EventArgs e)
+		{
+			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+		}
+
+		void CavitymapContextMenu_Save_Click(object sender, EventArgs e)
+		{
+			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+		}
 	}
 }

@@ -179,5 +179,34 @@ namespace xNormal
             }
         }
 
+        void Localize()
+        {
+            Localization.Localize(this);
+        }
+
+        void LoadSettings()
+        {
+            // filled by: Tool: object/tangent space normal map converter (GUI and -os2ts)
+        }
+
+        void BrowseMeshButton_Click(object sender, EventArgs e)
+        {
+            // filled by: Tool: object/tangent space normal map converter (GUI and -os2ts)
+        }
+
+        void BrowseInputNormalmapButton_Click(object sender, EventArgs e)
+        {
+            // filled by: Tool: object/tangent space normal map converter (GUI and -os2ts)
+        }
+
+        void OnBrowseOutputNormalmapClick(object sender, EventArgs e)
+        {
+            // filled by: Tool: object/tangent space normal map converter (GUI and -os2ts)
+        }
+
+        void GenerateButton_Click(object sender, EventArgs e)
+        {
+            // filled by: Tool: object/tangent space normal map converter (GUI and -os2ts)
+        }
     }
 }

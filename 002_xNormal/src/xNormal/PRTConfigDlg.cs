@@ -27,6 +27,11 @@ namespace xNormal
             }
         }
 
+        void SetLocalization()
+        {
+            Localization.Localize(this);
+        }
+
         protected override void Dispose(bool disposing)
         {
             try

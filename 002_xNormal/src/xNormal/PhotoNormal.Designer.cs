@@ -774,5 +774,60 @@ namespace xNormal
                 base.Dispose(false);
             }
         }
+
+        private void Localize()
+        {
+            Localization.Localize(this);
+        }
+
+        private void ReleaseLeft()
+        {
+            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+        }
+
+        private void ReleaseRight()
+        {
+            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+        }
+
+        private void ReleaseTop()
+        {
+            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+        }
+
+        private void ReleaseBottom()
+        {
+            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+        }
+
+        private void ReleaseNM()
+        {
+            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+        }
+
+        private void LoadImageMenu_Load_Click(global::System.Object sender, global::System.EventArgs e)
+        {
+            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+        }
+
+        private void pasteToolStripMenuItem_Click(global::System.Object sender, global::System.EventArgs e)
+        {
+            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+        }
+
+        private void OnImageDragDrop(global::System.Object sender, global::System.Windows.Forms.DragEventArgs e)
+        {
+            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+        }
+
+        private void PreviewMenu_Generate_Click(global::System.Object sender, global::System.EventArgs e)
+        {
+            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+        }
+
+        private void PreviewMenu_Save_Click(global::System.Object sender, global::System.EventArgs e)
+        {
+            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+        }
     }
 }

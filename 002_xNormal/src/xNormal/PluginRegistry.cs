@@ -12,6 +12,20 @@ namespace xNormal
 
         internal void LoadPlugIns(ProgressCallback progress, bool verbose)
         {
+            Register(new xNormalPlugins.ImageImporter_TGA());
+            Register(new xNormalPlugins.ImageExporter_TGA());
+            Register(new ImageImporter_TIFF());
+            Register(new ImageImporter_WMP());
+            Register(new ImageExporter_WMP());
+            Register(new xNormalPlugins.MeshImporter_OBJ());
+            Register(new MeshImporterExporter_sbm.MeshImporter_SBM());
+            Register(new MeshImporterExporter_sbm.MeshExporter_SBMPlugin());
+            Register(new xNormalPlugins.CMIKK_TangentBasisCalculatorPlugin());
+            Register(new xNormalPlugins.Triangulator_DefaultPlugin(null));
+            Register(new xNormalPlugins.Renderer_Default());
+            Register(new GraphicDrv_DX9());
+            Register(new xNormalPlugins.GraphicDrv_OGL13_GLSL());
+            Register(new RaytracingDrv());
         }
 
         internal void Register(Plugin plugin)

@@ -483,5 +483,15 @@ namespace xNormal
             else
                 base.Dispose(false);
         }
+
+        private void OnPaintPreview(object sender, PaintEventArgs e)
+        {
+            // filled by: Bake: Generate with preview; normal, height and base-texture maps; fine detail
+        }
+
+        private void ReleaseResources()
+        {
+            // filled by: Bake: Generate with preview; normal, height and base-texture maps; fine detail
+        }
     }
 }

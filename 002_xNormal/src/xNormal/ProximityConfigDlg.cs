@@ -28,6 +28,13 @@ namespace xNormal
         private System.ComponentModel.Container components;
         private unsafe PluginManager* m_pPM;
 
+        public unsafe ProximityConfigDlg(PluginManager* pm)
+        {
+            InitializeComponent();
+            m_pPM = pm;
+            Localization.Localize(this);
+        }
+
         private void ReleaseComponents()
         {
             if (null != components) {

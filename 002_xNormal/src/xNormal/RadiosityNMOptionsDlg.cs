@@ -47,6 +47,11 @@ namespace xNormal
       SetLocalization();
     }
 
+    void SetLocalization()
+    {
+      Localization.Localize(this);
+    }
+
 		#region Windows Form Designer generated code
 
     /// <summary>

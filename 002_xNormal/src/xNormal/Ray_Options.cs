@@ -46,5 +46,39 @@ namespace xNormal
             GIRadius = 30u;
             GISamples = 50u;
         }
+
+        /// <summary>Reads the options from the options store; a missing key keeps its default.</summary>
+        internal void Load()
+        {
+            RenderWidth = Get("RenderWidth", RenderWidth);
+            RenderHeight = Get("RenderHeight", RenderHeight);
+            Diagnostics = Get("Diagnostics", Diagnostics);
+            SoftShadows = Get("SoftShadows", SoftShadows ? 1u : 0u) != 0u;
+            GIQuality = Get("GIQuality", GIQuality);
+            GIRadius = Get("GIRadius", GIRadius);
+            GISamples = Get("GISamples", GISamples);
+        }
+
+        internal void Save()
+        {
+            Set("RenderWidth", RenderWidth);
+            Set("RenderHeight", RenderHeight);
+            Set("Diagnostics", Diagnostics);
+            Set("SoftShadows", SoftShadows ? 1u : 0u);
+            Set("GIQuality", GIQuality);
+            Set("GIRadius", GIRadius);
+            Set("GISamples", GISamples);
+        }
+
+        private uint Get(string name, uint value)
+        {
+            string text = OptionsStore.Get("RaytracingDrv." + name);
+            return text == null ? value : uint.Parse(text, m_nfi);
+        }
+
+        private void Set(string name, uint value)
+        {
+            OptionsStore.Set("RaytracingDrv." + name, value.ToString(m_nfi));
+        }
     }
 }

@@ -45,6 +45,10 @@ namespace xNormal {
 			}
 		}
 
+		void SetLocalization() {
+			Localization.Localize(this);
+		}
+
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>

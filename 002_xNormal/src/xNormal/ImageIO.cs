@@ -1,0 +1,50 @@
+namespace xNormal
+{
+    using xNormalC_SDK_106;
+
+    /// <summary>
+    /// Loads and saves images through the registered image plug-ins, choosing the plug-in by the file's
+    /// extension. A failure throws an exception whose message names the file, for the window to show.
+    /// </summary>
+    internal static unsafe class ImageIO
+    {
+        internal static fo* LoadImage(PluginManager* pm, string path)
+        {
+            ImageImporter importer = Find<ImageImporter>(pm, path);
+            try
+            {
+                return importer.Load(path);
+            }
+            catch (System.Exception e)
+            {
+                throw new System.Exception("Cannot read the image file " + path + ": " + e.Message, e);
+            }
+        }
+
+        internal static void SaveImage(PluginManager* pm, fo* image, string path)
+        {
+            ImageExporter exporter = Find<ImageExporter>(pm, path);
+            try
+            {
+                exporter.Save(image, path);
+            }
+            catch (System.Exception e)
+            {
+                throw new System.Exception("Cannot write the image file " + path + ": " + e.Message, e);
+            }
+        }
+
+        private static T Find<T>(PluginManager* pm, string path) where T : Plugin
+        {
+            string extension = System.IO.Path.GetExtension(path).TrimStart('.').ToLowerInvariant();
+            foreach (T plugin in Module1.GetManaged<PluginRegistry>(pm).Of<T>())
+            {
+                if (System.Array.IndexOf(plugin.Extensions, extension) >= 0)
+                {
+                    return plugin;
+                }
+            }
+            throw new System.Exception("No image plug-in handles the file " + path + " (unknown extension)");
+        }
+    }
+}

@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using xNormalC_SDK_106;
+using Xunit;
+
+public unsafe class ImageServicesTests : IDisposable
+{
+    private readonly string m_dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+    private readonly xNormal.PluginManager* m_pm = (xNormal.PluginManager*)Module1.@new(8);
+
+    public ImageServicesTests()
+    {
+        Directory.CreateDirectory(m_dir);
+        xNormal.OptionsStore.FilePath = Path.Combine(m_dir, "options.xml");
+        Module1.CreatePluginManager(m_pm);
+    }
+
+    public void Dispose()
+    {
+        Module1.PluginManagerDestroy(m_pm);
+        Module1.delete(m_pm);
+        Directory.Delete(m_dir, true);
+    }
+
+    /// <summary>Registers the plug-ins, saves a 3x2 image with every channel different as file and loads it back.</summary>
+    private fo* RoundTrip(string file)
+    {
+        Module1.LoadPlugIns(m_pm, null, false);
+        fo* img = fo.Create(3, 2);
+        for (int i = 0; i < 24; i++) img->m_pixels[i] = (i * 10) / 255f;
+        xNormal.ImageIO.SaveImage(m_pm, img, Path.Combine(m_dir, file));
+        fo* back = xNormal.ImageIO.LoadImage(m_pm, Path.Combine(m_dir, file));
+        Assert.Equal(3, back->m_width);
+        Assert.Equal(2, back->m_height);
+        for (int i = 0; i < 24; i++) Assert.Equal(img->m_pixels[i], back->m_pixels[i]);
+        fo.Release(img);
+        return back;
+    }
+
+    [Fact]
+    public void TgaRoundTripKeepsSizeAndPixels()
+    {
+        fo.Release(RoundTrip("x.tga"));
+    }
+
+    [Fact]
+    public void WmpRoundTripKeepsPixelsAndStoresTheQuality()
+    {
+        xNormal.OptionsStore.Set("ImageExporter_WMP.Quality", "80");
+        fo.Release(RoundTrip("x.wdp"));
+        ImageImporterExporter_wmp.WmpCodec.Decode(Path.Combine(m_dir, "x.wdp"), out _, out _, out byte quality);
+        Assert.Equal(80, quality);
+    }
+
+    [Fact]
+    public void RleTgaWithBottomLeftOriginIsRead()
+    {
+        // 2x2, 24 bits, RLE, rows bottom up: a run of three blue pixels, then one raw red pixel (top right).
+        byte[] file = { 0, 0, 10, 0, 0, 0, 0, 0, 0, 0, 0, 0, 2, 0, 2, 0, 24, 0, 0x82, 255, 0, 0, 0x00, 0, 0, 255 };
+        File.WriteAllBytes(Path.Combine(m_dir, "r.tga"), file);
+        fo* img = new xNormalPlugins.ImageImporter_TGA().Load(Path.Combine(m_dir, "r.tga"));
+        Assert.Equal(new float[] { 1, 0, 0, 1 }, new[] { img->m_pixels[4], img->m_pixels[5], img->m_pixels[6], img->m_pixels[7] });
+        Assert.Equal(new float[] { 0, 0, 1, 1 }, new[] { img->m_pixels[8], img->m_pixels[9], img->m_pixels[10], img->m_pixels[11] });
+        fo.Release(img);
+    }
+
+    [Fact]
+    public void TiffIsImported()
+    {
+        string path = Path.Combine(m_dir, "x.tif");
+        using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(2, 1))
+        {
+            bmp.SetPixel(1, 0, System.Drawing.Color.FromArgb(255, 51, 102, 204));
+            bmp.Save(path, System.Drawing.Imaging.ImageFormat.Tiff);
+        }
+        fo* img = new ImageImporter_TIFF().Load(path);
+        Assert.Equal(new float[] { 0.2f, 0.4f, 0.8f }, new[] { img->m_pixels[4], img->m_pixels[5], img->m_pixels[6] });
+        fo.Release(img);
+    }
+
+    [Fact]
+    public void UnreadableOrUnknownFilesGiveAMessageNamingThem()
+    {
+        string bad = Path.Combine(m_dir, "bad.tga"), unknown = Path.Combine(m_dir, "x.png");
+        File.WriteAllBytes(bad, new byte[] { 1, 2, 3 });
+        Module1.LoadPlugIns(m_pm, null, false);
+        Assert.Contains(bad, Assert.ThrowsAny<System.Exception>(() => xNormal.ImageIO.LoadImage(m_pm, bad)).Message);
+        Assert.Contains(unknown, Assert.ThrowsAny<System.Exception>(() => xNormal.ImageIO.LoadImage(m_pm, unknown)).Message);
+    }
+
+    [Fact]
+    public void OptionsAndTheLastFilterAreSavedAndReadBack()
+    {
+        xNormal.OptionsStore.Set("A", "1");
+        xNormal.OptionsStore.Set("B", "2");
+        xNormal.OptionsStore.Set("A", "3");
+        Guid guid = Guid.NewGuid(), back;
+        Module1.SetGUIDOfLastFilterUsed(xNormal.eLAST_FILTER_USED_TYPE.ImageExport, (sGUID*)&guid);
+        Module1.GetGUIDOfFilter((sGUID*)&back, xNormal.eLAST_FILTER_USED_TYPE.ImageExport);
+        Assert.Equal(new[] { "3", "2", null }, new[] { xNormal.OptionsStore.Get("A"), xNormal.OptionsStore.Get("B"), xNormal.OptionsStore.Get("C") });
+        Assert.Equal(guid, back);
+    }
+}
