@@ -3,25 +3,8 @@ using System.IO;
 using xNormalC_SDK_106;
 using Xunit;
 
-public unsafe class ImageServicesTests : IDisposable
+public unsafe class ImageServicesTests : PluginManagerTestBase
 {
-    private readonly string m_dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-    private readonly xNormal.PluginManager* m_pm = (xNormal.PluginManager*)Module1.@new(8);
-
-    public ImageServicesTests()
-    {
-        Directory.CreateDirectory(m_dir);
-        xNormal.OptionsStore.FilePath = Path.Combine(m_dir, "options.xml");
-        Module1.CreatePluginManager(m_pm);
-    }
-
-    public void Dispose()
-    {
-        Module1.PluginManagerDestroy(m_pm);
-        Module1.delete(m_pm);
-        Directory.Delete(m_dir, true);
-    }
-
     /// <summary>Registers the plug-ins, saves a 3x2 image with every channel different as file and loads it back.</summary>
     private fo* RoundTrip(string file)
     {

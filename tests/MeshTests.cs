@@ -5,24 +5,11 @@ using System.Linq;
 using xNormalC_SDK_106;
 using Xunit;
 
-public unsafe class MeshTests : IDisposable
+public unsafe class MeshTests : PluginManagerTestBase
 {
-    private readonly string m_dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-    private readonly xNormal.PluginManager* m_pm = (xNormal.PluginManager*)Module1.@new(8);
-
     public MeshTests()
     {
-        Directory.CreateDirectory(m_dir);
-        xNormal.OptionsStore.FilePath = Path.Combine(m_dir, "options.xml");
-        Module1.CreatePluginManager(m_pm);
         Module1.LoadPlugIns(m_pm, null, false);
-    }
-
-    public void Dispose()
-    {
-        Module1.PluginManagerDestroy(m_pm);
-        Module1.delete(m_pm);
-        Directory.Delete(m_dir, true);
     }
 
     [Fact]

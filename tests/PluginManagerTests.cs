@@ -7,24 +7,11 @@ using xNormal;
 using xNormalC_SDK_106;
 using Xunit;
 
-public unsafe class PluginManagerTests : IDisposable
+public unsafe class PluginManagerTests : PluginManagerTestBase
 {
-    private readonly string m_dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-    private readonly PluginManager* m_pm = (PluginManager*)Module1.@new(8);
-
     public PluginManagerTests()
     {
-        Directory.CreateDirectory(m_dir);
-        OptionsStore.FilePath = Path.Combine(m_dir, "options.xml");
-        Module1.CreatePluginManager(m_pm);
         Module1.LoadPlugIns(m_pm, null, false);
-    }
-
-    public void Dispose()
-    {
-        Module1.PluginManagerDestroy(m_pm);
-        Module1.delete(m_pm);
-        Directory.Delete(m_dir, true);
     }
 
     private static T Get<T>(object dlg, string name)
