@@ -36,15 +36,7 @@ namespace xNormal
 
         private static T Find<T>(PluginManager* pm, string path) where T : Plugin
         {
-            string extension = System.IO.Path.GetExtension(path).TrimStart('.').ToLowerInvariant();
-            foreach (T plugin in Module1.GetManaged<PluginRegistry>(pm).Of<T>())
-            {
-                if (System.Array.IndexOf(plugin.Extensions, extension) >= 0)
-                {
-                    return plugin;
-                }
-            }
-            throw new System.Exception("No image plug-in handles the file " + path + " (unknown extension)");
+            return Module1.GetManaged<PluginRegistry>(pm).ForFile<T>(path) ?? throw new System.Exception("No image plug-in handles the file " + path + " (unknown extension)");
         }
     }
 }

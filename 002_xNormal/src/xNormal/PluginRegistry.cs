@@ -45,6 +45,20 @@ namespace xNormal
             }
         }
 
+        /// <summary>The first plug-in of type T that handles the file's extension; null when none does.</summary>
+        internal T ForFile<T>(string path) where T : Plugin
+        {
+            string extension = System.IO.Path.GetExtension(path).TrimStart('.').ToLowerInvariant();
+            foreach (T plugin in Of<T>())
+            {
+                if (System.Array.IndexOf(plugin.Extensions, extension) >= 0)
+                {
+                    return plugin;
+                }
+            }
+            return null;
+        }
+
         internal Plugin Find(System.Guid guid)
         {
             return Plugins.Find(p => p.GUID == guid);

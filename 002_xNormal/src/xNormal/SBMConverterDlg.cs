@@ -103,11 +103,10 @@ namespace xNormal
         private unsafe string ConvertFile(string file)
         {
             PluginRegistry registry = Module1.GetManaged<PluginRegistry>(m_pPM);
-            string extension = System.IO.Path.GetExtension(file).TrimStart('.').ToLowerInvariant();
-            MeshImporter importer = registry.Of<MeshImporter>().FirstOrDefault(p => Array.IndexOf(p.Extensions, extension) >= 0);
+            MeshImporter importer = registry.ForFile<MeshImporter>(file);
             if (importer == null)
             {
-                return "no mesh importer reads ." + extension + " files";
+                return "no mesh importer reads " + System.IO.Path.GetExtension(file).ToLowerInvariant() + " files";
             }
             System.Text.StringBuilder err = new System.Text.StringBuilder();
             HostGeometry* pGeometry = null;
