@@ -534,21 +534,29 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void HostHostDoTheWork(HostHost* p0, sbyte* p1);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern uint HeightmapGetWidth(Heightmap* p0);
+    internal unsafe static uint HeightmapGetWidth(Heightmap* p0)
+    {
+        return (uint)p0->m_width;
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern uint HeightmapGetHeight(Heightmap* p0);
+    internal unsafe static uint HeightmapGetHeight(Heightmap* p0)
+    {
+        return (uint)p0->m_height;
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern float HeightmapGetPixel(Heightmap* p0, uint p1, uint p2);
+    internal unsafe static float HeightmapGetPixel(Heightmap* p0, uint p1, uint p2)
+    {
+        return p0->m_heights[(long)p2 * p0->m_width + p1];
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void HeightmapSetPixel(Heightmap* p0, uint p1, uint p2, float p3);
+    internal unsafe static void HeightmapSetPixel(Heightmap* p0, uint p1, uint p2, float p3)
+    {
+        p0->m_heights[(long)p2 * p0->m_width + p1] = p3;
+    }
 
     [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??1_Container_base01@std@@QAE@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -660,9 +668,11 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern sbyte TreeEmpty(std.cc* p0);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Heightmap* CreateHeightmap(Heightmap* p0, xNormalC_SDK_106.fo* p1, Heightmap.eHEIGHT_SOURCE p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3);
+    internal unsafe static Heightmap* CreateHeightmap(Heightmap* p0, xNormalC_SDK_106.fo* p1, Heightmap.eHEIGHT_SOURCE p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3)
+    {
+        return Heightmap.Create(p0, p1, p2, p3);
+    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
