@@ -33,6 +33,45 @@ namespace xNormal
             doc.Save(FilePath);
         }
 
+        /// <summary>
+        /// Sets each control that has a value stored under prefix + its name: a check box's state, a
+        /// list's index or a number (read with nfi); the others keep theirs.
+        /// </summary>
+        internal static void LoadControls(string prefix, System.IFormatProvider nfi, params System.Windows.Forms.Control[] controls)
+        {
+            foreach (System.Windows.Forms.Control control in controls)
+            {
+                string value = Get(prefix + control.Name);
+                if (value == null)
+                {
+                    continue;
+                }
+                if (control is System.Windows.Forms.CheckBox check)
+                {
+                    check.Checked = bool.Parse(value);
+                }
+                else if (control is System.Windows.Forms.ComboBox combo)
+                {
+                    combo.SelectedIndex = int.Parse(value, nfi);
+                }
+                else
+                {
+                    ((System.Windows.Forms.NumericUpDown)control).Value = decimal.Parse(value, nfi);
+                }
+            }
+        }
+
+        /// <summary>Stores each control's value (as LoadControls reads it) under prefix + its name.</summary>
+        internal static void SaveControls(string prefix, System.IFormatProvider nfi, params System.Windows.Forms.Control[] controls)
+        {
+            foreach (System.Windows.Forms.Control control in controls)
+            {
+                System.Windows.Forms.CheckBox check = control as System.Windows.Forms.CheckBox;
+                System.Windows.Forms.ComboBox combo = control as System.Windows.Forms.ComboBox;
+                Set(prefix + control.Name, check != null ? check.Checked.ToString() : combo != null ? combo.SelectedIndex.ToString(nfi) : ((System.Windows.Forms.NumericUpDown)control).Value.ToString(nfi));
+            }
+        }
+
         private static System.Xml.XmlDocument Read()
         {
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
