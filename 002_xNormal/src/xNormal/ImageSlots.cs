@@ -68,7 +68,10 @@ namespace xNormal
             slot = null;
         }
 
-        /// <summary>Shows the level in the panel as its one PictureBox (alpha as grey when alpha is checked), enables the toggles, writes the size.</summary>
+        /// <summary>
+        /// Shows the level in the panel as its one PictureBox (alpha as grey when alpha is checked; the
+        /// context menu of the panel or its nearest container that has one), enables the toggles, writes the size.
+        /// </summary>
         internal static void Show(fp* slot, int level, Panel panel, CheckBox rgb, CheckBox alpha, Label size)
         {
             fo* img = fp.Level(slot, level);
@@ -81,7 +84,10 @@ namespace xNormal
             PictureBox box = new PictureBox();
             box.SizeMode = PictureBoxSizeMode.AutoSize;
             box.Image = fo.ToBitmap(img, alpha.Checked);
-            box.ContextMenuStrip = panel.ContextMenuStrip;
+            for (Control owner = panel; owner != null && box.ContextMenuStrip == null; owner = owner.Parent)
+            {
+                box.ContextMenuStrip = owner.ContextMenuStrip;
+            }
             panel.Controls.Add(box);
             rgb.Enabled = true;
             alpha.Enabled = true;
