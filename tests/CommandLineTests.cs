@@ -49,7 +49,11 @@ public unsafe class CommandLineTests
         Module1.CreatePluginManager(&pm);
         try
         {
-            Module1.ParseSimpleAOArgs(&pm, "-aogpu in.obj 0 1.0 pi ao.tga 512 512 64 0.01 0.0 1.0 1.0 1.0 0 2 CPU false 178.5 1.0 1.0 1.0".Split(' '));
+            // No plug-ins are loaded, so nothing reads in.obj: the tool reports it through GetErr, which
+            // ShowSimpleAODialog throws.
+            xNormal.PluginManager* ppm = &pm;
+            Exception e = Assert.Throws<Exception>(() => Module1.ParseSimpleAOArgs(ppm, "-aogpu in.obj 0 1.0 pi ao.tga 512 512 64 0.01 0.0 1.0 1.0 1.0 0 2 CPU false 178.5 1.0 1.0 1.0".Split(' ')));
+            Assert.Contains("in.obj", e.Message);
         }
         finally
         {

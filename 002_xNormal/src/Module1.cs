@@ -736,9 +736,15 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern xNormalC_SDK_106.fo* CreateCavitymap(xNormalC_SDK_106.fo* p0, eCREATECAVITY_METHOD p1, float p2, float p3, uint p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, xNormalC_SDK_106.IProgressCallback* p7);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Simple AO per vertex of the mesh file p2 into the SBM p3 (p4 CPU, p5 distribution, p6 rays, p7 the
+    /// other values): see xNormal.SimpleAO.HalfSphereByCols.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* GetOcclusionHalfSphereByCols(xNormal.PluginManager* p0, xNormalC_SDK_106.IProgressCallback* p1, char* p2, char* p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, int p5, uint p6, float* p7);
+    internal unsafe static xNormalC_SDK_106.fo* GetOcclusionHalfSphereByCols(xNormal.PluginManager* p0, xNormalC_SDK_106.IProgressCallback* p1, char* p2, char* p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, int p5, uint p6, float* p7)
+    {
+        return xNormal.SimpleAO.HalfSphereByCols(p0, new string(p2), new string(p3), p4, p5, p6, p7);
+    }
 
     /// <summary>
     /// Frees the meshes the geometry holds.
@@ -839,17 +845,35 @@ internal partial class Module1
         }
     }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Simple AO image (p10 x p11) of the meshes p0: p2 rays, p3 distribution, p4 bias, p5 edge padding,
+    /// p6..p9 bright, intensity, contrast, gamma, p13 background; p12 (precision) and p1 are not needed.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* GetHemisphereCosineWithColor(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.Color* p13, xNormalC_SDK_106.IProgressCallback* p14);
+    internal unsafe static xNormalC_SDK_106.fo* GetHemisphereCosineWithColor(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.Color* p13, xNormalC_SDK_106.IProgressCallback* p14)
+    {
+        return xNormal.SimpleAO.Image(GetManaged<xNormalC_SDK_106.Geometry>(p0), p2, p3, p4, p5, p6, p7, p8, p9, (int)p10, (int)p11, *p13);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Simple AO per vertex over the hemisphere (the shadow-map way: p10 x p11 maps at precision p12 chose
+    /// only how), into the vertex colours of p0; values as GetHemisphereCosineWithColor.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void GetHemisphereCosine(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.IProgressCallback* p13);
+    internal unsafe static void GetHemisphereCosine(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.IProgressCallback* p13)
+    {
+        xNormal.SimpleAO.PerVertex(GetManaged<xNormalC_SDK_106.Geometry>(p0), p2, p3, p4, p6, p7, p8, p9, 180f);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Simple AO per vertex on the CPU into the vertex colours of p0: p2 rays, p3 distribution, p4 bias,
+    /// p5..p8 bright, intensity, contrast, gamma, p9 the cone angle in degrees.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void GetHemisphereCosineLone(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, float p5, float p6, float p7, float p8, float p9, xNormalC_SDK_106.IProgressCallback* p10);
+    internal unsafe static void GetHemisphereCosineLone(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, float p5, float p6, float p7, float p8, float p9, xNormalC_SDK_106.IProgressCallback* p10)
+    {
+        xNormal.SimpleAO.PerVertex(GetManaged<xNormalC_SDK_106.Geometry>(p0), p2, p3, p4, p5, p6, p7, p8, p9);
+    }
 
     /// <summary>
     /// The mesh scale: multiplies the coordinates of the geometry by p1.

@@ -1381,9 +1381,10 @@ namespace xNormal
 		{
 			// filled by: Tool: height map to cone map (HeightmapToConemapDlg)
 		}
-		private void SimpleAOCalculatorButton_Click(object sender, EventArgs e)
+		private unsafe void SimpleAOCalculatorButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+			SimpleAODlg dlg = new SimpleAODlg(this, m_pPM);
+			dlg.ShowDialog();
 		}
 		private void OnRayDistanceCalculatorClick(object sender, EventArgs e)
 		{

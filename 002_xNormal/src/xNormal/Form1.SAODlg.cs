@@ -1340,31 +1340,93 @@ namespace xNormal {
     }
 
     private void LoadSettings() {
-      // filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+      // What was never stored keeps the defaults.
+      SetDefaults();
+      OptionsStore.LoadControls("SimpleAODlg.", System.Globalization.CultureInfo.InvariantCulture, SettingControls());
+      foreach(TextBox box in new TextBox[] { InputMeshFile, OutputMapFile, OutputMeshFile }) {
+        box.Text = OptionsStore.Get("SimpleAODlg." + box.Name) ?? box.Text;
+      }
+      string bg = OptionsStore.Get("SimpleAODlg.AOImgBackgroundColorPanel");
+      if(bg != null) {
+        AOImgBackgroundColorPanel.BackColor = Color.FromArgb(int.Parse(bg, System.Globalization.CultureInfo.InvariantCulture));
+      }
     }
 
     private void SaveSettings() {
-      // filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+      OptionsStore.SaveControls("SimpleAODlg.", System.Globalization.CultureInfo.InvariantCulture, SettingControls());
+      foreach(TextBox box in new TextBox[] { InputMeshFile, OutputMapFile, OutputMeshFile }) {
+        OptionsStore.Set("SimpleAODlg." + box.Name, box.Text);
+      }
+      OptionsStore.Set("SimpleAODlg.AOImgBackgroundColorPanel", AOImgBackgroundColorPanel.BackColor.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
+    }
+
+    private Control[] SettingControls() {
+      return new Control[] { SmoothNormals, MeshScale, ImageWidth, ImageHeight, SMWidth, SMHeight, NSamples, AOBias, Bright, AODistribution, Padding, Intensity, Contrast, Gamma, UseCPU, AOAngle, PrecissionMode };
     }
 
     private void SetDefaults() {
-      // filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+      // The designer's values, and the first entry of the lists that have none (precision FP16).
+      SmoothNormals.SelectedIndex = 0;
+      MeshScale.Value = 1m;
+      ImageWidth.Value = ImageHeight.Value = SMWidth.Value = SMHeight.Value = 512m;
+      NSamples.Value = 64m;
+      AOBias.Value = 0.04m;
+      Bright.Value = 0m;
+      AODistribution.SelectedIndex = 0;
+      Padding.Value = 2m;
+      Intensity.Value = Contrast.Value = Gamma.Value = 1m;
+      UseCPU.Checked = false;
+      AOAngle.Value = 178m;
+      PrecissionMode.SelectedIndex = 1;
+      AOImgBackgroundColorPanel.BackColor = Color.White;
     }
 
-    private void BrowseMeshButton_Click(object sender, EventArgs e) {
-      // filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+    private unsafe void BrowseMeshButton_Click(object sender, EventArgs e) {
+      string[] files = PluginFileDialogs.BrowseOpen(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.MeshImporter, eLAST_FILTER_USED_TYPE.MeshImport, false, this);
+      if(files != null) {
+        InputMeshFile.Text = files[0];
+      }
     }
 
-    private void BrowseOutputMap_Click(object sender, EventArgs e) {
-      // filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+    private unsafe void BrowseOutputMap_Click(object sender, EventArgs e) {
+      OutputMapFile.Text = PluginFileDialogs.BrowseSave(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.ImageExporter, eLAST_FILTER_USED_TYPE.ImageExport, this) ?? OutputMapFile.Text;
     }
 
-    private void BrowseOutputMeshButton_Click(object sender, EventArgs e) {
-      // filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+    private unsafe void BrowseOutputMeshButton_Click(object sender, EventArgs e) {
+      OutputMeshFile.Text = PluginFileDialogs.BrowseSave(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.MeshExporter, eLAST_FILTER_USED_TYPE.MeshExport, this) ?? OutputMeshFile.Text;
     }
 
-    private void GenerateButton_Click(object sender, EventArgs e) {
-      // filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+    private unsafe void GenerateButton_Click(object sender, EventArgs e) {
+      // Image tab: the AO of the UV layout saved by the image exporter of the file's extension;
+      // Per-vertex tab: the AO as vertex colours of the output mesh.
+      xNormalC_SDK_106.fo* img = null;
+      std.gc* gc = null;
+      Cursor = Cursors.WaitCursor;
+      try {
+        if(OutputTab.SelectedTab == ImageTabPage) {
+          gc = (std.gc*)Module1.NewManagedHolder(MeshLoader.Load(m_pPM, InputMeshFile.Text, (uint)SmoothNormals.SelectedIndex, (float)MeshScale.Value), (ulong)sizeof(std.gc));
+          Color c = AOImgBackgroundColorPanel.BackColor;
+          xNormalC_SDK_106.Color bg = new xNormalC_SDK_106.Color { r = c.R / 255f, g = c.G / 255f, b = c.B / 255f, a = 1f };
+          img = Module1.GetHemisphereCosineWithColor(gc, null, (uint)NSamples.Value, (xNormalC_SDK_106.eAO_DISTRIBUTION)AODistribution.SelectedIndex, (float)AOBias.Value, (uint)Padding.Value,
+            (float)Bright.Value, (float)Intensity.Value, (float)Contrast.Value, (float)Gamma.Value, (uint)ImageWidth.Value, (uint)ImageHeight.Value, (uint)PrecissionMode.SelectedIndex, &bg, null);
+          ImageIO.SaveImage(m_pPM, img, OutputMapFile.Text);
+        } else {
+          float* values = stackalloc float[] { (float)MeshScale.Value, (float)AOBias.Value, (float)Bright.Value, (float)Intensity.Value, (float)Contrast.Value, (float)Gamma.Value,
+            (float)AOAngle.Value, (float)SMWidth.Value, (float)SMHeight.Value, PrecissionMode.SelectedIndex };
+          fixed(char* inMsh = InputMeshFile.Text, outMsh = OutputMeshFile.Text) {
+            img = Module1.GetOcclusionHalfSphereByCols(m_pPM, null, inMsh, outMsh, UseCPU.Checked, AODistribution.SelectedIndex, (uint)NSamples.Value, values);
+          }
+        }
+      } catch(Exception ex) {
+        m_strErr = ex.Message;
+        if(m_bUserIntervention) {
+          MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+      } finally {
+        Cursor = Cursors.Default;
+        xNormalC_SDK_106.fo.Release(img);
+        Module1.FreeManagedHolder(gc);
+      }
     }
   }
 }
