@@ -133,6 +133,19 @@ namespace xNormal
             return Trace(origin, dir, min, max, true, ref hit);
         }
 
+        private static void Slab(float lo, float hi, float inv, ref float near, ref float far)
+        {
+            float t0 = lo * inv, t1 = hi * inv;
+            if (t0 > t1)
+            {
+                float t = t0;
+                t0 = t1;
+                t1 = t;
+            }
+            near = t0 > near ? t0 : near;
+            far = t1 < far ? t1 : far;
+        }
+
         private unsafe bool Trace(Vector o, Vector d, float min, float max, bool any, ref Hit hit)
         {
             if (m_order.Length == 0)
@@ -149,14 +162,13 @@ namespace xNormal
             while (top > 0)
             {
                 int node = stack[--top];
+                // Slabs; a NaN (a ray along a box side) leaves the bounds as they were.
                 int b = node * 6;
-                float t0 = (m_box[b] - o.x) * ix, t1 = (m_box[b + 3] - o.x) * ix;
-                float near = System.Math.Min(t0, t1), far = System.Math.Max(t0, t1);
-                t0 = (m_box[b + 1] - o.y) * iy; t1 = (m_box[b + 4] - o.y) * iy;
-                near = System.Math.Max(near, System.Math.Min(t0, t1)); far = System.Math.Min(far, System.Math.Max(t0, t1));
-                t0 = (m_box[b + 2] - o.z) * iz; t1 = (m_box[b + 5] - o.z) * iz;
-                near = System.Math.Max(near, System.Math.Min(t0, t1)); far = System.Math.Min(far, System.Math.Max(t0, t1));
-                if (!(near <= far) || far < min || near > max)
+                float near = min, far = max;
+                Slab(m_box[b] - o.x, m_box[b + 3] - o.x, ix, ref near, ref far);
+                Slab(m_box[b + 1] - o.y, m_box[b + 4] - o.y, iy, ref near, ref far);
+                Slab(m_box[b + 2] - o.z, m_box[b + 5] - o.z, iz, ref near, ref far);
+                if (near > far)
                 {
                     continue;
                 }
