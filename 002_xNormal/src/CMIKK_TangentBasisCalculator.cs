@@ -1,5 +1,8 @@
 [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct CMIKK_TangentBasisCalculator { /* GCHandle of the xNormalPlugins.CMIKK_TangentBasisCalculatorPlugin it stands for (an ITangentBasisCalculator). */ internal nint m_handle;
 
+    /// <summary>The calculator's native options block (the 3ds Max exporter plug-in names it); this calculator has none.</summary>
+    [System.Runtime.CompilerServices.NativeCppClass] internal struct Options { private int m_unused; }
+
     /// <summary>
     /// Fills the tangent frames of mesh: one per distinct position/normal/UV corner, from the UV
     /// directions of the faces around it, made perpendicular to the normal; the binormal is

@@ -28,7 +28,11 @@ internal struct WStr
 [NativeCppClass]
 internal struct Point3
 {
-  private int dummy;
+  internal float x;
+
+  internal float y;
+
+  internal float z;
 
   public static unsafe void AssignFrom(Point3* target, Point3* source)
   {

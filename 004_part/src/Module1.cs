@@ -1,3 +1,7 @@
+// The imports whose DllImport named no library: one that this plug-in's code calls now calls the 3ds Max
+// stand-in (MaxSdk, stubs/Max); one that nothing calls keeps only its MethodImpl line, a declared native like
+// the file's others.
+extern alias prog;
 using System;
 using System.Diagnostics;
 using System.Reflection;
@@ -46,357 +50,286 @@ internal unsafe partial class Module1
 	[SecurityCritical]
 	public static extern void* EncodePointer(void* Ptr);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ulong GetLocaleId(std.locale.LocaleId* localeId);
+	internal static extern ulong GetLocaleId(std.locale.id* localeId);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void RegisterFacet(std.locale._Locimp* impl, std.locale.facet* facet, ulong id);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int ConvertNarrowToWide(std.BufferHandle* buffer, int* state, char* first, char* last, char** next, sbyte* firstOut, sbyte* lastOut, sbyte** nextOut);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern std.BufferHandle* ResizeBufferObject(std.BufferHandle* buffer, ulong size);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern ulong InstallFacets(std.locale.facet** facets, std.locale* locale);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void ReleaseBuffer(std.BufferHandle* buffer);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void ThrowOutOfRange(MaxSDK.Util.OutOfRangeException* exception);
+	internal static void ThrowOutOfRange(MaxSDK.Util.OutOfRangeException* exception) => MaxSdk.ThrowOutOfRange(exception);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern Point3* InitPoint3(Point3* point, float x, float y, float z);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern Point3* InitPoint3(Point3* point, Point3* source);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern std.CStringBuffer* AppendCString(std.CStringBuffer* buffer, sbyte* text);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern MaxSDK.Util.OutOfRangeException* InitOutOfRangeException(MaxSDK.Util.OutOfRangeException* exception, MaxSDK.Util.OutOfRangeException* source);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void* AllocateMemory(ulong size);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int __CxxQueryExceptionSize();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int __CxxDetectRethrow(void* exception);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern ExtendedInterface* GetCOREInterface7();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _CxxThrowException(void* exception, _s__ThrowInfo* throwInfo);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern CStr* AssignCString(CStr* target, sbyte* text);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void* AllocateHeap(ulong size);
+	internal static void* AllocateHeap(ulong size) => MaxSdk.AllocateHeap(size);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void FreeHeap(void* block);
+	internal static void FreeHeap(void* block) => MaxSdk.FreeHeap(block);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void ReleaseHeapBlock(void* block);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void __CxxUnregisterExceptionObject(void* exceptionObject, int rethrow);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void delete(void* block);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern MaxSDK.Util.OutOfRangeException* InitOutOfRangeException(MaxSDK.Util.OutOfRangeException* exception, char* message);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int __CxxExceptionFilter(void* exception, void* type, int adjectives, void* handler);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void FreeBlock(void* block);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int CoInitialize(void* reserved);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int IsProcessorFeaturePresent(uint feature);
+	internal static int IsProcessorFeaturePresent(uint feature)
+	{
+		// The SSE code this test guarded is not in this build: the plug-in's own code is managed and
+		// needs no processor feature, so every feature it asks for is present, on x86 and Arm alike.
+		return 1;
+	}
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int MessageBoxA(HWND__* owner, sbyte* text, sbyte* caption, uint type);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int __CxxRegisterExceptionObject(void* exception, void* storage);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern Interface* GetCOREInterface();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void CoUninitialize();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void* memmove(void* destination, void* source, ulong count);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ClassDesc2* CloneClassDesc(ClassDesc2* desc);
+	internal static ClassDesc2* CloneClassDesc(ClassDesc2* desc) => MaxSdk.CloneClassDesc(desc);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void DisposeClassDesc(ClassDesc2* desc);
+	internal static void DisposeClassDesc(ClassDesc2* desc) => MaxSdk.DisposeClassDesc(desc);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void SetUserDlgProc(ClassDesc2* desc, ParamBlockDesc2* paramBlock, short mapId, ParamMap2UserDlgProc* proc);
+	internal static void SetUserDlgProc(ClassDesc2* desc, ParamBlockDesc2* paramBlock, short mapId, ParamMap2UserDlgProc* proc) => MaxSdk.SetUserDlgProc(desc, paramBlock, mapId, proc);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern std.locale._Locimp* CreateLocaleImpl([MarshalAs(UnmanagedType.U1)] bool transparent);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern std.locale._Locimp* CloneLocaleImpl(std.locale._Locimp* impl);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void ClearNarrowString(sbyte* text);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void FreeNarrowString(sbyte* text);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern std.exception* InitException(std.exception* exception, std.exception* source);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern std.exception* InitException(std.exception* exception, sbyte** message);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern std.exception* InitException(std.exception* exception);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void DisposeException(std.exception* exception);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void ThrowBadAlloc();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void DisposeContainerBase(std._Container_base0* container);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int CompareStringBuffers(std.BufferHandle* buffer, int* state, sbyte* first, sbyte* last, sbyte** next, char* firstOut, char* lastOut, char** nextOut);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern Point3* InitPoint3(Point3* point);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void ResetMatrix3(Matrix3* matrix);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern Point3* MultiplyPoint3ByMatrix(Matrix3* matrix, Point3* result, Point3* point);
+	internal static Point3* MultiplyPoint3ByMatrix(Matrix3* matrix, Point3* result, Point3* point) => MaxSdk.MultiplyPoint3ByMatrix(matrix, result, point);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern Point3* TransformPoint3(Matrix3* matrix, Point3* result, Point3* point);
+	internal static Point3* TransformPoint3(Matrix3* matrix, Point3* result, Point3* point) => MaxSdk.TransformPoint3(matrix, result, point);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern float sqrtf(float value);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	/// <summary>Tangent frames of the mesh by the program's calculator; a failure is appended to error.</summary>
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern float ComputeTangentBasis(CMIKK_TangentBasisCalculator* calculator, xNormalC_SDK_106.IPolyMesh* mesh, [MarshalAs(UnmanagedType.U1)] bool flag, xNormalC_SDK_106.IString* error, xNormalC_SDK_106.IProgressCallback* progress);
+	internal static float ComputeTangentBasis(CMIKK_TangentBasisCalculator* calculator, xNormalC_SDK_106.IPolyMesh* mesh, [MarshalAs(UnmanagedType.U1)] bool flag, xNormalC_SDK_106.IString* error, xNormalC_SDK_106.IProgressCallback* progress)
+	{
+		try
+		{
+			CMIKK_TangentBasisCalculator.Calculate(prog::Module1.GetManaged<xNormalC_SDK_106.PolyMesh>(mesh));
+		}
+		catch (Exception ex)
+		{
+			prog::Module1.GetManaged<System.Text.StringBuilder>(error).Append(ex.Message);
+		}
+		return 0f;
+	}
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void InitTangentOptions(CMIKK_TangentBasisCalculator.Options* options);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern Point3* ScalePoint3(Point3* result, Point3* point, Matrix3* matrix);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int _fpclass(double value);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int GetMeshFaceCount(Mesh* mesh, int channel);
+	internal static int GetMeshFaceCount(Mesh* mesh, int channel) => MaxSdk.GetMeshFaceCount(mesh, channel);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int GetMeshVertexCount(Mesh* mesh, int channel);
+	internal static int GetMeshVertexCount(Mesh* mesh, int channel) => MaxSdk.GetMeshVertexCount(mesh, channel);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern Point3* GetMeshVertex(Mesh* mesh, int index);
+	internal static Point3* GetMeshVertex(Mesh* mesh, int index) => MaxSdk.GetMeshVertex(mesh, index);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern TVFace* GetMeshFace(Mesh* mesh, int index);
+	internal static TVFace* GetMeshFace(Mesh* mesh, int index) => MaxSdk.GetMeshFace(mesh, index);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern Point3* GetMeshNormal(Mesh* mesh, int index);
+	internal static Point3* GetMeshNormal(Mesh* mesh, int index) => MaxSdk.GetMeshNormal(mesh, index);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern RVertex* GetMeshRVertex(Mesh* mesh, int index);
+	internal static RVertex* GetMeshRVertex(Mesh* mesh, int index) => MaxSdk.GetMeshRVertex(mesh, index);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void ResetMeshChannel(Mesh* mesh, int channel);
+	internal static void ResetMeshChannel(Mesh* mesh, int channel) => MaxSdk.ResetMeshChannel(mesh, channel);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern Point3* SetMeshVertex(Mesh* mesh, Point3* result, uint index, int channel);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	/// <summary>Writes the .SBM through the program's SBM exporter.</summary>
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void ExportMeshSBM(MeshImporterExporter_sbm.MeshExporter_SBM* exporter, xNormalC_SDK_106.IString* fileName, xNormalC_SDK_106.IGeometry* geometry, xNormalC_SDK_106.IString* error, xNormalC_SDK_106.IProgressCallback* progress);
+	internal static void ExportMeshSBM(MeshImporterExporter_sbm.MeshExporter_SBM* exporter, xNormalC_SDK_106.IString* fileName, xNormalC_SDK_106.IGeometry* geometry, xNormalC_SDK_106.IString* error, xNormalC_SDK_106.IProgressCallback* progress)
+	{
+		prog::Module1.MeshExporterSBMExport(exporter, fileName, geometry, error, progress);
+	}
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int GetObjectFaceCount(ObjectWrapper* wrapper);
+	internal static int GetObjectFaceCount(ObjectWrapper* wrapper) => MaxSdk.GetObjectFaceCount(wrapper);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int GetObjectVertexCount(ObjectWrapper* wrapper);
+	internal static int GetObjectVertexCount(ObjectWrapper* wrapper) => MaxSdk.GetObjectVertexCount(wrapper);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern Point3* GetObjectPoint(ObjectWrapper* wrapper, int index);
+	internal static Point3* GetObjectPoint(ObjectWrapper* wrapper, int index) => MaxSdk.GetObjectPoint(wrapper, index);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern GenFace* GetObjectFace(ObjectWrapper* wrapper, GenFace* result, int index);
+	internal static GenFace* GetObjectFace(ObjectWrapper* wrapper, GenFace* result, int index) => MaxSdk.GetObjectFace(wrapper, result, index);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern ObjectState* AssignObjectState(ObjectState* target, ObjectState* source);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void ResetObjectState(ObjectState* state);
+	internal static void ResetObjectState(ObjectState* state) => MaxSdk.ResetObjectState(state);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern Point3* Normalize(Point3* result, Point3* point);
+	internal static Point3* Normalize(Point3* result, Point3* point) => MaxSdk.Normalize(result, point);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -418,7 +351,6 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void* _getFiberPtrId();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _amsg_exit(int code);
@@ -427,22 +359,18 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void __security_init_cookie();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void Sleep(uint milliseconds);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _cexit();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* pointers);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void terminate();
@@ -1048,22 +976,22 @@ internal unsafe partial class Module1
 
 	internal static void ResetLoaderProgress()
 	{
-		LoaderProgress = b.Progress.State.NotStarted;
+		LoaderProgress = b.Progress.State.Unregistered;
 	}
 
 	internal static void ResetUnloadProgress()
 	{
-		UnloadProgress = b.Progress.State.NotStarted;
+		UnloadProgress = b.Progress.State.Unregistered;
 	}
 
 	internal static void ResetShutdownProgress()
 	{
-		ShutdownProgress = b.Progress.State.NotStarted;
+		ShutdownProgress = b.Progress.State.Unregistered;
 	}
 
 	internal static void ResetInitProgress()
 	{
-		InitProgress = b.Progress.State.NotStarted;
+		InitProgress = b.Progress.State.Unregistered;
 	}
 
 	[SecurityCritical]

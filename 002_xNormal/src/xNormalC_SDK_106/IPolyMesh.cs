@@ -1,6 +1,9 @@
 namespace xNormalC_SDK_106
 {
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] [Microsoft.VisualC.MiscellaneousBits(64)] [Microsoft.VisualC.DebugInfoInPDB] [System.Runtime.CompilerServices.NativeCppClass] internal struct IPolyMesh { /* GCHandle of the PolyMesh. */ internal nint m_handle; }
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] [Microsoft.VisualC.MiscellaneousBits(64)] [Microsoft.VisualC.DebugInfoInPDB] [System.Runtime.CompilerServices.NativeCppClass] internal struct IPolyMesh { /* GCHandle of the PolyMesh. */ internal nint m_handle;
+        /* The native face records of the SDK (the 3ds Max exporter plug-in names them); opaque here. */
+        [System.Runtime.CompilerServices.NativeCppClass] internal struct Face { internal int m_flags; }
+        [System.Runtime.CompilerServices.NativeCppClass] internal struct CageFace { internal int m_flags; } }
 
     /// <summary>
     /// Managed side of IPolyMesh: one mesh as lists of positions, normals, UVs, tangent frames, cage

@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using xNormalC_SDK_106;
 using IProgressCallback = xNormalC_SDK_106.IProgressCallback;
+using Color = System.Drawing.Color;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Security.Permissions;
