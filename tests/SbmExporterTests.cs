@@ -71,6 +71,25 @@ public unsafe class SbmExporterTests : PluginManagerTestBase
     }
 
     [Fact]
+    public void StopEndsTheExportBeforeTheFileIsWritten()
+    {
+        using (MainDlg dlg = new MainDlg(m_file, null, (maxexp::Interface*)m_scene.Native, false, true))
+        {
+            dlg.Show();
+            // As Stop does while the worker runs: its first progress report ends it.
+            typeof(MainDlg).GetField("m_bAborted", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dlg, true);
+            dlg.ExportButton_Click(null, null);
+            while (typeof(MainDlg).GetField("m_thread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg) != null)
+            {
+                Application.DoEvents();
+            }
+            Assert.EndsWith("- Export stopped" + Environment.NewLine, dlg.LogText.Text);
+            dlg.Close();
+        }
+        Assert.False(File.Exists(m_file));
+    }
+
+    [Fact]
     public void HostExportsThroughThePlugInsEntryPointsWithoutPrompts()
     {
         Assert.Equal(1, maxexp::Module1.LibNumberClasses());

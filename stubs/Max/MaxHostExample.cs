@@ -26,6 +26,11 @@ public static unsafe class MaxHostExample
             ((delegate*<SceneExport*, char*, ExpInterface*, Interface*, int, uint, int>)exporter->vfptr->DoExport)(exporter, name, null, (Interface*)scene.Native, args.Contains("-prompt") ? 0 : 1, 0u);
         }
         Module1.FreeHeap(exporter);
+        if (!System.IO.File.Exists(file))
+        {
+            Console.WriteLine("Nothing was exported");
+            return 1;
+        }
         foreach (xNormalC_SDK_106.PolyMesh mesh in MeshImporterExporter_sbm.MeshExporter_SBM.Read(file).Meshes)
         {
             Console.WriteLine(mesh.Name + ": " + mesh.Faces.Count + " triangles, " + mesh.Positions.Count + " positions, " + mesh.Normals.Count + " normals, " + mesh.UVs.Count + " UVs, " + mesh.Tangents.Count + " tangent frames, " + mesh.Cage.Count + " cage positions, " + mesh.Colors.Count + " vertex colors");
