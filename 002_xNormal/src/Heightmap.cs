@@ -56,6 +56,72 @@
         }
     }
 
+    /// <summary>
+    /// The tangent-space normal map of the heights (X right, Y up, Z out): n = (-dh/dx, dh/drow, 1) with
+    /// the gradient of the kernel times scale, in height units per pixel. Every kernel weighs the
+    /// neighbours of its window and is scaled so a ramp of slope 1 gives 1: 4SAMPLES the four nearest,
+    /// 3X3 and 5X5 each neighbour by its direction (offset / length), SO_ Sobel, PRE_ Prewitt. Samples
+    /// past the border wrap when tiling, else repeat the edge; biased heights are 0..1 standing for -1..1.
+    /// swizzle names the axis and sign of R, G and B ("X+Y+Z+").
+    /// </summary>
+    internal static xNormalC_SDK_106.fo* ToNormalmap(Heightmap* hm, eKERNEL_TYPE kernel, float scale, bool tile, bool biased, string swizzle, xNormalC_SDK_106.IProgressCallback* progress)
+    {
+        int w = hm->m_width, h = hm->m_height, r = kernel == eKERNEL_TYPE._5X5 || kernel == eKERNEL_TYPE.SO_5X5 || kernel == eKERNEL_TYPE.PRE_5X5 ? 2 : 1;
+        float norm = 0f;
+        for (int j = -r; j <= r; j++)
+        {
+            for (int i = -r; i <= r; i++)
+            {
+                norm += Weight(kernel, i, j) * i;
+            }
+        }
+        scale *= biased ? 2f : 1f;
+        xNormalC_SDK_106.fo* nm = xNormalC_SDK_106.fo.Create(w, h);
+        for (int y = 0; y < h; y++)
+        {
+            xNormal.ImageSlots.Progress(progress, (float)y / h, "Generating the normal map");
+            for (int x = 0; x < w; x++)
+            {
+                float gx = 0f, gy = 0f;
+                for (int j = -r; j <= r; j++)
+                {
+                    for (int i = -r; i <= r; i++)
+                    {
+                        int sx = tile ? ((x + i) % w + w) % w : System.Math.Min(System.Math.Max(x + i, 0), w - 1);
+                        int sy = tile ? ((y + j) % h + h) % h : System.Math.Min(System.Math.Max(y + j, 0), h - 1);
+                        float v = hm->m_heights[(long)sy * w + sx];
+                        gx += Weight(kernel, i, j) * v;
+                        gy += Weight(kernel, j, i) * v;
+                    }
+                }
+                float nx = -gx / norm * scale, ny = gy / norm * scale;
+                float len = (float)System.Math.Sqrt(nx * nx + ny * ny + 1f);
+                float* p = nm->m_pixels + ((long)y * w + x) * 4;
+                for (int c = 0; c < 3; c++)
+                {
+                    float v = swizzle[c * 2] == 'X' ? nx : swizzle[c * 2] == 'Y' ? ny : 1f;
+                    p[c] = 0.5f + 0.5f * v / len * (swizzle[c * 2 + 1] == '-' ? -1f : 1f);
+                }
+                p[3] = 1f;
+            }
+        }
+        return nm;
+    }
+
+    /// <summary>The kernel's weight of the neighbour at (i, j) for the gradient along i.</summary>
+    private static float Weight(eKERNEL_TYPE kernel, int i, int j)
+    {
+        switch (kernel)
+        {
+            case eKERNEL_TYPE._4SAMPLES: return j == 0 ? i : 0f;
+            case eKERNEL_TYPE.SO_3X3: return i * (2 - System.Math.Abs(j));
+            case eKERNEL_TYPE.SO_5X5: return System.Math.Sign(i) * (3 - System.Math.Abs(i)) * new float[] { 1, 4, 6, 4, 1 }[j + 2];
+            case eKERNEL_TYPE.PRE_3X3:
+            case eKERNEL_TYPE.PRE_5X5: return i;
+            default: return i == 0 ? 0f : i / (float)System.Math.Sqrt(i * i + j * j);
+        }
+    }
+
     /// <summary>Frees a height field made by Create in memory from Module1.@new; null is left alone.</summary>
     internal static void Release(Heightmap* hm)
     {

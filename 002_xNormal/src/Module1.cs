@@ -716,13 +716,28 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int GetComputerNameA(sbyte* p0, uint* p1);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* HM2NMConverter(xNormalC_SDK_106.fo* p0, Heightmap.eHEIGHT_SOURCE p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2, Heightmap.eKERNEL_TYPE p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, sbyte* p7, xNormalC_SDK_106.IProgressCallback* p8);
+    internal unsafe static xNormalC_SDK_106.fo* HM2NMConverter(xNormalC_SDK_106.fo* p0, Heightmap.eHEIGHT_SOURCE p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2, Heightmap.eKERNEL_TYPE p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, sbyte* p7, xNormalC_SDK_106.IProgressCallback* p8)
+    {
+        // Normal map of the height field read from p0 (p2 normalises): kernel p3, scale p4, tiling p5,
+        // biased heights p6, swizzle p7.
+        Heightmap* hm = CreateHeightmap((Heightmap*)@new((ulong)sizeof(Heightmap)), p0, p1, p2);
+        try
+        {
+            return Heightmap.ToNormalmap(hm, p3, p4, p5, p6, new string(p7), p8);
+        }
+        finally
+        {
+            Heightmap.Release(hm);
+        }
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void NM2RadNMConverter(xNormalC_SDK_106.fo* p0, uint p1, uint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, float p5, float p6, xNormalC_SDK_106.IProgressCallback* p7);
+    internal unsafe static void NM2RadNMConverter(xNormalC_SDK_106.fo* p0, uint p1, uint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, float p5, float p6, xNormalC_SDK_106.IProgressCallback* p7)
+    {
+        // Method p1, occlusion p3 within radius p2 (tiling p4), contrast p5, bias p6.
+        RadiosityNormalmap.Convert(p0, p1, p2, p3, p4, p5, p6, p7);
+    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]

@@ -45,47 +45,85 @@ namespace xNormal
         }
         void LoadOptions()
         {
-            // filled by: Tool: height map to normal map (HeightmapToNM)
+            SetDefaults();
+            OptionsStore.LoadControls("HeightmapToNM.", m_nfi, OptionControls());
         }
         void SaveOptions()
         {
-            // filled by: Tool: height map to normal map (HeightmapToNM)
+            OptionsStore.SaveControls("HeightmapToNM.", m_nfi, OptionControls());
         }
         void ReleaseHeightmaps()
         {
-            // filled by: Tool: height map to normal map (HeightmapToNM)
+            ImageSlots.Release(ref m_pHeightmapsImg);
         }
         void ReleaseNormalmaps()
         {
-            // filled by: Tool: height map to normal map (HeightmapToNM)
+            ImageSlots.Release(ref m_pNormalmaps);
         }
         void SetHeightmapInPictureBox(int level)
         {
-            // filled by: Tool: height map to normal map (HeightmapToNM)
+            ImageSlots.Show(m_pHeightmapsImg, level, HeightmapPanel, HeightmapDisplayRGB, HeightmapDisplayAlpha, HMSizeLabel);
         }
         void SetNormalmapInPictureBox(int level)
         {
-            // filled by: Tool: height map to normal map (HeightmapToNM)
+            ImageSlots.Show(m_pNormalmaps, level, NMPanel, NormalmapDisplayRGB, NormalmapDisplayAlpha, NMSizeLabel);
+        }
+        /// <summary>Puts a newly loaded height map in place and shows it; null (cancelled or failed) changes nothing.</summary>
+        void SetHeightmap(xNormalC_SDK_106.fp* image)
+        {
+            if (ImageSlots.Replace(ref m_pHeightmapsImg, image))
+            {
+                SetHeightmapInPictureBox(m_iHMLvl);
+                NMContextMenu_Generate.Enabled = true;
+            }
+        }
+        Control[] OptionControls()
+        {
+            return new Control[] { HeightSource, NormalizeHeights, Biased, Scale, Method, TileNM, SwizzleNormalmapX, SwizzleNormalmapY, SwizzleNormalmapZ, RadNMChk, RadNMMethod, RadNMOccChk, Radius, AOContrast, AOBias };
         }
         void HeightmapContextMenu_Load_Click(object sender, System.EventArgs e)
         {
-            // filled by: Tool: height map to normal map (HeightmapToNM)
+            SetHeightmap(ImageSlots.Browse(m_pPM, this));
         }
         void HeightmapContextMenu_Paste_Click(object sender, System.EventArgs e)
         {
-            // filled by: Tool: height map to normal map (HeightmapToNM)
+            SetHeightmap(ImageSlots.Paste());
         }
         void OnHeightDrop(object sender, DragEventArgs e)
         {
-            // filled by: Tool: height map to normal map (HeightmapToNM)
+            SetHeightmap(ImageSlots.Drop(m_pPM, e, this));
         }
         void NMContextMenu_Generate_Click(object sender, System.EventArgs e)
         {
-            // filled by: Tool: height map to normal map (HeightmapToNM)
+            xNormalC_SDK_106.fo* hm = xNormalC_SDK_106.fp.Level(m_pHeightmapsImg, m_iHMLvl);
+            Heightmap.eHEIGHT_SOURCE source = (Heightmap.eHEIGHT_SOURCE)HeightSource.SelectedIndex;
+            Heightmap.eKERNEL_TYPE kernel = (Heightmap.eKERNEL_TYPE)Method.SelectedIndex;
+            bool normalize = NormalizeHeights.Checked, tile = TileNM.Checked, biased = Biased.Checked, radNM = RadNMChk.Checked, occlusion = RadNMOccChk.Checked;
+            float scale = (float)Scale.Value, contrast = (float)AOContrast.Value, bias = (float)AOBias.Value;
+            uint radMethod = (uint)RadNMMethod.SelectedIndex, radius = (uint)Radius.Value;
+            byte[] swizzle = System.Text.Encoding.ASCII.GetBytes((string)SwizzleNormalmapX.SelectedItem + SwizzleNormalmapY.SelectedItem + SwizzleNormalmapZ.SelectedItem + "\0");
+            xNormalC_SDK_106.fp* nm = ImageSlots.Run(this, Text, progress =>
+            {
+                fixed (byte* pSwizzle = swizzle)
+                {
+                    xNormalC_SDK_106.fo* result = Module1.HM2NMConverter(hm, source, normalize, kernel, scale, tile, biased, (sbyte*)pSwizzle, progress);
+                    if (radNM)
+                    {
+                        Module1.NM2RadNMConverter(result, radMethod, radius, occlusion, tile, contrast, bias, progress);
+                    }
+                    return result;
+                }
+            });
+            if (ImageSlots.Replace(ref m_pNormalmaps, nm))
+            {
+                SetNormalmapInPictureBox(m_iNMLvl);
+                NMContextMenu_Save.Enabled = true;
+                NMContextMenu_Copy.Enabled = true;
+            }
         }
         void NMContextMenu_Save_Click(object sender, System.EventArgs e)
         {
-            // filled by: Tool: height map to normal map (HeightmapToNM)
+            ImageSlots.Save(m_pPM, m_pNormalmaps, this);
         }
     }
 }
