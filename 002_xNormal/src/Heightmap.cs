@@ -79,7 +79,15 @@
         xNormalC_SDK_106.fo* nm = xNormalC_SDK_106.fo.Create(w, h);
         for (int y = 0; y < h; y++)
         {
-            xNormal.ImageSlots.Progress(progress, (float)y / h, "Generating the normal map");
+            try
+            {
+                xNormal.ImageSlots.Progress(progress, (float)y / h, "Generating the normal map");
+            }
+            catch
+            {
+                xNormalC_SDK_106.fo.Release(nm);
+                throw;
+            }
             for (int x = 0; x < w; x++)
             {
                 float gx = 0f, gy = 0f;

@@ -107,11 +107,20 @@ namespace xNormal
                 fixed (byte* pSwizzle = swizzle)
                 {
                     xNormalC_SDK_106.fo* result = Module1.HM2NMConverter(hm, source, normalize, kernel, scale, tile, biased, (sbyte*)pSwizzle, progress);
-                    if (radNM)
+                    try
                     {
-                        Module1.NM2RadNMConverter(result, radMethod, radius, occlusion, tile, contrast, bias, progress);
+                        if (radNM)
+                        {
+                            Module1.NM2RadNMConverter(result, radMethod, radius, occlusion, tile, contrast, bias, progress);
+                        }
+                        return result;
                     }
-                    return result;
+                    catch
+                    {
+                        // Stopped or failed: the half-made map is dropped.
+                        xNormalC_SDK_106.fo.Release(result);
+                        throw;
+                    }
                 }
             });
             if (ImageSlots.Replace(ref m_pNormalmaps, nm))
