@@ -75,6 +75,7 @@ namespace ImageImporterExporter_wmp
             try
             {
                 this.InitializeComponent();
+                xNormal.Localization.Localize(this);
                 flag = true;
             }
             finally

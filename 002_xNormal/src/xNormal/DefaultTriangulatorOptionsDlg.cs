@@ -20,6 +20,7 @@ namespace xNormal
             try
             {
                 InitializeComponent();
+                Localization.Localize(this);
                 flag = true;
             }
             finally

@@ -1424,13 +1424,36 @@ namespace xNormal
 				}
 			}
 		}
+		/// <summary>Hands a link's target to the system's handler; a test puts its own here to see the target.</summary>
+		internal static Action<string> OpenWithSystem = target => System.Diagnostics.Process.Start(target);
+
+		/// <summary>The web page link opens its address, the e-mail link a mail to it; a failure is reported.</summary>
 		private void OnSupportAndAbout_LinksClick(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			// filled by: About panel, Legal window and the language choice
+			string target = sender == SupportAndAbout_EMailLink1 ? "mailto:" + SupportAndAbout_EMailLink1.Text : ((LinkLabel)sender).Text;
+			try
+			{
+				OpenWithSystem(target);
+			}
+			catch(Exception ex)
+			{
+				MessageBox.Show(this, "Can't open " + target + ": " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
 		}
 		private void LegalButton_Click(object sender, EventArgs e)
 		{
-			// filled by: About panel, Legal window and the language choice
+			unsafe
+			{
+				LegalDlg dlg = new LegalDlg(m_pPM);
+				try
+				{
+					dlg.ShowDialog(this);
+				}
+				finally
+				{
+					dlg.Dispose();
+				}
+			}
 		}
 	}
 }

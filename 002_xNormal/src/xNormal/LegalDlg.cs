@@ -18,6 +18,27 @@ namespace xNormal
             InitializeComponent();
             m_pm = pm;
             Localization.Localize(this);
+            FillText();
+        }
+
+        /// <summary>The program's notice, then each plug-in's name, author and description.</summary>
+        private unsafe void FillText()
+        {
+            System.Reflection.Assembly assembly = typeof(LegalDlg).Assembly;
+            System.Text.StringBuilder text = new System.Text.StringBuilder();
+            text.AppendLine(((System.Reflection.AssemblyTitleAttribute)Attribute.GetCustomAttribute(assembly, typeof(System.Reflection.AssemblyTitleAttribute))).Title + " " + assembly.GetName().Version);
+            text.AppendLine(((System.Reflection.AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(assembly, typeof(System.Reflection.AssemblyCopyrightAttribute))).Copyright);
+            text.AppendLine("The program is provided as is, without warranty of any kind.");
+            text.AppendLine();
+            text.AppendLine("Plug-ins:");
+            foreach (xNormalC_SDK_106.Plugin plugin in Module1.GetManaged<PluginRegistry>(m_pm).Plugins)
+            {
+                text.AppendLine();
+                text.AppendLine(plugin.Name);
+                text.AppendLine("  Author: " + plugin.Author);
+                text.AppendLine("  " + plugin.Description);
+            }
+            TxtBox.Text = text.ToString();
         }
 
         /// <summary>

@@ -26,6 +26,7 @@ namespace xNormal
         public RaytracingDrvOptionsDlg()
         {
             InitializeComponent();
+            Localization.Localize(this);
         }
 
         private void DisposeComponents()

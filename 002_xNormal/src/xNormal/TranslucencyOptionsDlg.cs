@@ -39,6 +39,7 @@ namespace xNormal
 			try
 			{
 				InitializeComponent();
+				Localization.Localize(this);
 				SetDefaults();
 			}
 			catch
