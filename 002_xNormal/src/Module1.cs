@@ -476,9 +476,20 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void HostImageDestroy(HostImage* p0);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void CreateAmbientMap(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, SHCoefficients* p2, ulong p3, xNormalC_SDK_106.IProgressCallback* p4);
+    /// <summary>
+    /// Projects the latitude-longitude environment p0 onto the nine coefficients p2, then renders from
+    /// them into p1 (created by the caller, any size, same layout) the ambient light a diffuse white
+    /// surface facing each direction receives. p3 is the number of worker threads, 0 for one per
+    /// processor. Returns early, p1 unfinished, when p4 is asked to stop.
+    /// </summary>
+    internal unsafe static void CreateAmbientMap(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, SHCoefficients* p2, ulong p3, xNormalC_SDK_106.IProgressCallback* p4)
+    {
+        xNormalC_SDK_106.ProgressCallback progress = GetManaged<xNormalC_SDK_106.ProgressCallback>(p4);
+        if (p2->Project(p0, progress))
+        {
+            p2->Render(p1, (int)p3, progress);
+        }
+    }
 
     [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="_vcomp_for_static_simple_init", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]

@@ -1405,9 +1405,42 @@ namespace xNormal
 				}
 			}
 		}
-		private void AmbientCubemapGeneratorToolButton_Click(object sender, EventArgs e)
+		/// <summary>
+		/// Asks for a latitude-longitude environment image and where to save its ambient map (same size and
+		/// layout), computes it with a progress window and saves it; a failure is shown.
+		/// </summary>
+		private unsafe void AmbientCubemapGeneratorToolButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: environment to ambient cube map converter
+			string[] files = PluginFileDialogs.BrowseOpen(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.ImageImporter, eLAST_FILTER_USED_TYPE.ImageImport, false, this);
+			string output = files == null ? null : PluginFileDialogs.BrowseSave(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.ImageExporter, eLAST_FILTER_USED_TYPE.ImageExport, this);
+			if (output == null)
+			{
+				return;
+			}
+			xNormalC_SDK_106.fo* env = null;
+			xNormalC_SDK_106.fo* ambient = null;
+			SHCoefficients* sh = stackalloc SHCoefficients[1];
+			GenericProgressDlg dlg = new GenericProgressDlg("Environment to ambient cube map converter");
+			try
+			{
+				env = ImageIO.LoadImage(m_pPM, files[0]);
+				ambient = xNormalC_SDK_106.fo.Create(env->m_width, env->m_height);
+				dlg.Run(this, progress => Module1.CreateAmbientMap(env, ambient, sh, 0, progress));
+				if (!dlg.Callback.MustStop)
+				{
+					ImageIO.SaveImage(m_pPM, ambient, output);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+			finally
+			{
+				dlg.Dispose();
+				xNormalC_SDK_106.fo.Release(env);
+				xNormalC_SDK_106.fo.Release(ambient);
+			}
 		}
 		private void OnPluginImageClick(object sender, EventArgs e)
 		{
