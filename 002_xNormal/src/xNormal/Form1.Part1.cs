@@ -1369,9 +1369,17 @@ namespace xNormal
 		{
 			// filled by: Tool: PhotoNormal (normal map from four lit photos)
 		}
-		private void ObjectTangentSpaceConverterButton_Click(object sender, EventArgs e)
+		private unsafe void ObjectTangentSpaceConverterButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: object/tangent space normal map converter (GUI and -os2ts)
+			ObjectTangentSpaceConverterDlg dlg = new ObjectTangentSpaceConverterDlg(this, m_pPM);
+			try
+			{
+				dlg.ShowDialog(this);
+			}
+			finally
+			{
+				dlg.Dispose();
+			}
 		}
 		private void OnHeightmapToOcclusionMapClick(object sender, EventArgs e)
 		{

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using xNormalC_SDK_106;
 
 namespace xNormal
 {
@@ -186,27 +187,135 @@ namespace xNormal
 
         void LoadSettings()
         {
-            // filled by: Tool: object/tangent space normal map converter (GUI and -os2ts)
+            // The choices kept when the window last closed; before the first close the defaults apply.
+            string padding = OptionsStore.Get("ObjectTangentSpaceConverterDlg.EdgePadding");
+            if (padding == null)
+            {
+                SetDefaultSettings();
+                return;
+            }
+            MeshFile.Text = OptionsStore.Get("ObjectTangentSpaceConverterDlg.MeshFile");
+            SmoothNormalsChk.Checked = OptionsStore.Get("ObjectTangentSpaceConverterDlg.SmoothNormals") == "True";
+            InputNormalmapFile.Text = OptionsStore.Get("ObjectTangentSpaceConverterDlg.InputNormalmapFile");
+            OutputNormalmapFile.Text = OptionsStore.Get("ObjectTangentSpaceConverterDlg.OutputNormalmapFile");
+            ObjectToTangent.Checked = OptionsStore.Get("ObjectTangentSpaceConverterDlg.ObjectToTangent") != "False";
+            TangentToObject.Checked = !ObjectToTangent.Checked;
+            EdgePadding.Value = System.Convert.ToDecimal(padding, System.Globalization.CultureInfo.InvariantCulture);
+            TestGenerateButton();
         }
 
-        void BrowseMeshButton_Click(object sender, EventArgs e)
+        void SaveSettings()
         {
-            // filled by: Tool: object/tangent space normal map converter (GUI and -os2ts)
+            OptionsStore.Set("ObjectTangentSpaceConverterDlg.MeshFile", MeshFile.Text);
+            OptionsStore.Set("ObjectTangentSpaceConverterDlg.SmoothNormals", SmoothNormalsChk.Checked.ToString());
+            OptionsStore.Set("ObjectTangentSpaceConverterDlg.InputNormalmapFile", InputNormalmapFile.Text);
+            OptionsStore.Set("ObjectTangentSpaceConverterDlg.OutputNormalmapFile", OutputNormalmapFile.Text);
+            OptionsStore.Set("ObjectTangentSpaceConverterDlg.ObjectToTangent", ObjectToTangent.Checked.ToString());
+            OptionsStore.Set("ObjectTangentSpaceConverterDlg.EdgePadding", EdgePadding.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
-        void BrowseInputNormalmapButton_Click(object sender, EventArgs e)
+        protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            // filled by: Tool: object/tangent space normal map converter (GUI and -os2ts)
+            // Only what the user chose is kept: the command line's values do not replace it.
+            if (m_bUserIntervention)
+            {
+                SaveSettings();
+            }
+            base.OnFormClosing(e);
         }
 
-        void OnBrowseOutputNormalmapClick(object sender, EventArgs e)
+        unsafe void BrowseMeshButton_Click(object sender, EventArgs e)
         {
-            // filled by: Tool: object/tangent space normal map converter (GUI and -os2ts)
+            string[] files = PluginFileDialogs.BrowseOpen(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.MeshImporter, eLAST_FILTER_USED_TYPE.MeshImport, false, this);
+            if (files != null)
+            {
+                MeshFile.Text = files[0];
+            }
         }
 
-        void GenerateButton_Click(object sender, EventArgs e)
+        unsafe void BrowseInputNormalmapButton_Click(object sender, EventArgs e)
         {
-            // filled by: Tool: object/tangent space normal map converter (GUI and -os2ts)
+            string[] files = PluginFileDialogs.BrowseOpen(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.ImageImporter, eLAST_FILTER_USED_TYPE.ImageImport, false, this);
+            if (files != null)
+            {
+                InputNormalmapFile.Text = files[0];
+            }
+        }
+
+        unsafe void OnBrowseOutputNormalmapClick(object sender, EventArgs e)
+        {
+            string file = PluginFileDialogs.BrowseSave(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.ImageExporter, eLAST_FILTER_USED_TYPE.ImageExport, this);
+            if (file != null)
+            {
+                OutputNormalmapFile.Text = file;
+            }
+        }
+
+        unsafe void GenerateButton_Click(object sender, EventArgs e)
+        {
+            fo* input = null;
+            fo* output = null;
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                Geometry geometry = MeshLoader.Load(m_pPM, MeshFile.Text, SmoothNormalsChk.Checked ? 1u : 0u, 1f);
+                TangentBasisCalculator calculator = System.Linq.Enumerable.First(Module1.GetManaged<PluginRegistry>(m_pPM).Of<TangentBasisCalculator>());
+                foreach (PolyMesh mesh in geometry.Meshes)
+                {
+                    calculator.Calculate(mesh);
+                }
+                input = ImageIO.LoadImage(m_pPM, InputNormalmapFile.Text);
+                output = ConvertNormals(geometry, input, ObjectToTangent.Checked, (int)EdgePadding.Value);
+                ImageIO.SaveImage(m_pPM, output, OutputNormalmapFile.Text);
+            }
+            catch (System.Exception ex)
+            {
+                if (m_bUserIntervention)
+                {
+                    MessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+                else
+                {
+                    m_strErr = ex.Message;
+                }
+            }
+            finally
+            {
+                fo.Release(output);
+                fo.Release(input);
+                Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// The input map turned from object to tangent space (or back) at every texel the meshes' UV
+        /// triangles cover, with the basis interpolated over the triangle; the rest is padded from the
+        /// covered texels, and what the padding does not reach stays black.
+        /// </summary>
+        static unsafe fo* ConvertNormals(Geometry geometry, fo* input, bool os2ts, int edgePadding)
+        {
+            fo* output = fo.Create(input->m_width, input->m_height);
+            bool[] set = new bool[input->m_width * input->m_height];
+            foreach (PolyMesh mesh in geometry.Meshes)
+            {
+                UVRasterizer.Rasterize(mesh, input->m_width, input->m_height, (x, y, face, bary) =>
+                {
+                    Vector n = UVRasterizer.Interpolate(mesh.Normals, face.Normal, bary).Normalized;
+                    Vector t = UVRasterizer.Interpolate(mesh.Tangents, face.TangentBasis, bary).Normalized;
+                    Vector b = UVRasterizer.Interpolate(mesh.Binormals, face.TangentBasis, bary).Normalized;
+                    float* src = input->m_pixels + ((long)y * input->m_width + x) * 4;
+                    float* dst = output->m_pixels + ((long)y * input->m_width + x) * 4;
+                    Vector v = new Vector(src[0] * 2f - 1f, src[1] * 2f - 1f, src[2] * 2f - 1f);
+                    Vector r = (os2ts ? new Vector(Vector.Dot(v, t), Vector.Dot(v, b), Vector.Dot(v, n)) : t * v.x + b * v.y + n * v.z).Normalized;
+                    dst[0] = r.x * 0.5f + 0.5f;
+                    dst[1] = r.y * 0.5f + 0.5f;
+                    dst[2] = r.z * 0.5f + 0.5f;
+                    dst[3] = src[3];
+                    set[y * input->m_width + x] = true;
+                });
+            }
+            UVRasterizer.Pad(output, set, edgePadding);
+            return output;
         }
     }
 }
