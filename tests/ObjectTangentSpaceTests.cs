@@ -45,16 +45,16 @@ public unsafe class ObjectTangentSpaceTests : PluginManagerTestBase
     [Fact]
     public void FlatQuadConvertsToFlatTangentSpaceAndBack()
     {
-        // Left half the face's own normal (0,1,0); right half tilted towards +x: (0.6,0.8,0).
-        string os = Map("os.tga", new Vector(0.5f, 1f, 0.5f), new Vector(0.8f, 0.9f, 0.5f));
+        // Left half the face's own normal (0,1,0); right half tilted along the tangent and the binormal: (0.48,0.8,-0.36).
+        string os = Map("os.tga", new Vector(0.5f, 1f, 0.5f), new Vector(0.74f, 0.9f, 0.32f));
         string ts = Path.Combine(m_dir, "ts.tga");
         Module1.ShowObjectTangentSpaceDialog(m_pm, Quad(1f), false, os, ts, true, 0);
         AssertTexel(ts, 1, 3, new Vector(0.5f, 0.5f, 1f));
-        AssertTexel(ts, 6, 5, new Vector(0.8f, 0.5f, 0.9f));
+        AssertTexel(ts, 6, 5, new Vector(0.74f, 0.68f, 0.9f));
         string back = Path.Combine(m_dir, "back.tga");
         Module1.ShowObjectTangentSpaceDialog(m_pm, Quad(1f), false, ts, back, false, 0);
         AssertTexel(back, 1, 3, new Vector(0.5f, 1f, 0.5f));
-        AssertTexel(back, 6, 5, new Vector(0.8f, 0.9f, 0.5f));
+        AssertTexel(back, 6, 5, new Vector(0.74f, 0.9f, 0.32f));
     }
 
     [Fact]
