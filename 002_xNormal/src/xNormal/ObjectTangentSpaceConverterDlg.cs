@@ -290,7 +290,7 @@ namespace xNormal
         /// <summary>
         /// The input map turned from object to tangent space (or back) at every texel the meshes' UV
         /// triangles cover, with the basis interpolated over the triangle; the rest is padded from the
-        /// covered texels, and what the padding does not reach stays black.
+        /// covered texels, and what the padding does not reach stays black and transparent.
         /// </summary>
         static unsafe fo* ConvertNormals(Geometry geometry, fo* input, bool os2ts, int edgePadding)
         {
