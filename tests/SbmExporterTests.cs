@@ -2,7 +2,6 @@ extern alias maxexp;
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using xNormalC_SDK_106;
 using Xunit;
@@ -11,6 +10,8 @@ using MainDlg = maxexp::xNormal_3dsmax_sbm_exporter.MainDlg;
 /// <summary>The 3ds Max SBM exporter plug-in on the stand-in's two-object scene (a box with a cage and colours, a plane).</summary>
 public unsafe class SbmExporterTests : PluginManagerTestBase
 {
+    private const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+
     private readonly string m_file;
 
     private readonly maxexp::MaxScene m_scene = maxexp::MaxHostExample.BuildScene(2);
@@ -32,10 +33,10 @@ public unsafe class SbmExporterTests : PluginManagerTestBase
         using (MainDlg dlg = new MainDlg(m_file, null, (maxexp::Interface*)m_scene.Native, false, true))
         {
             dlg.Show();
-            ((Button)typeof(MainDlg).GetField("LPMeshPreset", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg)).PerformClick();
+            ((Button)typeof(MainDlg).GetField("LPMeshPreset", Private).GetValue(dlg)).PerformClick();
             options(dlg);
             dlg.ExportButton_Click(null, null);
-            while (typeof(MainDlg).GetField("m_thread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg) != null)
+            while (typeof(MainDlg).GetField("m_thread", Private).GetValue(dlg) != null)
             {
                 Application.DoEvents();
             }
@@ -77,9 +78,9 @@ public unsafe class SbmExporterTests : PluginManagerTestBase
         {
             dlg.Show();
             // As Stop does while the worker runs: its first progress report ends it.
-            typeof(MainDlg).GetField("m_bAborted", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dlg, true);
+            typeof(MainDlg).GetField("m_bAborted", Private).SetValue(dlg, true);
             dlg.ExportButton_Click(null, null);
-            while (typeof(MainDlg).GetField("m_thread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg) != null)
+            while (typeof(MainDlg).GetField("m_thread", Private).GetValue(dlg) != null)
             {
                 Application.DoEvents();
             }
