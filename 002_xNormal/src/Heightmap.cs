@@ -3,7 +3,7 @@
 /// in native memory. CSpace is the length of the RGB vector scaled to 0..1; CBias is the RGB average
 /// mapped from 0..1 to -1..1; Gray weighs R, G, B as 0.299, 0.587, 0.114 and Lum as 0.2126, 0.7152, 0.0722.
 /// </summary>
-[Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal unsafe struct Heightmap
+[Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal unsafe partial struct Heightmap
 {
     internal float* m_heights;
     internal int m_width;

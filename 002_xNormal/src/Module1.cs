@@ -724,13 +724,15 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void NM2RadNMConverter(xNormalC_SDK_106.fo* p0, uint p1, uint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, float p5, float p6, xNormalC_SDK_106.IProgressCallback* p7);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* CreateOcclusionmap(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4);
+    internal unsafe static xNormalC_SDK_106.fo* CreateOcclusionmap(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4)
+    {
+        return Heightmap.CreateOcclusionmap(p0, p1, p2, p3, false, p4);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* CreateOcclusionmapLoneO(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4);
+    internal unsafe static xNormalC_SDK_106.fo* CreateOcclusionmapLoneO(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4)
+    {
+        return Heightmap.CreateOcclusionmap(p0, p1, p2, p3, true, p4);
+    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]

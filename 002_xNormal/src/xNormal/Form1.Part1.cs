@@ -1373,9 +1373,17 @@ namespace xNormal
 		{
 			// filled by: Tool: object/tangent space normal map converter (GUI and -os2ts)
 		}
-		private void OnHeightmapToOcclusionMapClick(object sender, EventArgs e)
+		private unsafe void OnHeightmapToOcclusionMapClick(object sender, EventArgs e)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			HMToOccDlg dlg = new HMToOccDlg(this, m_pPM);
+			try
+			{
+				dlg.ShowDialog(this);
+			}
+			finally
+			{
+				dlg.Dispose();
+			}
 		}
 		private void HeightmapToConemapButton_Click(object sender, EventArgs e)
 		{

@@ -200,59 +200,105 @@ unsafe	internal sealed partial class HMToOccDlg : Form
 			Localization.Localize(this);
 		}
 
+		// Options: one key, "HMToOccDlg", holding height source, normalize, bias, radius, min grey,
+		// max grey and method, separated by ';'.
 		private void LoadOptions()
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			SetDefaults();
+			string[] v=(OptionsStore.Get("HMToOccDlg") ?? "").Split(';');
+			if(v.Length==7)
+			{
+				HeightSource.SelectedIndex=int.Parse(v[0]);
+				NormalizeSource.Checked=v[1]=="True";
+				Biased.Checked=v[2]=="True";
+				Radius.Value=int.Parse(v[3]);
+				MinValue.BackColor=Color.FromArgb(int.Parse(v[4]),int.Parse(v[4]),int.Parse(v[4]));
+				MaxValue.BackColor=Color.FromArgb(int.Parse(v[5]),int.Parse(v[5]),int.Parse(v[5]));
+				Method.SelectedIndex=int.Parse(v[6]);
+			}
 		}
 
 		private void SaveOptions()
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			OptionsStore.Set("HMToOccDlg",string.Join(";",HeightSource.SelectedIndex,NormalizeSource.Checked,Biased.Checked,(int)Radius.Value,MinValue.BackColor.R,MaxValue.BackColor.R,Method.SelectedIndex));
 		}
 
 		private void ReleaseHeightmaps()
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			ImageSlots.Release(ref m_pHeightmapsImg);
 		}
 
 		private void ReleaseOcclusionmaps()
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			ImageSlots.Release(ref m_pOcclusionmapsImg);
 		}
 
 		private void SetHeightmapInPictureBox(int level)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			ImageSlots.Show(m_pHeightmapsImg,level,HeightPreview,HMShowRGB,HMShowAlpha,HMSizeLabel);
 		}
 
 		private void SetOcclusionmapInPictureBox(int level)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			ImageSlots.Show(m_pOcclusionmapsImg,level,OcclusionPreview,OMShowRGB,OMShowAlpha,OMSizeLabel);
+		}
+
+		// A new height map (null: cancelled or failed, the old one stays) is shown and can be converted.
+		private void SetHeightmap(xNormalC_SDK_106.fp* img)
+		{
+			if(ImageSlots.Replace(ref m_pHeightmapsImg,img))
+			{
+				SetHeightmapInPictureBox(m_iHMLvl);
+				OcclusionContextMenu_Generate.Enabled=true;
+			}
 		}
 
 		private void HeightContextMenu_Load_Click(object sender,EventArgs e)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			SetHeightmap(ImageSlots.Browse(m_pPM,this));
 		}
 
 		private void HeightContextMenu_Paste_Click(object sender,EventArgs e)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			SetHeightmap(ImageSlots.Paste());
 		}
 
 		private void OnHeightDragDrop(object sender,DragEventArgs e)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			SetHeightmap(ImageSlots.Drop(m_pPM,e,this));
 		}
 
+		// Bias reads the heights as signed around mid grey (2h-1), which doubles the relief.
 		private void OcclusionContextMenu_Generate_Click(object sender,EventArgs e)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			xNormalC_SDK_106.fp* hm=m_pHeightmapsImg;
+			int source=HeightSource.SelectedIndex,method=Method.SelectedIndex;
+			bool normalize=NormalizeSource.Checked,biased=Biased.Checked;
+			uint radius=(uint)Radius.Value;
+			float min=MinValue.BackColor.R/255f,max=MaxValue.BackColor.R/255f;
+			xNormalC_SDK_106.fp* om=ImageSlots.Run(this,Text,progress=>
+			{
+				Heightmap* h=Heightmap.FromSlot(hm,source,normalize,v => biased ? 2f*v-1f : v);
+				try
+				{
+					return method==0 ? Module1.CreateOcclusionmap(h,radius,min,max,progress) : Module1.CreateOcclusionmapLoneO(h,radius,min,max,progress);
+				}
+				finally
+				{
+					Heightmap.Release(h);
+				}
+			});
+			if(ImageSlots.Replace(ref m_pOcclusionmapsImg,om))
+			{
+				SetOcclusionmapInPictureBox(m_iOMLvl);
+				OcclusionContextMenu_Save.Enabled=true;
+				OcclusionContextMenu_Copy.Enabled=true;
+			}
 		}
 
 		private void OcclusionContextMenu_Save_Click(object sender,EventArgs e)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			ImageSlots.Save(m_pPM,m_pOcclusionmapsImg,this);
 		}
 	}
 }
