@@ -80,4 +80,33 @@ public unsafe class HeightToolsTests : PluginManagerTestBase
             Assert.Equal(1, Control<ComboBox>(dlg, "Method").SelectedIndex);
         }
     }
+
+    [Fact]
+    public void AFlatMapGivesTheWidestConesAndKeepsItsHeight()
+    {
+        using (xNormal.HeightmapToConemapDlg dlg = new xNormal.HeightmapToConemapDlg(null, m_pm))
+        {
+            Drop(dlg, 8, 0.6f, 0, 0, 0.6f);
+            Call(dlg, "ConemapContextMenu_Generate_Click");
+            Assert.InRange(Shown(dlg, "ConemapPreview", 3, 3, 0), 0.59f, 0.61f);
+            Assert.Equal(1f, Shown(dlg, "ConemapPreview", 3, 3, 1));
+        }
+    }
+
+    [Fact]
+    public void ASpikeNarrowsTheConesAroundItLessWhenRelaxed()
+    {
+        using (xNormal.HeightmapToConemapDlg dlg = new xNormal.HeightmapToConemapDlg(null, m_pm))
+        {
+            Drop(dlg, 16, 0f, 8, 8, 1f);
+            Control<ComboBox>(dlg, "ConeType").SelectedIndex = 1;
+            Call(dlg, "ConemapContextMenu_Generate_Click");
+            float near = Shown(dlg, "ConemapPreview", 9, 8, 1), far = Shown(dlg, "ConemapPreview", 12, 8, 1);
+            Assert.InRange(near, 0.05f, 0.07f);
+            Assert.InRange(far, 0.24f, 0.26f);
+            Control<ComboBox>(dlg, "ConeType").SelectedIndex = 3;
+            Call(dlg, "ConemapContextMenu_Generate_Click");
+            Assert.InRange(Shown(dlg, "ConemapPreview", 9, 8, 1), 0.12f, 0.13f);
+        }
+    }
 }

@@ -699,13 +699,15 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void GrowlSendNotification(Growl* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* HeightmapToConemapGL(Heightmap* p0, uint p1, xNormalC_SDK_106.IProgressCallback* p2);
+    internal unsafe static xNormalC_SDK_106.fo* HeightmapToConemapGL(Heightmap* p0, uint p1, xNormalC_SDK_106.IProgressCallback* p2)
+    {
+        return Heightmap.CreateConemap(p0, p1, p2);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* HeightmapToConemapLone(Heightmap* p0, xNormalC_SDK_106.IProgressCallback* p1);
+    internal unsafe static xNormalC_SDK_106.fo* HeightmapToConemapLone(Heightmap* p0, xNormalC_SDK_106.IProgressCallback* p1)
+    {
+        return Heightmap.CreateConemap(p0, 0, p1);
+    }
 
     /// <summary>
     /// On success the size returned excludes the terminating null. The buffer must be large enough

@@ -1385,9 +1385,17 @@ namespace xNormal
 				dlg.Dispose();
 			}
 		}
-		private void HeightmapToConemapButton_Click(object sender, EventArgs e)
+		private unsafe void HeightmapToConemapButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+			HeightmapToConemapDlg dlg = new HeightmapToConemapDlg(this, m_pPM);
+			try
+			{
+				dlg.ShowDialog(this);
+			}
+			finally
+			{
+				dlg.Dispose();
+			}
 		}
 		private void SimpleAOCalculatorButton_Click(object sender, EventArgs e)
 		{

@@ -535,6 +535,8 @@ namespace xNormal
                 try
                 {
                     this.DisposeComponents();
+                    ImageSlots.Release(ref this.m_pHeightmapsImg);
+                    ImageSlots.Release(ref this.m_pConemapsImg);
                 }
                 finally
                 {
@@ -550,49 +552,90 @@ namespace xNormal
             Localization.Localize(this);
         }
 
+        // Options: one key, "HeightmapToConemapDlg", holding height source, normalize, height is
+        // depth and cone type, separated by ';'.
         private void LoadOptions()
         {
-            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+            this.SetDefaults();
+            string[] v = (OptionsStore.Get("HeightmapToConemapDlg") ?? "").Split(';');
+            if (v.Length == 4)
+            {
+                this.HeightSource.SelectedIndex = int.Parse(v[0]);
+                this.NormalizeSource.Checked = v[1] == "True";
+                this.HeightIsDepth.Checked = v[2] == "True";
+                this.ConeType.SelectedIndex = int.Parse(v[3]);
+            }
         }
 
         private void SaveOptions()
         {
-            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+            OptionsStore.Set("HeightmapToConemapDlg", string.Join(";", this.HeightSource.SelectedIndex, this.NormalizeSource.Checked, this.HeightIsDepth.Checked, this.ConeType.SelectedIndex));
         }
 
         private void SetHeightmapInPictureBox(int level)
         {
-            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+            ImageSlots.Show(this.m_pHeightmapsImg, level, this.HeightPreview, this.HMShowRGB, this.HMShowAlpha, this.HMSizeLabel);
         }
 
         private void SetConemapInPictureBox(int level)
         {
-            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+            ImageSlots.Show(this.m_pConemapsImg, level, this.ConemapPreview, this.CMShowRGB, this.CMShowAlpha, this.CMSizeLabel);
+        }
+
+        // A new height map (null: cancelled or failed, the old one stays) is shown and can be converted.
+        private void SetHeightmap(fp* img)
+        {
+            if (ImageSlots.Replace(ref this.m_pHeightmapsImg, img))
+            {
+                this.SetHeightmapInPictureBox(this.m_iHMLvl);
+                this.ConemapContextMenu_Generate.Enabled = true;
+            }
         }
 
         private void HeightContextMenu_Load_Click(object sender, EventArgs e)
         {
-            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+            this.SetHeightmap(ImageSlots.Browse(this.m_pPM, this));
         }
 
         private void HeightContextMenu_Paste_Click(object sender, EventArgs e)
         {
-            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+            this.SetHeightmap(ImageSlots.Paste());
         }
 
         private void OnHeightDragDrop(object sender, DragEventArgs e)
         {
-            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+            this.SetHeightmap(ImageSlots.Drop(this.m_pPM, e, this));
         }
 
+        // Height is depth: the map holds depths (white is deep), so the heights are inverted first.
         private void ConemapContextMenu_Generate_Click(object sender, EventArgs e)
         {
-            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+            fp* hm = this.m_pHeightmapsImg;
+            int source = this.HeightSource.SelectedIndex, type = this.ConeType.SelectedIndex;
+            bool normalize = this.NormalizeSource.Checked, depth = this.HeightIsDepth.Checked;
+            fp* cm = ImageSlots.Run(this, this.Text, progress =>
+            {
+                Heightmap* h = Heightmap.FromSlot(hm, source, normalize, v => depth ? 1f - v : v);
+                try
+                {
+                    return type == 0 ? Module1.HeightmapToConemapLone(h, progress) : Module1.HeightmapToConemapGL(h, (uint)type, progress);
+                }
+                finally
+                {
+                    Heightmap.Release(h);
+                }
+            });
+            if (ImageSlots.Replace(ref this.m_pConemapsImg, cm))
+            {
+                this.SetConemapInPictureBox(this.m_iCMLvl);
+                this.ConemapContextMenu_Save.Enabled = true;
+                this.ConemapContextMenu_Copy.Enabled = true;
+            }
         }
 
         private void ConemapContextMenu_Save_Click(object sender, EventArgs e)
         {
-            // filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+            ImageSlots.Save(this.m_pPM, this.m_pConemapsImg, this);
         }
     }
 }
