@@ -200,27 +200,26 @@ unsafe	internal sealed partial class HMToOccDlg : Form
 			Localization.Localize(this);
 		}
 
-		// Options: one key, "HMToOccDlg", holding height source, normalize, bias, radius, min grey,
-		// max grey and method, separated by ';'.
+		// Options: the controls by name under "HMToOccDlg.", the two grey buttons as their grey level.
 		private void LoadOptions()
 		{
 			SetDefaults();
-			string[] v=(OptionsStore.Get("HMToOccDlg") ?? "").Split(';');
-			if(v.Length==7)
+			OptionsStore.LoadControls("HMToOccDlg.",System.Globalization.CultureInfo.InvariantCulture,HeightSource,NormalizeSource,Biased,Radius,Method);
+			foreach(Button bt in new Button[] { MinValue,MaxValue })
 			{
-				HeightSource.SelectedIndex=int.Parse(v[0]);
-				NormalizeSource.Checked=v[1]=="True";
-				Biased.Checked=v[2]=="True";
-				Radius.Value=int.Parse(v[3]);
-				MinValue.BackColor=Color.FromArgb(int.Parse(v[4]),int.Parse(v[4]),int.Parse(v[4]));
-				MaxValue.BackColor=Color.FromArgb(int.Parse(v[5]),int.Parse(v[5]),int.Parse(v[5]));
-				Method.SelectedIndex=int.Parse(v[6]);
+				string v=OptionsStore.Get("HMToOccDlg."+bt.Name);
+				if(v!=null)
+				{
+					bt.BackColor=Color.FromArgb(int.Parse(v),int.Parse(v),int.Parse(v));
+				}
 			}
 		}
 
 		private void SaveOptions()
 		{
-			OptionsStore.Set("HMToOccDlg",string.Join(";",HeightSource.SelectedIndex,NormalizeSource.Checked,Biased.Checked,(int)Radius.Value,MinValue.BackColor.R,MaxValue.BackColor.R,Method.SelectedIndex));
+			OptionsStore.SaveControls("HMToOccDlg.",System.Globalization.CultureInfo.InvariantCulture,HeightSource,NormalizeSource,Biased,Radius,Method);
+			OptionsStore.Set("HMToOccDlg.MinValue",MinValue.BackColor.R.ToString());
+			OptionsStore.Set("HMToOccDlg.MaxValue",MaxValue.BackColor.R.ToString());
 		}
 
 		private void ReleaseHeightmaps()

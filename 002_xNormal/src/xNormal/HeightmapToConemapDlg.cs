@@ -552,24 +552,16 @@ namespace xNormal
             Localization.Localize(this);
         }
 
-        // Options: one key, "HeightmapToConemapDlg", holding height source, normalize, height is
-        // depth and cone type, separated by ';'.
+        // Options: the controls by name under "HeightmapToConemapDlg.".
         private void LoadOptions()
         {
             this.SetDefaults();
-            string[] v = (OptionsStore.Get("HeightmapToConemapDlg") ?? "").Split(';');
-            if (v.Length == 4)
-            {
-                this.HeightSource.SelectedIndex = int.Parse(v[0]);
-                this.NormalizeSource.Checked = v[1] == "True";
-                this.HeightIsDepth.Checked = v[2] == "True";
-                this.ConeType.SelectedIndex = int.Parse(v[3]);
-            }
+            OptionsStore.LoadControls("HeightmapToConemapDlg.", System.Globalization.CultureInfo.InvariantCulture, this.HeightSource, this.NormalizeSource, this.HeightIsDepth, this.ConeType);
         }
 
         private void SaveOptions()
         {
-            OptionsStore.Set("HeightmapToConemapDlg", string.Join(";", this.HeightSource.SelectedIndex, this.NormalizeSource.Checked, this.HeightIsDepth.Checked, this.ConeType.SelectedIndex));
+            OptionsStore.SaveControls("HeightmapToConemapDlg.", System.Globalization.CultureInfo.InvariantCulture, this.HeightSource, this.NormalizeSource, this.HeightIsDepth, this.ConeType);
         }
 
         private void SetHeightmapInPictureBox(int level)
