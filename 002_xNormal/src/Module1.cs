@@ -732,9 +732,15 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern xNormalC_SDK_106.fo* CreateOcclusionmapLoneO(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// A cavity map from a tangent-space normal map: p1 the method, p2 bright, p3 contrast, p4 the radius,
+    /// p5 tiling, p6 use the luminance (EDT); see Cavitymap.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* CreateCavitymap(xNormalC_SDK_106.fo* p0, eCREATECAVITY_METHOD p1, float p2, float p3, uint p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, xNormalC_SDK_106.IProgressCallback* p7);
+    internal unsafe static xNormalC_SDK_106.fo* CreateCavitymap(xNormalC_SDK_106.fo* p0, eCREATECAVITY_METHOD p1, float p2, float p3, uint p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, xNormalC_SDK_106.IProgressCallback* p7)
+    {
+        return Cavitymap.Create(p0, p1, p2, p3, p4, p5, p6, p7);
+    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]

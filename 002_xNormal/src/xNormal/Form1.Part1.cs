@@ -1361,9 +1361,12 @@ namespace xNormal
 		{
 			// filled by: Settings files, batch render from the command line, and the seven examples
 		}
-		private void NMToCavity_Click(object sender, EventArgs e)
+		private unsafe void NMToCavity_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+			using (NormalmapToCavityDlg dlg = new NormalmapToCavityDlg(this, m_pPM))
+			{
+				dlg.ShowDialog();
+			}
 		}
 		private void OnPhotoNormalButtonClick(object sender, EventArgs e)
 		{

@@ -956,57 +956,103 @@ namespace xNormal
 
 		void LoadOptions()
 		{
-			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+			SetDefaults();
+			OptionsStore.LoadControls("NormalmapToCavityDlg.", m_nfi, OptionControls());
 		}
 
 		void SaveOptions()
 		{
-			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+			OptionsStore.SaveControls("NormalmapToCavityDlg.", m_nfi, OptionControls());
 		}
 
-		void ReleaseCavitymaps()
+		Control[] OptionControls()
 		{
-			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+			return new Control[] { NormalmapSwizzleX, NormalmapSwizzleY, NormalmapSwizzleZ, CavitymapBright, CavitymapContrast, Radius, Method, CavitymapAllowTiling, CavitymapNormalize, CavitymapUseLuminance };
 		}
 
-		void ReleaseNormalmaps()
+		unsafe void ReleaseCavitymaps()
 		{
-			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+			ImageSlots.Release(ref m_pCavitymaps);
 		}
 
-		void SetNormalmapInPictureBox(int level)
+		unsafe void ReleaseNormalmaps()
 		{
-			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+			ImageSlots.Release(ref m_pNormalmaps);
 		}
 
-		void SetCavitymapInPictureBox(int level)
+		unsafe void SetNormalmapInPictureBox(int level)
 		{
-			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+			ImageSlots.Show(m_pNormalmaps, level, NormalmapPreview, NormalmapDisplayRGB, NormalmapDisplayAlpha, NMSizeLabel2);
 		}
 
-		void NormalmapContextMenu_Load_Click(object sender, EventArgs e)
+		unsafe void SetCavitymapInPictureBox(int level)
 		{
-			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+			ImageSlots.Show(m_pCavitymaps, level, CavityPreview, CavitymapDisplayRGB, CavitymapDisplayAlpha, CMSizeLabel);
 		}
 
-		void NormalmapContextMenu_Paste_Click(object sender, EventArgs e)
+		/// <summary>A loaded, pasted or dropped normal map (null: nothing came) takes the old one's place and can be converted.</summary>
+		unsafe void SetNormalmap(xNormalC_SDK_106.fp* image)
 		{
-			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+			if (ImageSlots.Replace(ref m_pNormalmaps, image))
+			{
+				SetNormalmapInPictureBox(0);
+				CavitymapContextMenu_Generate.Enabled = true;
+			}
 		}
 
-		void OnNormalDragDrop(object sender, DragEventArgs e)
+		unsafe void NormalmapContextMenu_Load_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+			SetNormalmap(ImageSlots.Browse(m_pPM, this));
 		}
 
-		void CavitymapContextMenu_Generate_Click(object sender, EventArgs e)
+		unsafe void NormalmapContextMenu_Paste_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+			SetNormalmap(ImageSlots.Paste());
 		}
 
-		void CavitymapContextMenu_Save_Click(object sender, EventArgs e)
+		unsafe void OnNormalDragDrop(object sender, DragEventArgs e)
 		{
-			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+			SetNormalmap(ImageSlots.Drop(m_pPM, e, this));
+		}
+
+		/// <summary>
+		/// The native reads plain X+, Y+, Z+ normals: the swizzle is undone (and the vectors made unit
+		/// length when "Normalize image" is on) on a copy of the loaded map, on the worker thread.
+		/// </summary>
+		unsafe void CavitymapContextMenu_Generate_Click(object sender, EventArgs e)
+		{
+			int[] swizzle = { NormalmapSwizzleX.SelectedIndex, NormalmapSwizzleY.SelectedIndex, NormalmapSwizzleZ.SelectedIndex };
+			eCREATECAVITY_METHOD method = (eCREATECAVITY_METHOD)Method.SelectedIndex;
+			float bright = (float)CavitymapBright.Value, contrast = (float)CavitymapContrast.Value;
+			uint radius = (uint)Radius.Value;
+			bool tile = CavitymapAllowTiling.Checked, normalize = CavitymapNormalize.Checked, luminance = CavitymapUseLuminance.Checked;
+			xNormalC_SDK_106.fo* src = xNormalC_SDK_106.fp.Level(m_pNormalmaps, 0);
+			xNormalC_SDK_106.fp* result = ImageSlots.Run(this, CavitymapContextMenu_Generate.Text, progress =>
+			{
+				xNormalC_SDK_106.fo* nm = xNormalC_SDK_106.fo.Create(src->m_width, src->m_height);
+				try
+				{
+					long bytes = (long)src->m_width * src->m_height * 16;
+					Buffer.MemoryCopy(src->m_pixels, nm->m_pixels, bytes, bytes);
+					xNormalC_SDK_106.fo.Swizzle(nm, swizzle, true, normalize);
+					return Module1.CreateCavitymap(nm, method, bright, contrast, radius, tile, luminance, progress);
+				}
+				finally
+				{
+					xNormalC_SDK_106.fo.Release(nm);
+				}
+			});
+			if (ImageSlots.Replace(ref m_pCavitymaps, result))
+			{
+				SetCavitymapInPictureBox(0);
+				CavitymapContextMenu_Save.Enabled = true;
+				CavitymapContextMenu_Copy.Enabled = true;
+			}
+		}
+
+		unsafe void CavitymapContextMenu_Save_Click(object sender, EventArgs e)
+		{
+			ImageSlots.Save(m_pPM, m_pCavitymaps, this);
 		}
 	}
 }

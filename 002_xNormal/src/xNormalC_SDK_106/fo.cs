@@ -76,6 +76,38 @@ namespace xNormalC_SDK_106
             return img;
         }
 
+        /// <summary>
+        /// Re-orders and flips the vectors of a normal map in place. swizzle[i] is the choice of the tools'
+        /// swizzle list (X+, X-, Y+, Y-, Z+, Z-) for channel i (R, G, B): decode reads channel i as that axis,
+        /// otherwise channel i is written from it. normalize makes each vector unit length.
+        /// </summary>
+        internal static void Swizzle(fo* img, int[] swizzle, bool decode, bool normalize)
+        {
+            float[] o = new float[3];
+            for (long p = 0; p < (long)img->m_width * img->m_height * 4; p += 4)
+            {
+                float* c = img->m_pixels + p;
+                System.Array.Clear(o, 0, 3);
+                for (int i = 0; i < 3; i++)
+                {
+                    float s = swizzle[i] % 2 == 0 ? 1f : -1f;
+                    if (decode)
+                    {
+                        o[swizzle[i] / 2] = s * (c[i] * 2f - 1f);
+                    }
+                    else
+                    {
+                        o[i] = s * (c[swizzle[i] / 2] * 2f - 1f);
+                    }
+                }
+                float len = normalize ? (float)System.Math.Sqrt(o[0] * o[0] + o[1] * o[1] + o[2] * o[2]) : 1f;
+                for (int i = 0; i < 3; i++)
+                {
+                    c[i] = (len > 0f ? o[i] / len : o[i]) * 0.5f + 0.5f;
+                }
+            }
+        }
+
         /// <summary>A 0..1 channel as 0..255, clamped and rounded.</summary>
         internal static byte ToByte(float v)
         {
