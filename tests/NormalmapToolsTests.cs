@@ -8,6 +8,11 @@ using Xunit;
 
 public unsafe class NormalmapToolsTests : PluginManagerTestBase
 {
+    public NormalmapToolsTests()
+    {
+        Module1.LoadPlugIns(m_pm, null, false);
+    }
+
     private static object Call(object o, string name, params object[] args)
     {
         return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Invoke(o, args);
@@ -59,7 +64,6 @@ public unsafe class NormalmapToolsTests : PluginManagerTestBase
 
     private xNormal.NormalmapToCavityDlg CavityDialog()
     {
-        Module1.LoadPlugIns(m_pm, null, false);
         return new xNormal.NormalmapToCavityDlg(null, m_pm);
     }
 
@@ -122,5 +126,60 @@ public unsafe class NormalmapToolsTests : PluginManagerTestBase
         }
         timer.Dispose();
         Assert.NotNull(shown);
+    }
+
+    private xNormal.PhotoNormal PhotoDialog(params string[] photos)
+    {
+        xNormal.PhotoNormal dlg = new xNormal.PhotoNormal(null, m_pm);
+        string[] boxes = { "LeftLitPicture", "RightLitPicture", "TopLitPicture", "BottomLitPicture" };
+        for (int i = 0; i < 4; i++) Call(dlg, "OnImageDragDrop", Field(dlg, boxes[i]), Drop(photos[i]));
+        return dlg;
+    }
+
+    private static System.Drawing.Color Generated(xNormal.PhotoNormal dlg, int x, int y)
+    {
+        Call(dlg, "PreviewMenu_Generate_Click", dlg, EventArgs.Empty);
+        return ((System.Drawing.Bitmap)((PictureBox)Field(dlg, "PreviewPicture")).Image).GetPixel(x, y);
+    }
+
+    [Fact]
+    public void PhotosOfABumpGiveNormalsLeaningOutwards()
+    {
+        // A half sphere of radius 12 (X right, Y up) lit from each side at 45 degrees, Lambertian.
+        float[][] lights = { new[] { -1f, 0f }, new[] { 1f, 0f }, new[] { 0f, 1f }, new[] { 0f, -1f } };
+        string[] photos = new string[4];
+        for (int i = 0; i < 4; i++)
+        {
+            float[] l = lights[i];
+            photos[i] = Save("lit" + i + ".tga", (x, y) =>
+            {
+                float nx = (x - 16) / 12f, ny = (16 - y) / 12f, nz = (float)Math.Sqrt(Math.Max(1 - nx * nx - ny * ny, 0));
+                if (nz == 0) { nx = 0; ny = 0; nz = 1; }
+                float v = Math.Max(0, (nx * l[0] + ny * l[1] + nz) / (float)Math.Sqrt(2)) * 0.9f;
+                return new[] { v, v, v };
+            });
+        }
+        using (xNormal.PhotoNormal dlg = PhotoDialog(photos))
+        {
+            ((NumericUpDown)Field(dlg, "SmoothFactor")).Value = 1;
+            Assert.True(Generated(dlg, 24, 16).R > 170 && Generated(dlg, 8, 16).R < 85);
+            Assert.True(Generated(dlg, 16, 8).G > 170 && Generated(dlg, 16, 24).G < 85);
+            Assert.InRange(Generated(dlg, 1, 1).R, 127, 129);
+            ((ComboBox)Field(dlg, "SwizzleNormalmapY")).SelectedIndex = 3;
+            Assert.True(Generated(dlg, 16, 8).G < 85);
+        }
+    }
+
+    [Fact]
+    public void LuminanceChangesTheInputChannel()
+    {
+        // Lit from the left in green, from the right in red, equally bright by the RGB average.
+        string grey = Save("grey.tga", (x, y) => new[] { 0.5f, 0.5f, 0.5f });
+        using (xNormal.PhotoNormal dlg = PhotoDialog(Save("green.tga", (x, y) => new[] { 0f, 0.6f, 0f }), Save("red.tga", (x, y) => new[] { 0.6f, 0f, 0f }), grey, grey))
+        {
+            Assert.InRange(Generated(dlg, 5, 5).R, 127, 129);
+            ((CheckBox)Field(dlg, "UseLuminance")).Checked = true;
+            Assert.True(Generated(dlg, 5, 5).R < 100);
+        }
     }
 }

@@ -755,9 +755,15 @@ internal partial class Module1
         GetManaged<xNormalC_SDK_106.Geometry>(p0).Meshes.Clear();
     }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// A normal map from photos lit from the left (p0), right (p1), top (p2) and bottom (p3): p4 the smooth
+    /// factor, p5 use the luminance; see LitPhotos.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* CreateNormalmapFromLitPhotos(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, xNormalC_SDK_106.fo* p2, xNormalC_SDK_106.fo* p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, xNormalC_SDK_106.IProgressCallback* p6);
+    internal unsafe static xNormalC_SDK_106.fo* CreateNormalmapFromLitPhotos(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, xNormalC_SDK_106.fo* p2, xNormalC_SDK_106.fo* p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, xNormalC_SDK_106.IProgressCallback* p6)
+    {
+        return LitPhotos.Create(p0, p1, p2, p3, p4, p5, p6);
+    }
 
     // fp::empty(): true when the image container holds no image.
     internal unsafe static bool bph(xNormalC_SDK_106.fp* p0)

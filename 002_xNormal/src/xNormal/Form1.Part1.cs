@@ -1368,9 +1368,12 @@ namespace xNormal
 				dlg.ShowDialog();
 			}
 		}
-		private void OnPhotoNormalButtonClick(object sender, EventArgs e)
+		private unsafe void OnPhotoNormalButtonClick(object sender, EventArgs e)
 		{
-			// filled by: Tool: PhotoNormal (normal map from four lit photos)
+			using (PhotoNormal dlg = new PhotoNormal(this, m_pPM))
+			{
+				dlg.ShowDialog();
+			}
 		}
 		private void ObjectTangentSpaceConverterButton_Click(object sender, EventArgs e)
 		{

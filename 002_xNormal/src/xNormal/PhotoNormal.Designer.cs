@@ -780,54 +780,77 @@ namespace xNormal
             Localization.Localize(this);
         }
 
-        private void ReleaseLeft()
+        private unsafe void ReleaseLeft()
         {
-            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+            ImageSlots.Release(ref this.m_stlImgLeft);
         }
 
-        private void ReleaseRight()
+        private unsafe void ReleaseRight()
         {
-            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+            ImageSlots.Release(ref this.m_stlImgRight);
         }
 
-        private void ReleaseTop()
+        private unsafe void ReleaseTop()
         {
-            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+            ImageSlots.Release(ref this.m_stlImgTop);
         }
 
-        private void ReleaseBottom()
+        private unsafe void ReleaseBottom()
         {
-            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+            ImageSlots.Release(ref this.m_stlImgBottom);
         }
 
-        private void ReleaseNM()
+        private unsafe void ReleaseNM()
         {
-            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+            ImageSlots.Release(ref this.m_stlNM);
         }
 
-        private void LoadImageMenu_Load_Click(global::System.Object sender, global::System.EventArgs e)
+        /// <summary>A loaded, pasted or dropped photo (null: nothing came) goes to the picture box of sender through SetImages.</summary>
+        private unsafe void SetImage(global::System.Object sender, xNormalC_SDK_106.fp* image)
         {
-            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+            if (image != null)
+            {
+                this.SetImages(sender, image, fo.ToBitmap(fp.Level(image, 0), false));
+            }
         }
 
-        private void pasteToolStripMenuItem_Click(global::System.Object sender, global::System.EventArgs e)
+        private unsafe void LoadImageMenu_Load_Click(global::System.Object sender, global::System.EventArgs e)
         {
-            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+            this.SetImage(sender, ImageSlots.Browse(this.m_pPM, this));
         }
 
-        private void OnImageDragDrop(global::System.Object sender, global::System.Windows.Forms.DragEventArgs e)
+        private unsafe void pasteToolStripMenuItem_Click(global::System.Object sender, global::System.EventArgs e)
         {
-            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+            this.SetImage(sender, ImageSlots.Paste());
         }
 
-        private void PreviewMenu_Generate_Click(global::System.Object sender, global::System.EventArgs e)
+        private unsafe void OnImageDragDrop(global::System.Object sender, global::System.Windows.Forms.DragEventArgs e)
         {
-            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+            this.SetImage(sender, ImageSlots.Drop(this.m_pPM, e, this));
         }
 
-        private void PreviewMenu_Save_Click(global::System.Object sender, global::System.EventArgs e)
+        /// <summary>The native gives X+, Y+, Z+ normals; the chosen swizzle is applied to its result.</summary>
+        private unsafe void PreviewMenu_Generate_Click(global::System.Object sender, global::System.EventArgs e)
         {
-            // filled by: Tool: PhotoNormal (normal map from four lit photos)
+            this.m_arrSwizzle = new int[] { this.SwizzleNormalmapX.SelectedIndex, this.SwizzleNormalmapY.SelectedIndex, this.SwizzleNormalmapZ.SelectedIndex };
+            this.m_flSmoothFactor = (float)this.SmoothFactor.Value;
+            this.m_bUseLuminance = this.UseLuminance.Checked;
+            fo* left = fp.Level(this.m_stlImgLeft, 0), right = fp.Level(this.m_stlImgRight, 0), top = fp.Level(this.m_stlImgTop, 0), bottom = fp.Level(this.m_stlImgBottom, 0);
+            fp* nm = ImageSlots.Run(this, this.PreviewMenu_Generate.Text, progress =>
+            {
+                fo* img = Module1.CreateNormalmapFromLitPhotos(left, right, top, bottom, this.m_flSmoothFactor, this.m_bUseLuminance, progress);
+                fo.Swizzle(img, this.m_arrSwizzle, false, false);
+                return img;
+            });
+            if (ImageSlots.Replace(ref this.m_stlNM, nm))
+            {
+                this.PreviewPicture.Image = fo.ToBitmap(fp.Level(nm, 0), false);
+            }
+        }
+
+        private unsafe void PreviewMenu_Save_Click(global::System.Object sender, global::System.EventArgs e)
+        {
+            ImageSlots.Save(this.m_pPM, this.m_stlNM, this);
         }
     }
 }
