@@ -476,9 +476,20 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void HostImageDestroy(HostImage* p0);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void CreateAmbientMap(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, SHCoefficients* p2, ulong p3, xNormalC_SDK_106.IProgressCallback* p4);
+    /// <summary>
+    /// Projects the latitude-longitude environment p0 onto the nine coefficients p2, then renders from
+    /// them into p1 (created by the caller, any size, same layout) the ambient light a diffuse white
+    /// surface facing each direction receives. p3 is the number of worker threads, 0 for one per
+    /// processor. Returns early, p1 unfinished, when p4 is asked to stop.
+    /// </summary>
+    internal unsafe static void CreateAmbientMap(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, SHCoefficients* p2, ulong p3, xNormalC_SDK_106.IProgressCallback* p4)
+    {
+        xNormalC_SDK_106.ProgressCallback progress = GetManaged<xNormalC_SDK_106.ProgressCallback>(p4);
+        if (p2->Project(p0, progress))
+        {
+            p2->Render(p1, (int)p3, progress);
+        }
+    }
 
     [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="_vcomp_for_static_simple_init", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -699,13 +710,15 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void GrowlSendNotification(Growl* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* HeightmapToConemapGL(Heightmap* p0, uint p1, xNormalC_SDK_106.IProgressCallback* p2);
+    internal unsafe static xNormalC_SDK_106.fo* HeightmapToConemapGL(Heightmap* p0, uint p1, xNormalC_SDK_106.IProgressCallback* p2)
+    {
+        return Heightmap.CreateConemap(p0, p1, p2);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* HeightmapToConemapLone(Heightmap* p0, xNormalC_SDK_106.IProgressCallback* p1);
+    internal unsafe static xNormalC_SDK_106.fo* HeightmapToConemapLone(Heightmap* p0, xNormalC_SDK_106.IProgressCallback* p1)
+    {
+        return Heightmap.CreateConemap(p0, 0, p1);
+    }
 
     /// <summary>
     /// On success the size returned excludes the terminating null. The buffer must be large enough
@@ -716,25 +729,48 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int GetComputerNameA(sbyte* p0, uint* p1);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* HM2NMConverter(xNormalC_SDK_106.fo* p0, Heightmap.eHEIGHT_SOURCE p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2, Heightmap.eKERNEL_TYPE p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, sbyte* p7, xNormalC_SDK_106.IProgressCallback* p8);
+    internal unsafe static xNormalC_SDK_106.fo* HM2NMConverter(xNormalC_SDK_106.fo* p0, Heightmap.eHEIGHT_SOURCE p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2, Heightmap.eKERNEL_TYPE p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, sbyte* p7, xNormalC_SDK_106.IProgressCallback* p8)
+    {
+        // Normal map of the height field read from p0 (p2 normalises): kernel p3, scale p4, tiling p5,
+        // biased heights p6, swizzle p7.
+        Heightmap* hm = CreateHeightmap((Heightmap*)@new((ulong)sizeof(Heightmap)), p0, p1, p2);
+        try
+        {
+            return Heightmap.ToNormalmap(hm, p3, p4, p5, p6, new string(p7), p8);
+        }
+        finally
+        {
+            Heightmap.Release(hm);
+        }
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void NM2RadNMConverter(xNormalC_SDK_106.fo* p0, uint p1, uint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, float p5, float p6, xNormalC_SDK_106.IProgressCallback* p7);
+    internal unsafe static void NM2RadNMConverter(xNormalC_SDK_106.fo* p0, uint p1, uint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, float p5, float p6, xNormalC_SDK_106.IProgressCallback* p7)
+    {
+        // Method p1, occlusion p3 within radius p2 (tiling p4), contrast p5, bias p6.
+        RadiosityNormalmap.Convert(p0, p1, p2, p3, p4, p5, p6, p7);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* CreateOcclusionmap(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4);
+    internal unsafe static xNormalC_SDK_106.fo* CreateOcclusionmap(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4)
+    {
+        return Heightmap.CreateOcclusionmap(p0, p1, p2, p3, false, p4);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* CreateOcclusionmapLoneO(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4);
+    internal unsafe static xNormalC_SDK_106.fo* CreateOcclusionmapLoneO(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4)
+    {
+        return Heightmap.CreateOcclusionmap(p0, p1, p2, p3, true, p4);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// A cavity map from a tangent-space normal map: p1 the method, p2 bright, p3 contrast, p4 the radius,
+    /// p5 tiling, p6 use the luminance (EDT); see Cavitymap.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* CreateCavitymap(xNormalC_SDK_106.fo* p0, eCREATECAVITY_METHOD p1, float p2, float p3, uint p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, xNormalC_SDK_106.IProgressCallback* p7);
+    internal unsafe static xNormalC_SDK_106.fo* CreateCavitymap(xNormalC_SDK_106.fo* p0, eCREATECAVITY_METHOD p1, float p2, float p3, uint p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, xNormalC_SDK_106.IProgressCallback* p7)
+    {
+        return Cavitymap.Create(p0, p1, p2, p3, p4, p5, p6, p7);
+    }
 
     /// <summary>
     /// Simple AO per vertex of the mesh file p2 into the SBM p3 (p4 CPU, p5 distribution, p6 rays, p7 the
@@ -755,9 +791,15 @@ internal partial class Module1
         GetManaged<xNormalC_SDK_106.Geometry>(p0).Meshes.Clear();
     }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// A normal map from photos lit from the left (p0), right (p1), top (p2) and bottom (p3): p4 the smooth
+    /// factor, p5 use the luminance; see LitPhotos.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* CreateNormalmapFromLitPhotos(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, xNormalC_SDK_106.fo* p2, xNormalC_SDK_106.fo* p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, xNormalC_SDK_106.IProgressCallback* p6);
+    internal unsafe static xNormalC_SDK_106.fo* CreateNormalmapFromLitPhotos(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, xNormalC_SDK_106.fo* p2, xNormalC_SDK_106.fo* p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, xNormalC_SDK_106.IProgressCallback* p6)
+    {
+        return LitPhotos.Create(p0, p1, p2, p3, p4, p5, p6);
+    }
 
     // fp::empty(): true when the image container holds no image.
     internal unsafe static bool bph(xNormalC_SDK_106.fp* p0)
