@@ -345,6 +345,7 @@ namespace xNormal
 			m_nfi.NumberGroupSeparator = "";
 
 			Localization.Localize(this);
+			SetGenerateDefaults();
 
 			OnSideButton_Click(HighpolyModelButton, EventArgs.Empty);
 		}
@@ -1205,93 +1206,133 @@ namespace xNormal
 		{
 			// filled by: Bake: Generate with preview; normal, height and base-texture maps; fine detail
 		}
-		private void BrowseDetailFile_Click(object sender, EventArgs e)
+		private unsafe void BrowseDetailFile_Click(object sender, EventArgs e)
 		{
-			// filled by: Bake: Generate with preview; normal, height and base-texture maps; fine detail
+			string[] files = PluginFileDialogs.BrowseOpen(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.ImageImporter, eLAST_FILTER_USED_TYPE.ImageImport, false, this);
+			if (files != null)
+				FineDetailFile.Text = files[0];
 		}
-		private void HighpolyContextMenu_BrowseMeshes_Click(object sender, EventArgs e)
+		private unsafe void HighpolyContextMenu_BrowseMeshes_Click(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			AddMeshes(HighpolyFiles, PluginFileDialogs.BrowseOpen(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.MeshImporter, eLAST_FILTER_USED_TYPE.MeshImport, true, this));
 		}
 		private void HighpolyContextMenu_BrowseBaseTexture_Click(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			BrowseForSelectedRows(HighpolyFiles, HighPoly_BaseTexture.Name, xNormalC_SDK_106.ePLUGIN_CATEGORY.ImageImporter, eLAST_FILTER_USED_TYPE.ImageImport);
 		}
-		private void HighpolyContextMenu_LoadMeshFolder_Click(object sender, EventArgs e)
+		private unsafe void HighpolyContextMenu_LoadMeshFolder_Click(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			MultiHighLoadDlg dlg = new MultiHighLoadDlg(m_pPM);
+			try
+			{
+				if (dlg.ShowDialog(this) == DialogResult.OK)
+				{
+					// Case-sensitive, as the dialog says: each mesh whose name starts so and that has the
+					// extension, with the image of the same name (when there is one) as its base texture.
+					string[] files = System.IO.Directory.GetFiles(dlg.GetSelectedFolderPath());
+					Array.Sort(files, StringComparer.Ordinal);
+					foreach (string file in files)
+					{
+						if (System.IO.Path.GetFileName(file).StartsWith(dlg.GetSelectedStartingName(), StringComparison.Ordinal) && System.IO.Path.GetExtension(file) == "." + dlg.GetSelectedMeshExtensionWithoutPoint())
+						{
+							sHIGHPOLY_FILE row = new sHIGHPOLY_FILE(file, (float)HighpolyMeshScale.Value);
+							string image = System.IO.Path.ChangeExtension(file, dlg.GetSelectedImageExtensionWithoutPoint());
+							row.HighPoly_BaseTexture = System.IO.File.Exists(image) ? image : "";
+							AddRow(HighpolyFiles, row);
+						}
+					}
+				}
+			}
+			finally
+			{
+				dlg.Dispose();
+			}
 		}
 		private void ClearHighpolyMeshesButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			HighpolyFiles.Rows.Clear();
 		}
 		private void OnHighpolyDragDrop(object sender, DragEventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			AddMeshes(HighpolyFiles, (string[])e.Data.GetData(DataFormats.FileDrop));
 		}
 		private void OnHighpolyDragEnter(object sender, DragEventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			// Files are taken; anything else shows no drop effect.
+			e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop, false) ? DragDropEffects.All : DragDropEffects.None;
 		}
-		private void LowpolyContextMenu_BrowseMeshes_Click(object sender, EventArgs e)
+		private unsafe void LowpolyContextMenu_BrowseMeshes_Click(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			AddMeshes(LowpolyFiles, PluginFileDialogs.BrowseOpen(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.MeshImporter, eLAST_FILTER_USED_TYPE.MeshImport, true, this));
 		}
 		private void OnCageFileBrowse(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			// A chosen cage is used at once.
+			if (BrowseForSelectedRows(LowpolyFiles, LowPoly_CageFile.Name, xNormalC_SDK_106.ePLUGIN_CATEGORY.MeshImporter, eLAST_FILTER_USED_TYPE.MeshImport))
+				SetSelectedRows(LowpolyFiles, LowPoly_Use_Cage.Name, true);
 		}
 		private void LowpolyContextMenu_ResetCage_Click(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			SetSelectedRows(LowpolyFiles, LowPoly_CageFile.Name, "");
 		}
 		private void LowpolyContextMenu_BrowseHighpolyNormalsOverride_Click(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			BrowseForSelectedRows(LowpolyFiles, LowPoly_HighpolyNormalsOverride.Name, xNormalC_SDK_106.ePLUGIN_CATEGORY.ImageImporter, eLAST_FILTER_USED_TYPE.ImageImport);
 		}
 		private void LowpolyContextMenu_ResetHighpolyNormalsOverride_Click(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			SetSelectedRows(LowpolyFiles, LowPoly_HighpolyNormalsOverride.Name, "");
 		}
 		private void LowpolyContextMenu_BrowseBlockersFile_Click(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			BrowseForSelectedRows(LowpolyFiles, Lowpoly_BlockersFile.Name, xNormalC_SDK_106.ePLUGIN_CATEGORY.MeshImporter, eLAST_FILTER_USED_TYPE.MeshImport);
 		}
 		private void LowpolyContextMenu_ResetBlockersFile_Click(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			SetSelectedRows(LowpolyFiles, Lowpoly_BlockersFile.Name, "");
 		}
 		private void ClearLowpolyMeshesButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			LowpolyFiles.Rows.Clear();
 		}
 		private void OnLowpolyDragDrop(object sender, DragEventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			AddMeshes(LowpolyFiles, (string[])e.Data.GetData(DataFormats.FileDrop));
 		}
 		private void OnLowpolyDragEnter(object sender, DragEventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			OnHighpolyDragEnter(sender, e);
 		}
-		private void BrowseNormalmap_Click(object sender, EventArgs e)
+		private unsafe void BrowseNormalmap_Click(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			string file = PluginFileDialogs.BrowseSave(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.ImageExporter, eLAST_FILTER_USED_TYPE.ImageExport, this);
+			if (file != null)
+				NormalmapFile.Text = file;
 		}
 		private void OnRendererSelChanged(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			// The choice is kept for the next start (see FillRenderers).
+			OptionsStore.Set("Form1.Renderer", NormalmapRenderer.Text);
 		}
 		private void ClearRenderMapsButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Bake inputs: the high- and low-poly mesh lists and the generate options
+			// tableLayoutPanel4 holds the map check boxes and their option buttons.
+			foreach (Control control in tableLayoutPanel4.Controls)
+			{
+				if (control is CheckBox map)
+					map.Checked = false;
+			}
 		}
 		private void OnViewer3DTextureDragDrop(object sender, DragEventArgs e)
 		{
-			// filled by: 3D viewer panel and Launch Viewer
+			// The first dropped file goes into the text box it was dropped on.
+			string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
+			if (files != null && files.Length > 0)
+				((TextBox)sender).Text = files[0];
 		}
 		private void OnViewer3DTextureDragEnter(object sender, DragEventArgs e)
 		{
-			// filled by: 3D viewer panel and Launch Viewer
+			OnHighpolyDragEnter(sender, e);
 		}
 		private void OnViewer3DMesh_SelectChanged(object sender, EventArgs e)
 		{
