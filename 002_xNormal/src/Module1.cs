@@ -534,21 +534,29 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void HostHostDoTheWork(HostHost* p0, sbyte* p1);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern uint HeightmapGetWidth(Heightmap* p0);
+    internal unsafe static uint HeightmapGetWidth(Heightmap* p0)
+    {
+        return (uint)p0->m_width;
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern uint HeightmapGetHeight(Heightmap* p0);
+    internal unsafe static uint HeightmapGetHeight(Heightmap* p0)
+    {
+        return (uint)p0->m_height;
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern float HeightmapGetPixel(Heightmap* p0, uint p1, uint p2);
+    internal unsafe static float HeightmapGetPixel(Heightmap* p0, uint p1, uint p2)
+    {
+        return p0->m_heights[(long)p2 * p0->m_width + p1];
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void HeightmapSetPixel(Heightmap* p0, uint p1, uint p2, float p3);
+    internal unsafe static void HeightmapSetPixel(Heightmap* p0, uint p1, uint p2, float p3)
+    {
+        p0->m_heights[(long)p2 * p0->m_width + p1] = p3;
+    }
 
     [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="??1_Container_base01@std@@QAE@XZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -660,9 +668,11 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern sbyte TreeEmpty(std.cc* p0);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Heightmap* CreateHeightmap(Heightmap* p0, xNormalC_SDK_106.fo* p1, Heightmap.eHEIGHT_SOURCE p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3);
+    internal unsafe static Heightmap* CreateHeightmap(Heightmap* p0, xNormalC_SDK_106.fo* p1, Heightmap.eHEIGHT_SOURCE p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3)
+    {
+        return Heightmap.Create(p0, p1, p2, p3);
+    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -706,13 +716,28 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int GetComputerNameA(sbyte* p0, uint* p1);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* HM2NMConverter(xNormalC_SDK_106.fo* p0, Heightmap.eHEIGHT_SOURCE p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2, Heightmap.eKERNEL_TYPE p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, sbyte* p7, xNormalC_SDK_106.IProgressCallback* p8);
+    internal unsafe static xNormalC_SDK_106.fo* HM2NMConverter(xNormalC_SDK_106.fo* p0, Heightmap.eHEIGHT_SOURCE p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2, Heightmap.eKERNEL_TYPE p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, sbyte* p7, xNormalC_SDK_106.IProgressCallback* p8)
+    {
+        // Normal map of the height field read from p0 (p2 normalises): kernel p3, scale p4, tiling p5,
+        // biased heights p6, swizzle p7.
+        Heightmap* hm = CreateHeightmap((Heightmap*)@new((ulong)sizeof(Heightmap)), p0, p1, p2);
+        try
+        {
+            return Heightmap.ToNormalmap(hm, p3, p4, p5, p6, new string(p7), p8);
+        }
+        finally
+        {
+            Heightmap.Release(hm);
+        }
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void NM2RadNMConverter(xNormalC_SDK_106.fo* p0, uint p1, uint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, float p5, float p6, xNormalC_SDK_106.IProgressCallback* p7);
+    internal unsafe static void NM2RadNMConverter(xNormalC_SDK_106.fo* p0, uint p1, uint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, float p5, float p6, xNormalC_SDK_106.IProgressCallback* p7)
+    {
+        // Method p1, occlusion p3 within radius p2 (tiling p4), contrast p5, bias p6.
+        RadiosityNormalmap.Convert(p0, p1, p2, p3, p4, p5, p6, p7);
+    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
