@@ -5,25 +5,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-public unsafe class BakeInputsTests : PluginManagerTestBase, IDisposable
+public unsafe class BakeInputsTests : MainWindowTestBase
 {
-    private readonly xNormal.Form1 m_form;
-
-    public BakeInputsTests()
-    {
-        Module1.LoadPlugIns(m_pm, null, false);
-        m_form = new xNormal.Form1(m_pm);
-        m_form.Show();
-    }
-
-    void IDisposable.Dispose()
-    {
-        m_form.Dispose();
-        base.Dispose();
-    }
-
-    private object Field(string name) => typeof(xNormal.Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_form);
-
     private void Call(string handler, params object[] args) => typeof(xNormal.Form1).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m_form, args);
 
     private string Write(string name)
@@ -54,8 +37,8 @@ public unsafe class BakeInputsTests : PluginManagerTestBase, IDisposable
     [Fact]
     public void DroppedMeshesGetTheNewRowCellsAndTheDefaultScale()
     {
-        ((NumericUpDown)Field("HighpolyMeshScale")).Value = 2.5m;
-        ((NumericUpDown)Field("LowpolyDefaultScale")).Value = 0.5m;
+        ((NumericUpDown)Field(m_form, "HighpolyMeshScale")).Value = 2.5m;
+        ((NumericUpDown)Field(m_form, "LowpolyDefaultScale")).Value = 0.5m;
         Drop("OnHighpolyDragDrop", Write("a.obj"), Write("b.obj"));
         Drop("OnLowpolyDragDrop", Write("low.obj"));
 
@@ -93,8 +76,8 @@ public unsafe class BakeInputsTests : PluginManagerTestBase, IDisposable
     public void ClearEmptiesTheList()
     {
         Drop("OnLowpolyDragDrop", Write("a.obj"), Write("b.obj"));
-        ((Button)Field("LowpolyModelButton")).PerformClick();
-        ((Button)Field("ClearLowpolyMeshesButton")).PerformClick();
+        ((Button)Field(m_form, "LowpolyModelButton")).PerformClick();
+        ((Button)Field(m_form, "ClearLowpolyMeshesButton")).PerformClick();
         Assert.Empty(m_form.GetSettings().LowpolyFiles);
         Drop("OnLowpolyDragDrop", Write("c.obj"));
         Assert.Single(m_form.GetSettings().LowpolyFiles);
@@ -104,15 +87,15 @@ public unsafe class BakeInputsTests : PluginManagerTestBase, IDisposable
     public void SettingsHoldEachRowsCellsAndShowBackTheSame()
     {
         Drop("OnLowpolyDragDrop", Write("a.obj"), Write("b.obj"));
-        DataGridView grid = (DataGridView)Field("LowpolyFiles");
+        DataGridView grid = (DataGridView)Field(m_form, "LowpolyFiles");
         grid.Rows[1].Cells["LowPoly_Maximum_Uniform_Ray_Front_Distance"].Value = "2.25";
         grid.Rows[1].Cells["LowPoly_Smooth_Normals"].Value = "Harden normals";
         grid.Rows[1].Cells["LowPoly_Visible"].Value = false;
         grid.ClearSelection();
         grid.Rows[1].Selected = true;
         Call("LowpolyContextMenu_ResetBlockersFile_Click", null, EventArgs.Empty);
-        ((TextBox)Field("NormalmapFile")).Text = "out.tga";
-        ((ComboBox)Field("NormalmapWidth")).SelectedItem = "256";
+        ((TextBox)Field(m_form, "NormalmapFile")).Text = "out.tga";
+        ((ComboBox)Field(m_form, "NormalmapWidth")).SelectedItem = "256";
 
         xNormal.SettingsData s = m_form.GetSettings();
         xNormal.sLOWPOLY_FILE b = s.LowpolyFiles[1];

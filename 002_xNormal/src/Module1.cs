@@ -303,9 +303,19 @@ internal partial class Module1
         return InitString(p1, "xNormalC_SDK_106." + new string[] { "IImageImporter", "IImageExporter", "IMeshImporter", "IMeshExporter", "IRenderer", "ITangentBasisCalculator", "IGraphicsDrv", "IVideoMaker", "ITriangulator" }[*(int*)p2]);
     }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// The bake run: the renderer plug-in named in the settings p1 (the first renderer when none is)
+    /// bakes and saves the checked maps, reporting to p4 and showing tiles through p5 (either may be
+    /// null). p0, p3 (statistics), p6 and p7 are not used by the program's renderer.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void UpdatePhotoCaptureStatisticsIfRequired(xNormal.NormalMapGenerator* p0, xNormal.Settings* p1, xNormal.PluginManager* p2, xNormal.NormalMapGenerator_Output_Stats* p3, xNormalC_SDK_106.IProgressCallback* p4, IRenderCallback* p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p7);
+    internal unsafe static void UpdatePhotoCaptureStatisticsIfRequired(xNormal.NormalMapGenerator* p0, xNormal.Settings* p1, xNormal.PluginManager* p2, xNormal.NormalMapGenerator_Output_Stats* p3, xNormalC_SDK_106.IProgressCallback* p4, IRenderCallback* p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p7)
+    {
+        xNormal.SettingsData settings = GetManaged<xNormal.SettingsData>(p1);
+        System.Collections.Generic.List<xNormalPlugins.Renderer_Default> renderers = new System.Collections.Generic.List<xNormalPlugins.Renderer_Default>(GetManaged<xNormal.PluginRegistry>(p2).Of<xNormalPlugins.Renderer_Default>());
+        xNormalPlugins.Renderer_Default renderer = renderers.Find(r => r.Name == settings.NormalmapRenderer) ?? renderers[0];
+        renderer.Bake(settings, p2, GetManaged<xNormalC_SDK_106.ProgressCallback>(p4), GetManaged<RenderCallback>(p5));
+    }
 
     [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="?bad@ios_base@std@@QBE_NXZ", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]

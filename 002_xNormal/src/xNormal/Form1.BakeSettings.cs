@@ -15,6 +15,8 @@ namespace xNormal
 	internal sealed partial class Form1
 	{
 		private const BindingFlags Fields = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+		private PreviewNewDlg m_preview;
+		private readonly System.Collections.Generic.Dictionary<string, Form> m_mapDialogs = new System.Collections.Generic.Dictionary<string, Form>();
 
 		/// <summary>The window's state as settings.</summary>
 		internal SettingsData GetSettings()
@@ -22,7 +24,7 @@ namespace xNormal
 			SettingsData s = new SettingsData();
 			foreach (FieldInfo f in typeof(SettingsData).GetFields(Fields))
 			{
-				object control = typeof(Form1).GetField(f.Name, Fields).GetValue(this);
+				object control = FindControl(f.Name);
 				if (control is CheckBox check)
 					f.SetValue(s, check.Checked);
 				else if (control is NumericUpDown number)
@@ -31,6 +33,8 @@ namespace xNormal
 					f.SetValue(s, f.FieldType == typeof(string) ? (object)combo.Text : int.TryParse(combo.Text, out int value) ? value : combo.SelectedIndex);
 				else if (control is TextBox text)
 					f.SetValue(s, text.Text);
+				else if (control is Panel colour)
+					f.SetValue(s, colour.BackColor.ToArgb());
 				else
 				{
 					IList rows = (IList)f.GetValue(s);
@@ -50,7 +54,7 @@ namespace xNormal
 		{
 			foreach (FieldInfo f in typeof(SettingsData).GetFields(Fields))
 			{
-				object control = typeof(Form1).GetField(f.Name, Fields).GetValue(this);
+				object control = FindControl(f.Name);
 				object value = f.GetValue(s);
 				if (control is CheckBox check)
 					check.Checked = (bool)value;
@@ -64,6 +68,8 @@ namespace xNormal
 				}
 				else if (control is TextBox text)
 					text.Text = (string)value;
+				else if (control is Panel colour)
+					colour.BackColor = System.Drawing.Color.FromArgb((int)value);
 				else
 				{
 					DataGridView grid = (DataGridView)control;
@@ -72,6 +78,31 @@ namespace xNormal
 						AddRow(grid, row);
 				}
 			}
+		}
+
+		/// <summary>The control of the window, or of a map's option dialog for "DialogClass_Control".</summary>
+		private object FindControl(string name)
+		{
+			FieldInfo field = typeof(Form1).GetField(name, Fields);
+			if (field != null)
+				return field.GetValue(this);
+			Form dialog = MapDialog(name.Substring(0, name.IndexOf('_')));
+			return dialog.GetType().GetField(name.Substring(name.IndexOf('_') + 1), Fields).GetValue(dialog);
+		}
+
+		/// <summary>
+		/// The option dialog of a map, made on first use and kept (it hides when closed), so its
+		/// controls hold the map's options. A map with a dialog adds it here.
+		/// </summary>
+		private unsafe Form MapDialog(string name)
+		{
+			if (!m_mapDialogs.TryGetValue(name, out Form dialog))
+			{
+				if (name == "HeightConfigDlg")
+					dialog = new HeightConfigDlg(m_pPM);
+				m_mapDialogs.Add(name, dialog);
+			}
+			return dialog;
 		}
 
 		/// <summary>The row's cells as a sHIGHPOLY_FILE or sLOWPOLY_FILE (type).</summary>

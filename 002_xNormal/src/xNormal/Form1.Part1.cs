@@ -356,6 +356,11 @@ namespace xNormal
 			{
 				components.Dispose();
 			}
+			if(disposing)
+			{
+				foreach (Form dialog in m_mapDialogs.Values)
+					dialog.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 
@@ -1196,15 +1201,57 @@ namespace xNormal
 
 		private void OnClosing_Dialog(object sender, FormClosingEventArgs e)
 		{
-			// filled by: Bake: Generate with preview; normal, height and base-texture maps; fine detail
+			// A running bake is stopped and the window stays, as it is; closing it again ends the program.
+			lock (mySync)
+			{
+				if (m_thread != null)
+				{
+					m_preview.Stop();
+					e.Cancel = true;
+				}
+			}
 		}
 		private void OnClick_Generate(object sender, EventArgs e)
 		{
-			// filled by: Bake: Generate with preview; normal, height and base-texture maps; fine detail
+			lock (mySync)
+			{
+				// While a bake runs this is the Stop button.
+				if (m_thread != null)
+				{
+					m_preview.Stop();
+					return;
+				}
+			}
+			SettingsData s = GetSettings();
+			if (s.OverwriteWarningChk)
+			{
+				string existing = string.Join(Environment.NewLine, NormalMapGenerator.OutputFiles(s).FindAll(System.IO.File.Exists));
+				if (existing.Length > 0 && MessageBox.Show(this, "These files exist and will be overwritten:" + Environment.NewLine + existing, "Generate", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
+					return;
+			}
+			unsafe
+			{
+				Settings* settings = (Settings*)Module1.NewManagedHolder(s, (ulong)sizeof(Settings));
+				m_preview = new PreviewNewDlg(settings, m_pPM, s.OverwriteWarningChk);
+				m_preview.RenderFinished += (o, a) =>
+				{
+					lock (mySync)
+						m_thread = null;
+					Module1.FreeManagedHolder(settings);
+					ChangeGenerateButtonImage(0);
+				};
+				m_preview.FormClosed += (o, a) => ((Form)o).Dispose();
+			}
+			lock (mySync)
+				m_thread = m_preview.GetThread();
+			ChangeGenerateButtonImage(2);
+			m_preview.Show(this);
 		}
 		private void OnExtraMapsConfigButtonClick(object sender, EventArgs e)
 		{
-			// filled by: Bake: Generate with preview; normal, height and base-texture maps; fine detail
+			// The normal map and base texture buttons have no options dialog; later maps add theirs here.
+			if (sender == GenerateHeightsOptButton)
+				MapDialog("HeightConfigDlg").Show(this);
 		}
 		private unsafe void BrowseDetailFile_Click(object sender, EventArgs e)
 		{

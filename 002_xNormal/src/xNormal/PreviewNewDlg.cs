@@ -486,12 +486,180 @@ namespace xNormal
 
         private void OnPaintPreview(object sender, PaintEventArgs e)
         {
-            // filled by: Bake: Generate with preview; normal, height and base-texture maps; fine detail
+            Bitmap shown = ShowAlphaButton.Checked ? m_previewImgA : m_previewImgRGB;
+            if (shown != null)
+                e.Graphics.DrawImageUnscaled(shown, 0, 0);
+            foreach (sACTIVATED_TILE tile in m_stlActivatedTiles.Values)
+            {
+                if (tile.active)
+                    e.Graphics.DrawRectangle(tile.pen, tile.rect);
+            }
         }
 
-        private void ReleaseResources()
+        private unsafe void ReleaseResources()
         {
-            // filled by: Bake: Generate with preview; normal, height and base-texture maps; fine detail
+            // A running bake is stopped first; its calls into this window are served meanwhile.
+            if (m_thread.IsAlive)
+            {
+                m_bAborted = true;
+                while (m_thread.IsAlive)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }
+            if (m_previewImgRGB != null)
+                m_previewImgRGB.Dispose();
+            if (m_previewImgA != null)
+                m_previewImgA.Dispose();
+            foreach (sACTIVATED_TILE tile in m_stlActivatedTiles.Values)
+                tile.pen.Dispose();
+            Module1.FreeManagedHolder(m_pProgressCallback);
+            Module1.FreeManagedHolder(m_pRenderCallback);
+            m_pProgressCallback = null;
+            m_pRenderCallback = null;
+        }
+
+        /// <summary>
+        /// The preview of a bake of settings; the bake runs on m_thread once the window shows.
+        /// overwriteWarnings is kept for the bake (Form1 has asked already).
+        /// </summary>
+        internal unsafe PreviewNewDlg(Settings* settings, PluginManager* pm, bool overwriteWarnings)
+        {
+            InitializeComponent();
+            m_stlActivatedTiles = new Dictionary<int, sACTIVATED_TILE>();
+            FillColorArray();
+            TileNotification.SelectedIndex = 1;
+            m_settings = settings;
+            m_pPM = pm;
+            mc_bFileOverwriteWarnings = overwriteWarnings;
+            m_pProgressCallback = (xNormalC_SDK_106.IProgressCallback*)Module1.NewManagedHolder(new PreviewProgress(this), (ulong)sizeof(xNormalC_SDK_106.IProgressCallback));
+            m_pRenderCallback = (IRenderCallback*)Module1.NewManagedHolder(new PreviewRender(this), (ulong)sizeof(IRenderCallback));
+            m_thread = new Thread(RenderThread);
+            m_thread.IsBackground = true;
+            Localization.Localize(this);
+        }
+
+        /// <summary>Raised on the window's thread when the bake has ended (done, stopped or failed).</summary>
+        internal event EventHandler RenderFinished;
+
+        internal Thread GetThread()
+        {
+            return m_thread;
+        }
+
+        /// <summary>The reason the bake failed; null when it did not.</summary>
+        internal string GetErr()
+        {
+            return m_strErr;
+        }
+
+        /// <summary>Stops the bake, as the Stop button does.</summary>
+        internal void Stop()
+        {
+            StopButton_Click(StopButton, EventArgs.Empty);
+        }
+
+        private unsafe void RenderThread()
+        {
+            try
+            {
+                Module1.UpdatePhotoCaptureStatisticsIfRequired(null, m_settings, m_pPM, m_pStats, m_pProgressCallback, m_pRenderCallback, mc_bFileOverwriteWarnings, false);
+            }
+            catch (Exception e)
+            {
+                m_strErr = e is AggregateException a ? a.InnerException.Message : e.Message;
+            }
+            BeginInvoke(new VoidDeleg(OnRenderFinished));
+        }
+
+        private void OnRenderFinished()
+        {
+            StopButton.Enabled = false;
+            CloseButton.Enabled = true;
+            InfoLabel.Text = m_strErr != null ? "Error: " + m_strErr : m_bAborted ? "Stopped" : "Finished";
+            RenderFinished?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Copies the tile (a boxed IntPtr to a fo; x, y from the bottom-left) into the preview, scaled down.</summary>
+        private unsafe void NotifyTileRender(uint x, uint y, uint threadID, ValueType img)
+        {
+            xNormalC_SDK_106.fo* tile = (xNormalC_SDK_106.fo*)(IntPtr)img;
+            PaintImage(tile, (int)x, (int)(m_uiFramebHeight - y) - tile->m_height);
+            if (m_stlActivatedTiles.TryGetValue((int)threadID, out sACTIVATED_TILE outline))
+                outline.active = false;
+            Preview.Invalidate();
+        }
+
+        private unsafe void PaintFinalImage(ValueType img)
+        {
+            PaintImage((xNormalC_SDK_106.fo*)(IntPtr)img, 0, 0);
+            m_stlActivatedTiles.Clear();
+            Preview.Invalidate();
+        }
+
+        /// <summary>Paints the image, whose top-left pixel is (left, top) of the full-size image, into both preview bitmaps.</summary>
+        private unsafe void PaintImage(xNormalC_SDK_106.fo* img, int left, int top)
+        {
+            int scale = (int)m_uiScaleFactor;
+            for (int py = (top + scale - 1) / scale; py * scale < top + img->m_height && py < m_previewImgRGB.Height; py++)
+            {
+                for (int px = (left + scale - 1) / scale; px * scale < left + img->m_width && px < m_previewImgRGB.Width; px++)
+                {
+                    float* p = img->m_pixels + ((long)(py * scale - top) * img->m_width + px * scale - left) * 4;
+                    m_previewImgRGB.SetPixel(px, py, Color.FromArgb(xNormalC_SDK_106.fo.ToByte(p[0]), xNormalC_SDK_106.fo.ToByte(p[1]), xNormalC_SDK_106.fo.ToByte(p[2])));
+                    byte a = xNormalC_SDK_106.fo.ToByte(p[3]);
+                    m_previewImgA.SetPixel(px, py, Color.FromArgb(a, a, a));
+                }
+            }
+        }
+
+        /// <summary>Progress of the bake into the status line; a stopped window stops the bake.</summary>
+        private sealed class PreviewProgress : xNormalC_SDK_106.ProgressCallback
+        {
+            private readonly PreviewNewDlg m_dlg;
+
+            internal PreviewProgress(PreviewNewDlg dlg)
+            {
+                m_dlg = dlg;
+            }
+
+            internal override void Report(float fraction, string message)
+            {
+                if (!m_dlg.NotifyProgressFromThread(message, (int)(fraction * 99f)))
+                    Stop();
+            }
+        }
+
+        /// <summary>The bake's tiles and final image into the preview.</summary>
+        private sealed unsafe class PreviewRender : RenderCallback
+        {
+            private readonly PreviewNewDlg m_dlg;
+
+            internal PreviewRender(PreviewNewDlg dlg)
+            {
+                m_dlg = dlg;
+            }
+
+            internal override void CreatePreview(uint width, uint height, uint tileSize)
+            {
+                m_dlg.CreatePreviewImageFromThread(width, height, tileSize, 0);
+            }
+
+            internal override void TileActivate(uint x, uint y, uint threadID)
+            {
+                m_dlg.NotifyTileActivateFromThread(x, y, threadID);
+            }
+
+            internal override void TileRender(uint x, uint y, uint threadID, xNormalC_SDK_106.fo* tile)
+            {
+                m_dlg.Invoke(new NotifyTileRenderDel(m_dlg.NotifyTileRender), x, y, threadID, (IntPtr)tile);
+            }
+
+            internal override void FinalImage(xNormalC_SDK_106.fo* image)
+            {
+                m_dlg.Invoke(new PaintFinalImageDel(m_dlg.PaintFinalImage), (IntPtr)image);
+            }
         }
     }
 }

@@ -4,9 +4,9 @@ namespace xNormalPlugins
 
     /// <summary>
     /// The program's own bake renderer: the CPU ray caster behind Generate. Registered with its
-    /// details; the bake work itself comes with the bake.
+    /// details; the bake itself is xNormal.NormalMapGenerator.
     /// </summary>
-    internal sealed class Renderer_Default : Plugin
+    internal sealed unsafe class Renderer_Default : Plugin
     {
         internal override string Name => "Default bake renderer";
 
@@ -15,5 +15,10 @@ namespace xNormalPlugins
         internal override ePLUGIN_CATEGORY Category => ePLUGIN_CATEGORY.Renderer;
 
         internal override string Description => "CPU ray caster that bakes the maps from the highpoly meshes onto the lowpoly UVs";
+
+        internal void Bake(xNormal.SettingsData settings, xNormal.PluginManager* pm, ProgressCallback progress, RenderCallback render)
+        {
+            xNormal.NormalMapGenerator.Generate(settings, pm, progress, render);
+        }
     }
 }
