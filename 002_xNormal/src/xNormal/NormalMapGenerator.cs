@@ -179,7 +179,8 @@ namespace xNormal
         /// <summary>"out.tga" and "normals" give "out_normals.tga".</summary>
         internal static string OutputFile(SettingsData s, string suffix)
         {
-            return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(s.NormalmapFile), System.IO.Path.GetFileNameWithoutExtension(s.NormalmapFile) + "_" + suffix + System.IO.Path.GetExtension(s.NormalmapFile));
+            string extension = System.IO.Path.GetExtension(s.NormalmapFile);
+            return s.NormalmapFile.Substring(0, s.NormalmapFile.Length - extension.Length) + "_" + suffix + extension;
         }
 
         /// <summary>The files Generate writes.</summary>
