@@ -533,7 +533,7 @@ namespace xNormal
             m_settings = settings;
             m_pPM = pm;
             mc_bFileOverwriteWarnings = overwriteWarnings;
-            m_pProgressCallback = (xNormalC_SDK_106.IProgressCallback*)Module1.NewManagedHolder(new PreviewProgress(this), (ulong)sizeof(xNormalC_SDK_106.IProgressCallback));
+            m_pProgressCallback = (xNormalC_SDK_106.IProgressCallback*)Module1.NewManagedHolder(new xNormalC_SDK_106.ProgressCallback((f, text) => NotifyProgressFromThread(text, (int)(f * 99f))), (ulong)sizeof(xNormalC_SDK_106.IProgressCallback));
             m_pRenderCallback = (IRenderCallback*)Module1.NewManagedHolder(new PreviewRender(this), (ulong)sizeof(IRenderCallback));
             m_thread = new Thread(RenderThread);
             m_thread.IsBackground = true;
@@ -611,23 +611,6 @@ namespace xNormal
                     byte a = xNormalC_SDK_106.fo.ToByte(p[3]);
                     m_previewImgA.SetPixel(px, py, Color.FromArgb(a, a, a));
                 }
-            }
-        }
-
-        /// <summary>Progress of the bake into the status line; a stopped window stops the bake.</summary>
-        private sealed class PreviewProgress : xNormalC_SDK_106.ProgressCallback
-        {
-            private readonly PreviewNewDlg m_dlg;
-
-            internal PreviewProgress(PreviewNewDlg dlg)
-            {
-                m_dlg = dlg;
-            }
-
-            internal override void Report(float fraction, string message)
-            {
-                if (!m_dlg.NotifyProgressFromThread(message, (int)(fraction * 99f)))
-                    Stop();
             }
         }
 

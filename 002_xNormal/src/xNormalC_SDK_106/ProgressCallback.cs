@@ -7,10 +7,25 @@ namespace xNormalC_SDK_106
     internal class ProgressCallback
     {
         private volatile bool m_bStop;
+        private readonly System.Func<float, string, bool> m_report;
+
+        internal ProgressCallback()
+        {
+        }
+
+        /// <summary>A callback reporting to report (fraction, text), which returns false to stop the work.</summary>
+        internal ProgressCallback(System.Func<float, string, bool> report)
+        {
+            m_report = report;
+        }
 
         /// <summary>Progress as a fraction 0..1 and a line of text.</summary>
         internal virtual void Report(float fraction, string message)
         {
+            if (m_report != null && !m_report(fraction, message))
+            {
+                Stop();
+            }
         }
 
         /// <summary>Asks the running work to stop at its next report.</summary>
