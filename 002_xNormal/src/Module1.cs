@@ -449,17 +449,35 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern long StreambufXSPutN(std.cb* p0, char* p1, long p2);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// The ray distance calculator of the settings' meshes; the settings, plug-in manager and progress
+    /// stay the caller's.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern DistanceCalculator* DistanceCalculatorConstruct(DistanceCalculator* p0, xNormal.Settings* p1, xNormal.PluginManager* p2, xNormalC_SDK_106.IProgressCallback* p3);
+    internal unsafe static DistanceCalculator* DistanceCalculatorConstruct(DistanceCalculator* p0, xNormal.Settings* p1, xNormal.PluginManager* p2, xNormalC_SDK_106.IProgressCallback* p3)
+    {
+        p0->m_settings = p1;
+        p0->m_pPM = p2;
+        p0->m_progress = p3;
+        return p0;
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Nothing to release: the calculator owns nothing.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void DistanceCalculatorDestroy(DistanceCalculator* p0);
+    internal unsafe static void DistanceCalculatorDestroy(DistanceCalculator* p0)
+    {
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Runs the calculator; p1 receives the front and back distances, the largest found so far while it runs.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void DistanceCalculatorInit(DistanceCalculator* p0, std.gv* p1);
+    internal unsafe static void DistanceCalculatorInit(DistanceCalculator* p0, std.gv* p1)
+    {
+        DistanceCalculator.Init(p0, p1);
+    }
 
     [System.Runtime.InteropServices.DllImport("msvcr90.dll", EntryPoint="clock", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]

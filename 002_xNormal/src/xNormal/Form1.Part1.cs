@@ -1426,9 +1426,21 @@ namespace xNormal
 		{
 			// filled by: Tool: simple ambient occlusion (GUI and -aogpu)
 		}
-		private void OnRayDistanceCalculatorClick(object sender, EventArgs e)
+		private unsafe void OnRayDistanceCalculatorClick(object sender, EventArgs e)
 		{
-			// filled by: Tool: ray distance calculator
+			Settings* s = NewNativeSettings();
+			try
+			{
+				using (DistanceCalculatorDlg dlg = new DistanceCalculatorDlg(m_pPM, s))
+				{
+					if (dlg.ShowDialog(this) == DialogResult.OK)
+						SetSettings(Module1.GetManaged<SettingsData>(s));
+				}
+			}
+			finally
+			{
+				Module1.FreeManagedHolder(s);
+			}
 		}
 		private unsafe void OnSBMConverterToolbutton_Click(object sender, EventArgs e)
 		{
