@@ -1504,9 +1504,21 @@ namespace xNormal
 			SimpleAODlg dlg = new SimpleAODlg(this, m_pPM);
 			dlg.ShowDialog();
 		}
-		private void OnRayDistanceCalculatorClick(object sender, EventArgs e)
+		private unsafe void OnRayDistanceCalculatorClick(object sender, EventArgs e)
 		{
-			// filled by: Tool: ray distance calculator
+			Settings* s = NewNativeSettings();
+			try
+			{
+				using (DistanceCalculatorDlg dlg = new DistanceCalculatorDlg(m_pPM, s))
+				{
+					if (dlg.ShowDialog(this) == DialogResult.OK)
+						SetSettings(Module1.GetManaged<SettingsData>(s));
+				}
+			}
+			finally
+			{
+				Module1.FreeManagedHolder(s);
+			}
 		}
 		private unsafe void OnSBMConverterToolbutton_Click(object sender, EventArgs e)
 		{
