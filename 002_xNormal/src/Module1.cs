@@ -540,9 +540,16 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void SetBoolSetting(xNormal.Settings* p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p1);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// The 3D viewer of the settings' visible meshes with the default graphics driver: p1 x p2 the
+    /// video mode, p4 the tangent basis calculator for normal-mapped meshes, p5 run windowed, p6 use
+    /// the game pad. Freed by Viewer3D.Release.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormal.IViewer3D* CreateViewer3D(xNormal.Settings* p0, float p1, float p2, xNormal.PluginManager* p3, xNormalC_SDK_106.ITangentBasisCalculator* p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6);
+    internal unsafe static xNormal.IViewer3D* CreateViewer3D(xNormal.Settings* p0, float p1, float p2, xNormal.PluginManager* p3, xNormalC_SDK_106.ITangentBasisCalculator* p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6)
+    {
+        return xNormal.Viewer3D.Create(p0, p1, p2, p3, p4, p5, p6);
+    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]

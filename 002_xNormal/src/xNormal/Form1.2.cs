@@ -457,6 +457,8 @@ namespace xNormal
 			else
                 Viewer3DGo.Enabled = false;
 
+            FillViewer3DVideoModes();
+
             // The per-mesh controls stay hidden until a mesh selection fills them in.
             Viewer3d_TexturesPanel.Visible = false;
             Viewer3DCastShadows.Visible = false;

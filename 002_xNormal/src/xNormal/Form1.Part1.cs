@@ -1334,33 +1334,107 @@ namespace xNormal
 		{
 			OnHighpolyDragEnter(sender, e);
 		}
+		/// <summary>Shows the material of the selected mesh's row; its edits go back to that row.</summary>
 		private void OnViewer3DMesh_SelectChanged(object sender, EventArgs e)
 		{
-			// filled by: 3D viewer panel and Launch Viewer
+			MyViewer3DTextureComboItem current = (MyViewer3DTextureComboItem)Viewer3DSelectedMesh.SelectedItem;
+			Viewer3d_TexturesPanel.Visible = Viewer3DCastShadows.Visible = Viewer3DReceiveShadows.Visible = Viewer3DBackfaceCull.Visible = Viewer3DMatte.Visible = current != null;
+			Viewer3DMeshScale.Visible = Viewer3DMeshScaleLabel.Visible = CleanMapsButton.Visible = current != null;
+			if (current == null)
+				return;
+			sLOWPOLY_FILE row = (sLOWPOLY_FILE)GetRow(LowpolyFiles, current.Row, typeof(sLOWPOLY_FILE));
+			m_bDisableChangingViewer3DTextures = true;
+			string[] textures = { row.LowPoly_BaseTex, row.LowPoly_NormTex, row.LowPoly_HeightTex, row.LowPoly_LMAOTex, row.LowPoly_ReflectTex, row.LowPoly_GlossTex, row.LowPoly_EmissiveTex, row.LowPoly_SpecTex, row.LowPoly_DiffuseGITex, row.LowPoly_VectDispTex };
+			for (int i = 0; i < textures.Length; i++)
+				Viewer3DTextureBoxes()[i * 2 + 1].Text = textures[i];
+			Viewer3DNormalMapType.SelectedIndex = Viewer3DNormalMapType.Items.IndexOf(row.LowPoly_NormalMapType);
+			Viewer3DNMSwizzleX.SelectedItem = row.LowPoly_NMSwizzleX;
+			Viewer3DNMSwizzleY.SelectedItem = row.LowPoly_NMSwizzleY;
+			Viewer3DNMSwizzleZ.SelectedItem = row.LowPoly_NMSwizzleZ;
+			Viewer3DVectorDisplacementSwizzleX.SelectedItem = row.LowPoly_VDM_SwizzleX;
+			Viewer3DVectorDisplacementSwizzleY.SelectedItem = row.LowPoly_VDM_SwizzleY;
+			Viewer3DVectorDisplacementSwizzleZ.SelectedItem = row.LowPoly_VDM_SwizzleZ;
+			Viewer3DVectorDisplacementTS.Checked = row.LowPoly_VectorDisplacementTS;
+			Viewer3DTransparencyMode.SelectedIndex = row.LowPoly_TransparencyMode;
+			Viewer3DAlphaTestValue.Value = (decimal)row.LowPoly_AlphaTest;
+			Viewer3DEnableFresnel.Checked = row.LowPoly_Enable_Fresnel;
+			Viewer3DFresnelRefractiveIndex.Value = (decimal)row.LowPoly_Fresnel_Refractive_Index;
+			Viewer3DReflectHDRMult.Value = (decimal)row.Lowpoly_ReflectHDRMult;
+			Viewer3DUsePerVertexColors.Checked = row.LowPoly_UsePerVertexColors;
+			Viewer3DCastShadows.Checked = row.LowPoly_CastShadows;
+			Viewer3DReceiveShadows.Checked = row.LowPoly_ReceiveShadows;
+			Viewer3DBackfaceCull.Checked = row.LowPoly_BackFaceCull;
+			Viewer3DMatte.Checked = row.LowPoly_Matte;
+			Viewer3DMeshScale.Value = (decimal)row.Lowpoly_Scale;
+			m_bDisableChangingViewer3DTextures = false;
+		}
+		/// <summary>Each texture box of the 3D viewer panel after its Browse button.</summary>
+		private Control[] Viewer3DTextureBoxes()
+		{
+			return new Control[] { BrowseBaseTex, Viewer3DBaseTex, BrowseNormalTex, Viewer3DNormalTex, BrowseHeightTex, Viewer3DHeightTex, BrowseOccLMTex, Viewer3DOccLMTex,
+				BrowseReflectTex, Viewer3DReflectionTex, BrowseGlossTex, Viewer3DGlossTex, BrowseEmissiveTex, Viewer3DEmissiveTex, BrowseSpecTex, Viewer3DSpecTex,
+				BrowseDiffuseGITex, Viewer3DDiffuseGITex, BrowseVectorDisplacementTex, Viewer3DVectorDisplacementTex };
+		}
+		/// <summary>Writes value into the column of the selected mesh's row, unless the panel is being filled.</summary>
+		private void SetViewer3DMeshCell(DataGridViewColumn column, object value)
+		{
+			if (!m_bDisableChangingViewer3DTextures && Viewer3DSelectedMesh.SelectedItem != null)
+				((MyViewer3DTextureComboItem)Viewer3DSelectedMesh.SelectedItem).Row.Cells[column.Name].Value = value;
 		}
 		private void OnViewer3DNormalMapTypeSelChanged(object sender, EventArgs e)
 		{
-			// filled by: 3D viewer panel and Launch Viewer
+			SetViewer3DMeshCell(LowPoly_NormalMapType, Viewer3DNormalMapType.SelectedItem);
 		}
 		private void OnViewer3DMeshScaleChanged(object sender, EventArgs e)
 		{
-			// filled by: 3D viewer panel and Launch Viewer
+			SetViewer3DMeshCell(Lowpoly_Scale, ((float)Viewer3DMeshScale.Value).ToString(m_nfi));
 		}
 		private void OnViewer3DCleanMapsButtonClicked(object sender, EventArgs e)
 		{
-			// filled by: 3D viewer panel and Launch Viewer
+			Control[] boxes = Viewer3DTextureBoxes();
+			for (int i = 1; i < boxes.Length; i += 2)
+				boxes[i].Text = "";
 		}
-		private void Viewer3DBrowseTex(object sender, EventArgs e)
+		private unsafe void Viewer3DBrowseTex(object sender, EventArgs e)
 		{
-			// filled by: 3D viewer panel and Launch Viewer
+			Control[] boxes = Viewer3DTextureBoxes();
+			string[] files = PluginFileDialogs.BrowseOpen(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.ImageImporter, eLAST_FILTER_USED_TYPE.ImageImport, false, this);
+			if (files != null)
+				boxes[Array.IndexOf(boxes, sender) + 1].Text = files[0];
 		}
 		private void OnViewer3DDualviewCheckedChanged(object sender, EventArgs e)
 		{
-			// filled by: 3D viewer panel and Launch Viewer
+			FillViewer3DVideoModes();
 		}
-		private void OnClick_Launch3DViewer(object sender, EventArgs e)
+		/// <summary>The default graphics driver's video modes; the chosen one stays chosen, else the largest.</summary>
+		private unsafe void FillViewer3DVideoModes()
 		{
-			// filled by: 3D viewer panel and Launch Viewer
+			string mode = Viewer3DVideoMode.Text;
+			Viewer3DVideoMode.Items.Clear();
+			Viewer3DVideoMode.Items.AddRange(Module1.GetManaged<PluginRegistry>(m_pPM).Default<xNormalC_SDK_106.GraphicsDrv>("DefaultGraphicDriver").VideoModes(Viewer3DDualview.Checked));
+			Viewer3DVideoMode.SelectedIndex = Viewer3DVideoMode.Items.Contains(mode) ? Viewer3DVideoMode.Items.IndexOf(mode) : Viewer3DVideoMode.Items.Count - 1;
+		}
+		/// <summary>Runs the 3D viewer on the visible meshes of the window's settings; the main window waits until it closes.</summary>
+		private unsafe void OnClick_Launch3DViewer(object sender, EventArgs e)
+		{
+			Settings* s = NewNativeSettings();
+			IViewer3D* viewer = null;
+			try
+			{
+				string[] size = Viewer3DVideoMode.Text.Split('x');
+				xNormalC_SDK_106.Plugin tbc = Module1.GetManaged<PluginRegistry>(m_pPM).Default<xNormalC_SDK_106.TangentBasisCalculator>("DefaultTBCalculator");
+				viewer = Module1.CreateViewer3D(s, float.Parse(size[0]), float.Parse(size[1]), m_pPM, (xNormalC_SDK_106.ITangentBasisCalculator*)tbc.Native, Viewer3DRunWindowed.Checked, Viewer3DUseXBox360Pad.Checked);
+				Module1.GetManaged<Viewer3D>(viewer).Run(this);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(this, ex.Message, "3D viewer", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+			finally
+			{
+				Viewer3D.Release(viewer);
+				Module1.FreeManagedHolder(s);
+			}
 		}
 		private void LoadSettingsButton_Click(object sender, EventArgs e)
 		{

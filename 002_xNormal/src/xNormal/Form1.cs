@@ -875,6 +875,8 @@ this.Viewer3DVectorDisplacementTex.Size = new System.Drawing.Size(
 this.Viewer3DVectorDisplacementTex.TabIndex = 646;
 this.Viewer3DVectorDisplacementTex.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 this.Viewer3DVectorDisplacementTex.TextChanged += new System.EventHandler(this.OnViewer3DTextureFile_ValueChanged);
+this.Viewer3DVectorDisplacementTex.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnViewer3DTextureDragDrop);
+this.Viewer3DVectorDisplacementTex.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnViewer3DTextureDragEnter);
 // 
 // Viewer3DVectorDisplacementTexLabel
 // 

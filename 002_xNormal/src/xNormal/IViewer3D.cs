@@ -1,1 +1,2 @@
-namespace xNormal { [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct IViewer3D { private long _value; } }
+// The native 3D viewer: the GCHandle of its Viewer3D (Module1.CreateViewer3D, Viewer3D.Release).
+namespace xNormal { [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct IViewer3D { internal nint m_handle; } }

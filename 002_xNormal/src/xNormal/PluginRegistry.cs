@@ -59,6 +59,20 @@ namespace xNormal
             return null;
         }
 
+        /// <summary>The default plug-in of type T chosen in the plug-in manager window (stored under its list's name), else the first.</summary>
+        internal T Default<T>(string list) where T : Plugin
+        {
+            string stored = OptionsStore.Get("PluginManagerDlg." + list);
+            foreach (T plugin in Of<T>())
+            {
+                if (plugin.GUID.ToString() == stored)
+                {
+                    return plugin;
+                }
+            }
+            return System.Linq.Enumerable.First(Of<T>());
+        }
+
         internal Plugin Find(System.Guid guid)
         {
             return Plugins.Find(p => p.GUID == guid);
