@@ -42,15 +42,17 @@ public unsafe class DistanceCalculatorTests : PluginManagerTestBase
     }
 
     /// <summary>Front and back distances of the calculator run through its natives.</summary>
-    private std.gv Calculate(string low, string high)
+    private std.gv Calculate(string low, string high, xNormalC_SDK_106.ProgressCallback callback = null)
     {
         xNormal.SettingsData s = new xNormal.SettingsData { NormalmapWidth = 64, NormalmapHeight = 64 };
         s.LowpolyFiles.Add(new xNormal.sLOWPOLY_FILE(low, 1f));
         s.HighpolyFiles.Add(new xNormal.sHIGHPOLY_FILE(high, 1f));
         xNormal.Settings* settings = (xNormal.Settings*)Module1.NewManagedHolder(s, (ulong)sizeof(xNormal.Settings));
+        xNormalC_SDK_106.IProgressCallback* progress = callback == null ? null : (xNormalC_SDK_106.IProgressCallback*)Module1.NewManagedHolder(callback, (ulong)sizeof(xNormalC_SDK_106.IProgressCallback));
         DistanceCalculator calculator;
         std.gv result;
-        Module1.DistanceCalculatorInit(Module1.DistanceCalculatorConstruct(&calculator, settings, m_pm, null), &result);
+        Module1.DistanceCalculatorInit(Module1.DistanceCalculatorConstruct(&calculator, settings, m_pm, progress), &result);
+        Module1.FreeManagedHolder(progress);
         Module1.FreeManagedHolder(settings);
         return result;
     }
@@ -116,5 +118,13 @@ public unsafe class DistanceCalculatorTests : PluginManagerTestBase
         std.gv d = Calculate(Cube("low.obj", 0.5f), Cube("high.obj", 0.6f));
         Assert.InRange(d.m_front, 0.1f, 0.3f);
         Assert.Equal(0f, d.m_back);
+    }
+
+    [Fact]
+    public void AStoppedRunCastsNoMoreRays()
+    {
+        xNormalC_SDK_106.ProgressCallback stopped = new xNormalC_SDK_106.ProgressCallback();
+        stopped.Stop();
+        Assert.Equal(0f, Calculate(Planes("low.obj", 0f), Planes("high.obj", 0.3f), stopped).m_front);
     }
 }
