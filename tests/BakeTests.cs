@@ -44,28 +44,6 @@ public unsafe class BakeTests : MainWindowTestBase
         return s;
     }
 
-    private void WaitForTheBake()
-    {
-        DateTime end = DateTime.Now.AddSeconds(60);
-        while (Field(m_form, "m_thread") != null && DateTime.Now < end)
-        {
-            Application.DoEvents();
-            System.Threading.Thread.Sleep(10);
-        }
-        Assert.Null(Field(m_form, "m_thread"));
-        Assert.Null(((xNormal.PreviewNewDlg)Field(m_form, "m_preview")).GetErr());
-    }
-
-    /// <summary>RGB of the pixel at (u, v) of a saved map.</summary>
-    private float[] Pixel(string suffix, float u, float v)
-    {
-        xNormalC_SDK_106.fo* img = xNormal.ImageIO.LoadImage(m_pm, Path.Combine(m_dir, "out_" + suffix + ".tga"));
-        float* p = xNormal.NormalMapGenerator.SamplePixel(img, u, v);
-        float[] rgb = { p[0], p[1], p[2] };
-        xNormalC_SDK_106.fo.Release(img);
-        return rgb;
-    }
-
     [Fact]
     public void NormalMapLeansAroundTheBumpAndIsFlatElsewhere()
     {

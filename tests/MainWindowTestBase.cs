@@ -21,6 +21,29 @@ public abstract unsafe class MainWindowTestBase : PluginManagerTestBase, IDispos
         base.Dispose();
     }
 
+    /// <summary>Waits for the bake Generate started (a minute at most); it must end without an error.</summary>
+    protected void WaitForTheBake()
+    {
+        DateTime end = DateTime.Now.AddSeconds(60);
+        while (Field(m_form, "m_thread") != null && DateTime.Now < end)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(10);
+        }
+        Xunit.Assert.Null(Field(m_form, "m_thread"));
+        Xunit.Assert.Null(((xNormal.PreviewNewDlg)Field(m_form, "m_preview")).GetErr());
+    }
+
+    /// <summary>RGB of the pixel at (u, v) of the map "out_" + suffix + ".tga" saved in the test folder.</summary>
+    protected float[] Pixel(string suffix, float u, float v)
+    {
+        xNormalC_SDK_106.fo* img = xNormal.ImageIO.LoadImage(m_pm, System.IO.Path.Combine(m_dir, "out_" + suffix + ".tga"));
+        float* p = xNormal.NormalMapGenerator.SamplePixel(img, u, v);
+        float[] rgb = { p[0], p[1], p[2] };
+        xNormalC_SDK_106.fo.Release(img);
+        return rgb;
+    }
+
     /// <summary>A private field of o.</summary>
     protected static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 }

@@ -33,7 +33,7 @@ namespace xNormal
 					f.SetValue(s, f.FieldType == typeof(string) ? (object)combo.Text : int.TryParse(combo.Text, out int value) ? value : combo.SelectedIndex);
 				else if (control is TextBox text)
 					f.SetValue(s, text.Text);
-				else if (control is Panel colour)
+				else if (control is Control colour && (colour is Panel || colour is Button))
 					f.SetValue(s, colour.BackColor.ToArgb());
 				else
 				{
@@ -68,7 +68,7 @@ namespace xNormal
 				}
 				else if (control is TextBox text)
 					text.Text = (string)value;
-				else if (control is Panel colour)
+				else if (control is Control colour && (colour is Panel || colour is Button))
 					colour.BackColor = System.Drawing.Color.FromArgb((int)value);
 				else
 				{
@@ -100,6 +100,16 @@ namespace xNormal
 			{
 				if (name == "HeightConfigDlg")
 					dialog = new HeightConfigDlg(m_pPM);
+				else if (name == "AOConfigDlg")
+					dialog = new AOConfigDlg(m_pPM);
+				else if (name == "BentConfigDlg")
+					dialog = new BentConfigDlg(m_pPM);
+				else if (name == "PRTConfigDlg")
+					dialog = new PRTConfigDlg(m_pPM);
+				else if (name == "ProximityConfigDlg")
+					dialog = new ProximityConfigDlg(m_pPM);
+				else if (name == "CavityOptionsDlg")
+					dialog = new CavityOptionsDlg(m_pPM);
 				m_mapDialogs.Add(name, dialog);
 			}
 			return dialog;

@@ -1252,6 +1252,17 @@ namespace xNormal
 			// The normal map and base texture buttons have no options dialog; later maps add theirs here.
 			if (sender == GenerateHeightsOptButton)
 				MapDialog("HeightConfigDlg").Show(this);
+			else if (sender == GenerateOccOptButton)
+				MapDialog("AOConfigDlg").Show(this);
+			else if (sender == GenerateBentOptButton)
+				MapDialog("BentConfigDlg").Show(this);
+			else if (sender == GeneratePRTpnOptButton)
+				MapDialog("PRTConfigDlg").Show(this);
+			else if (sender == GenerateProximityOptButton)
+				MapDialog("ProximityConfigDlg").Show(this);
+			else if (sender == GenerateCavityOptButton)
+				MapDialog("CavityOptionsDlg").Show(this);
+			// The convexity map has no options: its button opens nothing.
 		}
 		private unsafe void BrowseDetailFile_Click(object sender, EventArgs e)
 		{

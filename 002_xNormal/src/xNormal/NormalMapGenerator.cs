@@ -16,7 +16,7 @@ namespace xNormal
     /// A map is a Map subclass added in Maps(); the sample it is given holds the lowpoly frame and the hit.
     /// </summary>
     [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal unsafe struct NormalMapGenerator
+    internal unsafe partial struct NormalMapGenerator
     {
         private long _value;
 
@@ -30,6 +30,10 @@ namespace xNormal
             internal Vector HitNormal;
             /// <summary>Distance from the lowpoly surface to the hit along Normal (outwards positive).</summary>
             internal float Height;
+            /// <summary>For the maps that cast rays of their own: the hit, the highpoly ray caster and the lowpoly ray's length.</summary>
+            internal RayCaster.Hit Hit;
+            internal RayCaster Caster;
+            internal float RayLength;
         }
 
         internal sealed class HighMesh
@@ -173,6 +177,7 @@ namespace xNormal
                 maps.Add(new HeightMap { File = OutputFile(s, "heights") });
             if (s.GenerateBaseTexChk)
                 maps.Add(new BaseTextureMap { File = OutputFile(s, "baseTexBaked") });
+            AddRayMaps(s, maps);
             return maps;
         }
 
@@ -424,6 +429,9 @@ namespace xNormal
             Vector at = origin + dir * hit.Distance;
             smp.Height = Vector.Dot(at - smp.Position, smp.Normal);
             smp.High = byMesh[hit.Mesh];
+            smp.Hit = hit;
+            smp.Caster = caster;
+            smp.RayLength = max;
             smp.HitNormal = UVRasterizer.Interpolate(hit.Mesh.Normals, hit.Face.Normal, hit.Bary).Normalized;
             if (hit.Face.UV != null)
                 smp.HitUV = UVRasterizer.Interpolate(hit.Mesh.UVs, hit.Face.UV, hit.Bary);

@@ -41,5 +41,23 @@ namespace xNormal
         internal int HeightConfigDlg_Normalization;
         internal float HeightConfigDlg_NormalizeMin = -100f, HeightConfigDlg_NormalizeMax = 100f;
         internal int HeightConfigDlg_HMBackgroundColor = unchecked((int)0xFF000000);
+
+        // Occlusion, bent normal, PRTpn, proximity and cavity options (the dialogs' Set defaults values).
+        // Distribution 0 uniform, 1 cosine, 2 cosine squared; Swizzle 0..5 = X+, X-, Y+, Y-, Z+, Z-.
+        internal int AOConfigDlg_NRays = 128, AOConfigDlg_Distribution, AOConfigDlg_OccCol = unchecked((int)0xFF000000), AOConfigDlg_UnoccCol = -1, AOConfigDlg_AOBackgroundCol = -1;
+        internal float AOConfigDlg_Bias = 0.08f, AOConfigDlg_ConeAngle = 162f, AOConfigDlg_AttenA = 1f, AOConfigDlg_AttenB, AOConfigDlg_AttenC;
+        internal bool AOConfigDlg_LimitRayDistance, AOConfigDlg_Jitter, AOConfigDlg_IgnoreBackHits, AOConfigDlg_AllowPureOccluded = true;
+        internal int BentConfigDlg_NRays = 128, BentConfigDlg_Distribution, BentConfigDlg_SwizzleX, BentConfigDlg_SwizzleY = 2, BentConfigDlg_SwizzleZ = 4, BentConfigDlg_BentBackgroundColor = unchecked((int)0xFF8080FF);
+        internal float BentConfigDlg_Bias = 0.08f, BentConfigDlg_ConeAngle = 162f;
+        internal bool BentConfigDlg_LimitRayDistance, BentConfigDlg_Jitter, BentConfigDlg_TangentSpace;
+        internal int PRTConfigDlg_NRays = 128, PRTConfigDlg_PRTBackgroundColor = unchecked((int)0xFF000000);
+        internal float PRTConfigDlg_Bias = 0.08f, PRTConfigDlg_ConeAngle = 179.5f, PRTConfigDlg_Threshold = 0.005f;
+        internal bool PRTConfigDlg_LimitRayDistance, PRTConfigDlg_Jitter, PRTConfigDlg_NormalizePRT = true;
+        internal int ProximityConfigDlg_Rays = 128, ProximityConfigDlg_ProximityBackgroundColor = -1;
+        internal float ProximityConfigDlg_ConeAngle = 80f;
+        internal bool ProximityConfigDlg_LimitRayDistance = true;
+        internal int CavityOptionsDlg_NRays = 128, CavityOptionsDlg_Steps = 4, CavityOptionsDlg_CavityBackgroundColor = -1;
+        internal float CavityOptionsDlg_SearchRadius = 0.5f, CavityOptionsDlg_Contrast = 1.25f;
+        internal bool CavityOptionsDlg_Jitter;
     }
 }
