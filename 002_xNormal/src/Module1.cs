@@ -486,9 +486,20 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void HostImageDestroy(HostImage* p0);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void CreateAmbientMap(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, SHCoefficients* p2, ulong p3, xNormalC_SDK_106.IProgressCallback* p4);
+    /// <summary>
+    /// Projects the latitude-longitude environment p0 onto the nine coefficients p2, then renders from
+    /// them into p1 (created by the caller, any size, same layout) the ambient light a diffuse white
+    /// surface facing each direction receives. p3 is the number of worker threads, 0 for one per
+    /// processor. Returns early, p1 unfinished, when p4 is asked to stop.
+    /// </summary>
+    internal unsafe static void CreateAmbientMap(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, SHCoefficients* p2, ulong p3, xNormalC_SDK_106.IProgressCallback* p4)
+    {
+        xNormalC_SDK_106.ProgressCallback progress = GetManaged<xNormalC_SDK_106.ProgressCallback>(p4);
+        if (p2->Project(p0, progress))
+        {
+            p2->Render(p1, (int)p3, progress);
+        }
+    }
 
     [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="_vcomp_for_static_simple_init", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -709,13 +720,15 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void GrowlSendNotification(Growl* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* HeightmapToConemapGL(Heightmap* p0, uint p1, xNormalC_SDK_106.IProgressCallback* p2);
+    internal unsafe static xNormalC_SDK_106.fo* HeightmapToConemapGL(Heightmap* p0, uint p1, xNormalC_SDK_106.IProgressCallback* p2)
+    {
+        return Heightmap.CreateConemap(p0, p1, p2);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* HeightmapToConemapLone(Heightmap* p0, xNormalC_SDK_106.IProgressCallback* p1);
+    internal unsafe static xNormalC_SDK_106.fo* HeightmapToConemapLone(Heightmap* p0, xNormalC_SDK_106.IProgressCallback* p1)
+    {
+        return Heightmap.CreateConemap(p0, 0, p1);
+    }
 
     /// <summary>
     /// On success the size returned excludes the terminating null. The buffer must be large enough
@@ -749,13 +762,15 @@ internal partial class Module1
         RadiosityNormalmap.Convert(p0, p1, p2, p3, p4, p5, p6, p7);
     }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* CreateOcclusionmap(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4);
+    internal unsafe static xNormalC_SDK_106.fo* CreateOcclusionmap(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4)
+    {
+        return Heightmap.CreateOcclusionmap(p0, p1, p2, p3, false, p4);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* CreateOcclusionmapLoneO(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4);
+    internal unsafe static xNormalC_SDK_106.fo* CreateOcclusionmapLoneO(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4)
+    {
+        return Heightmap.CreateOcclusionmap(p0, p1, p2, p3, true, p4);
+    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]

@@ -1468,17 +1468,41 @@ namespace xNormal
 		{
 			// filled by: Tool: PhotoNormal (normal map from four lit photos)
 		}
-		private void ObjectTangentSpaceConverterButton_Click(object sender, EventArgs e)
+		private unsafe void ObjectTangentSpaceConverterButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: object/tangent space normal map converter (GUI and -os2ts)
+			ObjectTangentSpaceConverterDlg dlg = new ObjectTangentSpaceConverterDlg(this, m_pPM);
+			try
+			{
+				dlg.ShowDialog(this);
+			}
+			finally
+			{
+				dlg.Dispose();
+			}
 		}
-		private void OnHeightmapToOcclusionMapClick(object sender, EventArgs e)
+		private unsafe void OnHeightmapToOcclusionMapClick(object sender, EventArgs e)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			HMToOccDlg dlg = new HMToOccDlg(this, m_pPM);
+			try
+			{
+				dlg.ShowDialog(this);
+			}
+			finally
+			{
+				dlg.Dispose();
+			}
 		}
-		private void HeightmapToConemapButton_Click(object sender, EventArgs e)
+		private unsafe void HeightmapToConemapButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+			HeightmapToConemapDlg dlg = new HeightmapToConemapDlg(this, m_pPM);
+			try
+			{
+				dlg.ShowDialog(this);
+			}
+			finally
+			{
+				dlg.Dispose();
+			}
 		}
 		private void SimpleAOCalculatorButton_Click(object sender, EventArgs e)
 		{
@@ -1504,9 +1528,42 @@ namespace xNormal
 				}
 			}
 		}
-		private void AmbientCubemapGeneratorToolButton_Click(object sender, EventArgs e)
+		/// <summary>
+		/// Asks for a latitude-longitude environment image and where to save its ambient map (same size and
+		/// layout), computes it with a progress window and saves it; a failure is shown.
+		/// </summary>
+		private unsafe void AmbientCubemapGeneratorToolButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: environment to ambient cube map converter
+			string[] files = PluginFileDialogs.BrowseOpen(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.ImageImporter, eLAST_FILTER_USED_TYPE.ImageImport, false, this);
+			string output = files == null ? null : PluginFileDialogs.BrowseSave(m_pPM, xNormalC_SDK_106.ePLUGIN_CATEGORY.ImageExporter, eLAST_FILTER_USED_TYPE.ImageExport, this);
+			if (output == null)
+			{
+				return;
+			}
+			xNormalC_SDK_106.fo* env = null;
+			xNormalC_SDK_106.fo* ambient = null;
+			SHCoefficients* sh = stackalloc SHCoefficients[1];
+			GenericProgressDlg dlg = new GenericProgressDlg("Environment to ambient cube map converter");
+			try
+			{
+				env = ImageIO.LoadImage(m_pPM, files[0]);
+				ambient = xNormalC_SDK_106.fo.Create(env->m_width, env->m_height);
+				dlg.Run(this, progress => Module1.CreateAmbientMap(env, ambient, sh, 0, progress));
+				if (!dlg.Callback.MustStop)
+				{
+					ImageIO.SaveImage(m_pPM, ambient, output);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+			finally
+			{
+				dlg.Dispose();
+				xNormalC_SDK_106.fo.Release(env);
+				xNormalC_SDK_106.fo.Release(ambient);
+			}
 		}
 		private void OnPluginImageClick(object sender, EventArgs e)
 		{
@@ -1523,13 +1580,36 @@ namespace xNormal
 				}
 			}
 		}
+		/// <summary>Hands a link's target to the system's handler; a test puts its own here to see the target.</summary>
+		internal static Action<string> OpenWithSystem = target => System.Diagnostics.Process.Start(target);
+
+		/// <summary>The web page link opens its address, the e-mail link a mail to it; a failure is reported.</summary>
 		private void OnSupportAndAbout_LinksClick(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			// filled by: About panel, Legal window and the language choice
+			string target = sender == SupportAndAbout_EMailLink1 ? "mailto:" + SupportAndAbout_EMailLink1.Text : ((LinkLabel)sender).Text;
+			try
+			{
+				OpenWithSystem(target);
+			}
+			catch(Exception ex)
+			{
+				MessageBox.Show(this, "Can't open " + target + ": " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
 		}
 		private void LegalButton_Click(object sender, EventArgs e)
 		{
-			// filled by: About panel, Legal window and the language choice
+			unsafe
+			{
+				LegalDlg dlg = new LegalDlg(m_pPM);
+				try
+				{
+					dlg.ShowDialog(this);
+				}
+				finally
+				{
+					dlg.Dispose();
+				}
+			}
 		}
 	}
 }

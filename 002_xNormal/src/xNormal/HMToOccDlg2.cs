@@ -200,59 +200,104 @@ unsafe	internal sealed partial class HMToOccDlg : Form
 			Localization.Localize(this);
 		}
 
+		// Options: the controls by name under "HMToOccDlg.", the two grey buttons as their grey level.
 		private void LoadOptions()
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			SetDefaults();
+			OptionsStore.LoadControls("HMToOccDlg.",System.Globalization.CultureInfo.InvariantCulture,HeightSource,NormalizeSource,Biased,Radius,Method);
+			foreach(Button bt in new Button[] { MinValue,MaxValue })
+			{
+				string v=OptionsStore.Get("HMToOccDlg."+bt.Name);
+				if(v!=null)
+				{
+					bt.BackColor=Color.FromArgb(int.Parse(v),int.Parse(v),int.Parse(v));
+				}
+			}
 		}
 
 		private void SaveOptions()
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			OptionsStore.SaveControls("HMToOccDlg.",System.Globalization.CultureInfo.InvariantCulture,HeightSource,NormalizeSource,Biased,Radius,Method);
+			OptionsStore.Set("HMToOccDlg.MinValue",MinValue.BackColor.R.ToString());
+			OptionsStore.Set("HMToOccDlg.MaxValue",MaxValue.BackColor.R.ToString());
 		}
 
 		private void ReleaseHeightmaps()
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			ImageSlots.Release(ref m_pHeightmapsImg);
 		}
 
 		private void ReleaseOcclusionmaps()
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			ImageSlots.Release(ref m_pOcclusionmapsImg);
 		}
 
 		private void SetHeightmapInPictureBox(int level)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			ImageSlots.Show(m_pHeightmapsImg,level,HeightPreview,HMShowRGB,HMShowAlpha,HMSizeLabel);
 		}
 
 		private void SetOcclusionmapInPictureBox(int level)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			ImageSlots.Show(m_pOcclusionmapsImg,level,OcclusionPreview,OMShowRGB,OMShowAlpha,OMSizeLabel);
+		}
+
+		// A new height map (null: cancelled or failed, the old one stays) is shown and can be converted.
+		private void SetHeightmap(xNormalC_SDK_106.fp* img)
+		{
+			if(ImageSlots.Replace(ref m_pHeightmapsImg,img))
+			{
+				SetHeightmapInPictureBox(m_iHMLvl);
+				OcclusionContextMenu_Generate.Enabled=true;
+			}
 		}
 
 		private void HeightContextMenu_Load_Click(object sender,EventArgs e)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			SetHeightmap(ImageSlots.Browse(m_pPM,this));
 		}
 
 		private void HeightContextMenu_Paste_Click(object sender,EventArgs e)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			SetHeightmap(ImageSlots.Paste());
 		}
 
 		private void OnHeightDragDrop(object sender,DragEventArgs e)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			SetHeightmap(ImageSlots.Drop(m_pPM,e,this));
 		}
 
+		// Bias reads the heights as signed around mid grey (2h-1), which doubles the relief.
 		private void OcclusionContextMenu_Generate_Click(object sender,EventArgs e)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			xNormalC_SDK_106.fp* hm=m_pHeightmapsImg;
+			int source=HeightSource.SelectedIndex,method=Method.SelectedIndex;
+			bool normalize=NormalizeSource.Checked,biased=Biased.Checked;
+			uint radius=(uint)Radius.Value;
+			float min=MinValue.BackColor.R/255f,max=MaxValue.BackColor.R/255f;
+			xNormalC_SDK_106.fp* om=ImageSlots.Run(this,Text,progress=>
+			{
+				Heightmap* h=Heightmap.FromSlot(hm,source,normalize,v => biased ? 2f*v-1f : v);
+				try
+				{
+					return method==0 ? Module1.CreateOcclusionmap(h,radius,min,max,progress) : Module1.CreateOcclusionmapLoneO(h,radius,min,max,progress);
+				}
+				finally
+				{
+					Heightmap.Release(h);
+				}
+			});
+			if(ImageSlots.Replace(ref m_pOcclusionmapsImg,om))
+			{
+				SetOcclusionmapInPictureBox(m_iOMLvl);
+				OcclusionContextMenu_Save.Enabled=true;
+				OcclusionContextMenu_Copy.Enabled=true;
+			}
 		}
 
 		private void OcclusionContextMenu_Save_Click(object sender,EventArgs e)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			ImageSlots.Save(m_pPM,m_pOcclusionmapsImg,this);
 		}
 	}
 }
