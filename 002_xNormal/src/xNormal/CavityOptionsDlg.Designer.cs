@@ -46,6 +46,8 @@ namespace xNormal
 		}
 		void SetLocalization()
 		{
+			// The designer's title is the class name: English gets its title here, the tables theirs.
+			this.Text = "Cavity options";
 			Localization.Localize(this);
 		}
 		private void DisposeComponents()
