@@ -1460,13 +1460,19 @@ namespace xNormal
 		{
 			// filled by: Settings files, batch render from the command line, and the seven examples
 		}
-		private void NMToCavity_Click(object sender, EventArgs e)
+		private unsafe void NMToCavity_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+			using (NormalmapToCavityDlg dlg = new NormalmapToCavityDlg(this, m_pPM))
+			{
+				dlg.ShowDialog();
+			}
 		}
-		private void OnPhotoNormalButtonClick(object sender, EventArgs e)
+		private unsafe void OnPhotoNormalButtonClick(object sender, EventArgs e)
 		{
-			// filled by: Tool: PhotoNormal (normal map from four lit photos)
+			using (PhotoNormal dlg = new PhotoNormal(this, m_pPM))
+			{
+				dlg.ShowDialog();
+			}
 		}
 		private unsafe void ObjectTangentSpaceConverterButton_Click(object sender, EventArgs e)
 		{
@@ -1504,13 +1510,26 @@ namespace xNormal
 				dlg.Dispose();
 			}
 		}
-		private void SimpleAOCalculatorButton_Click(object sender, EventArgs e)
+		private unsafe void SimpleAOCalculatorButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+			SimpleAODlg dlg = new SimpleAODlg(this, m_pPM);
+			dlg.ShowDialog();
 		}
-		private void OnRayDistanceCalculatorClick(object sender, EventArgs e)
+		private unsafe void OnRayDistanceCalculatorClick(object sender, EventArgs e)
 		{
-			// filled by: Tool: ray distance calculator
+			Settings* s = NewNativeSettings();
+			try
+			{
+				using (DistanceCalculatorDlg dlg = new DistanceCalculatorDlg(m_pPM, s))
+				{
+					if (dlg.ShowDialog(this) == DialogResult.OK)
+						SetSettings(Module1.GetManaged<SettingsData>(s));
+				}
+			}
+			finally
+			{
+				Module1.FreeManagedHolder(s);
+			}
 		}
 		private unsafe void OnSBMConverterToolbutton_Click(object sender, EventArgs e)
 		{
