@@ -9,8 +9,8 @@ namespace xNormal
     /// proximity and cavity cast rays over the cone around the highpoly normal at the hit; thickness
     /// casts one ray straight against it; convexity is the highpoly's curvature there. Each reads its
     /// options dialog's values (SettingsData). The rays: n directions over the cone of the full angle
-    /// (180 = the hemisphere), evenly on a spiral after the distribution (0 uniform over the solid
-    /// angle, 1 cosine, 2 cosine squared weighted), starting bias along the normal; jitter turns the
+    /// (180 = the hemisphere) after the distribution (0 uniform, 1 cosine, 2 cosine squared; the
+    /// Simple AO tool's spiral, SimpleAO.Directions), starting bias along the normal; jitter turns the
     /// spiral by an angle hashed from the hit point (noise instead of bands); limit ray distance stops
     /// them at the lowpoly ray's length (front + back distance), else they go on without end.
     /// </summary>
@@ -74,15 +74,7 @@ namespace xNormal
                 m_max = max;
                 m_jitter = jitter;
                 m_ignoreBack = ignoreBack;
-                m_dirs = new Vector[n];
-                double c = Math.Cos(Math.Min(angle, 180f) * Math.PI / 360.0);
-                for (int i = 0; i < n; i++)
-                {
-                    double u = (i + 0.5) / n;
-                    double cos = distribution == 0 ? 1.0 - u * (1.0 - c) : distribution == 1 ? Math.Sqrt(1.0 - u * (1.0 - c * c)) : Math.Pow(1.0 - u * (1.0 - c * c * c), 1.0 / 3.0);
-                    double sin = Math.Sqrt(Math.Max(0.0, 1.0 - cos * cos)), phi = i * 2.399963229728653;
-                    m_dirs[i] = new Vector((float)(sin * Math.Cos(phi)), (float)(sin * Math.Sin(phi)), (float)cos);
-                }
+                m_dirs = SimpleAO.Directions((uint)n, (eAO_DISTRIBUTION)distribution, angle);
             }
 
             /// <summary>The solid angle of the cone the rays cover.</summary>

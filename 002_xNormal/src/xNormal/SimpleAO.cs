@@ -151,7 +151,7 @@ namespace xNormal
         }
 
         /// <summary>n directions around +z within the cone of full angle (degrees), after the distribution.</summary>
-        private static Vector[] Directions(uint n, eAO_DISTRIBUTION distribution, float angle)
+        internal static Vector[] Directions(uint n, eAO_DISTRIBUTION distribution, float angle)
         {
             double half = System.Math.Min(angle, 180f) * System.Math.PI / 360.0;
             double c = System.Math.Cos(half);
