@@ -16,8 +16,9 @@ internal partial class Module1
         try
         {
             LoadPlugIns(pm, null, false);
+            System.Environment.ExitCode = 0;
             RunCommandLine(pm, args);
-            return 0;
+            return System.Environment.ExitCode;
         }
         catch (System.Exception ex)
         {
@@ -99,8 +100,20 @@ internal partial class Module1
             System.Convert.ToUInt32(args[15], inv), precission, System.Convert.ToBoolean(args[17], inv), System.Convert.ToSingle(args[18], inv), &bg);
     }
 
+    /// <summary>
+    /// Renders each settings file with no window, on the console (HostHost); the exit code is 1 when
+    /// one failed.
+    /// </summary>
     internal unsafe static void RenderSettingsFiles(xNormal.PluginManager* pm, string[] files)
     {
-        // filled by: Settings files, batch render from the command line, and the seven examples
+        HostHost* host = (HostHost*)NewManagedHolder(new HostHost.Batch(pm), (ulong)sizeof(HostHost));
+        foreach (string file in files)
+        {
+            System.IntPtr path = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(file);
+            HostHostDoTheWork(host, (sbyte*)path);
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(path);
+        }
+        HostHostCLITerminate(host);
+        HostHostDestroy(host);
     }
 }

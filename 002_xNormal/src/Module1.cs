@@ -255,9 +255,13 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void ClearStringSetting(xNormal.Settings* p0, char* p1);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>The settings p0 back to their defaults.</summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void ResetSettings(xNormal.Settings* p0);
+    internal unsafe static void ResetSettings(xNormal.Settings* p0)
+    {
+        System.Runtime.InteropServices.GCHandle settings = System.Runtime.InteropServices.GCHandle.FromIntPtr(p0->m_handle);
+        settings.Target = new xNormal.SettingsData();
+    }
 
     /// <summary>
     /// The GUID of the plug-in whose filter was last used in this kind of file dialog, kept in the
@@ -551,9 +555,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void HighpolyFileDestroy(xNormal.sHIGHPOLY_FILE* p0);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>Bakes the maps of the settings file p1 (see HostHost).</summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void HostHostDoTheWork(HostHost* p0, sbyte* p1);
+    internal unsafe static void HostHostDoTheWork(HostHost* p0, sbyte* p1)
+    {
+        GetManaged<HostHost.Batch>(p0).Render(System.Runtime.InteropServices.Marshal.PtrToStringAnsi((System.IntPtr)p1));
+    }
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static uint HeightmapGetWidth(Heightmap* p0)
@@ -963,13 +970,18 @@ internal partial class Module1
         }
     }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void HostHostDestroy(HostHost* p0);
+    internal unsafe static void HostHostDestroy(HostHost* p0)
+    {
+        FreeManagedHolder(p0);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>Ends the command-line run: the exit code is 1 when a settings file failed, else 0.</summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void HostHostCLITerminate(HostHost* p0);
+    internal unsafe static void HostHostCLITerminate(HostHost* p0)
+    {
+        System.Environment.ExitCode = GetManaged<HostHost.Batch>(p0).Failed > 0 ? 1 : 0;
+    }
 
     [System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]

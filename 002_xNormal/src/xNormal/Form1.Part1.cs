@@ -1411,43 +1411,47 @@ namespace xNormal
 		}
 		private void LoadSettingsButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Settings files, batch render from the command line, and the seven examples
+			string file = SettingsFileDialog(new OpenFileDialog());
+			if (file != null)
+				LoadSettingsFile(file);
 		}
 		private void RestoreSettingsButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Settings files, batch render from the command line, and the seven examples
+			RestoreSettings();
 		}
 		private void SaveSettingsButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Settings files, batch render from the command line, and the seven examples
+			string file = SettingsFileDialog(new SaveFileDialog());
+			if (file != null)
+				Settings.Save(GetSettings(), file);
 		}
 		private void AcidExampleButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Settings files, batch render from the command line, and the seven examples
+			LoadExample("smiley");
 		}
 		private void ParallaxExampleButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Settings files, batch render from the command line, and the seven examples
+			LoadExample("parallaxWall");
 		}
 		private void FlagExampleButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Settings files, batch render from the command line, and the seven examples
+			LoadExample("flag");
 		}
 		private void MirroredUVsAndHardEdgesTestExampleButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Settings files, batch render from the command line, and the seven examples
+			LoadExample("mirroredUVs");
 		}
 		private void RaytracedBoxExampleButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Settings files, batch render from the command line, and the seven examples
+			LoadExample("raytracedBox");
 		}
 		private void CornellBoxExampleButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Settings files, batch render from the command line, and the seven examples
+			LoadExample("cornellBox");
 		}
 		private void VDMExampleButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Settings files, batch render from the command line, and the seven examples
+			LoadExample("vdm");
 		}
 		private void NMToCavity_Click(object sender, EventArgs e)
 		{

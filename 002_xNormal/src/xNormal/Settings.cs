@@ -3,7 +3,7 @@ namespace xNormal
     using System.Collections.Generic;
 
     /// <summary>The native settings of a bake: the GCHandle of its SettingsData (Module1.NewManagedHolder, GetManaged).</summary>
-    [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct Settings { internal nint m_handle; }
+    [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal partial struct Settings { internal nint m_handle; }
 
     /// <summary>
     /// Everything a bake needs, as plain fields: the managed object behind the native Settings.
