@@ -1473,13 +1473,29 @@ namespace xNormal
 				dlg.Dispose();
 			}
 		}
-		private void OnHeightmapToOcclusionMapClick(object sender, EventArgs e)
+		private unsafe void OnHeightmapToOcclusionMapClick(object sender, EventArgs e)
 		{
-			// filled by: Tool: height map to occlusion map (HMToOccDlg)
+			HMToOccDlg dlg = new HMToOccDlg(this, m_pPM);
+			try
+			{
+				dlg.ShowDialog(this);
+			}
+			finally
+			{
+				dlg.Dispose();
+			}
 		}
-		private void HeightmapToConemapButton_Click(object sender, EventArgs e)
+		private unsafe void HeightmapToConemapButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: height map to cone map (HeightmapToConemapDlg)
+			HeightmapToConemapDlg dlg = new HeightmapToConemapDlg(this, m_pPM);
+			try
+			{
+				dlg.ShowDialog(this);
+			}
+			finally
+			{
+				dlg.Dispose();
+			}
 		}
 		private void SimpleAOCalculatorButton_Click(object sender, EventArgs e)
 		{
