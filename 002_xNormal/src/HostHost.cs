@@ -7,7 +7,7 @@
 {
     private long _value;
 
-    internal sealed unsafe class Batch : xNormalC_SDK_106.ProgressCallback
+    internal sealed unsafe class Batch
     {
         private readonly xNormal.PluginManager* m_pPM;
         private string m_last;
@@ -25,7 +25,7 @@
         {
             System.Console.WriteLine("Rendering " + file);
             xNormal.Settings* settings = null;
-            xNormalC_SDK_106.IProgressCallback* progress = (xNormalC_SDK_106.IProgressCallback*)Module1.NewManagedHolder(this, (ulong)sizeof(xNormalC_SDK_106.IProgressCallback));
+            xNormalC_SDK_106.IProgressCallback* progress = (xNormalC_SDK_106.IProgressCallback*)Module1.NewManagedHolder(new xNormalC_SDK_106.ProgressCallback(Print), (ulong)sizeof(xNormalC_SDK_106.IProgressCallback));
             try
             {
                 settings = (xNormal.Settings*)Module1.NewManagedHolder(xNormal.Settings.Load(file), (ulong)sizeof(xNormal.Settings));
@@ -44,12 +44,13 @@
         }
 
         /// <summary>A line for each step of the bake and each tenth of it.</summary>
-        internal override void Report(float fraction, string message)
+        private bool Print(float fraction, string message)
         {
             string line = (int)(fraction * 10f) * 10 + "% " + message;
             if (line != m_last)
                 System.Console.WriteLine(line);
             m_last = line;
+            return true;
         }
     }
 }
