@@ -21,20 +21,17 @@ namespace xNormal
 			}
 		}
 
-		/// <summary>Shows the settings of the file; a file that can't be read is named in a message and the window stays as it was.</summary>
+		/// <summary>Shows the settings of the file; a file that can't be read (the window stays as it was) or shown is named in a message.</summary>
 		private void LoadSettingsFile(string file)
 		{
-			SettingsData s;
 			try
 			{
-				s = Settings.Load(file);
+				ShowSettings(Settings.Load(file));
 			}
 			catch (Exception e)
 			{
 				MessageBox.Show(this, file + ": " + e.Message, "Load Settings", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-				return;
 			}
-			ShowSettings(s);
 		}
 
 		private void LoadExample(string name)
