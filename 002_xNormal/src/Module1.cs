@@ -463,17 +463,35 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern long StreambufXSPutN(std.cb* p0, char* p1, long p2);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// The ray distance calculator of the settings' meshes; the settings, plug-in manager and progress
+    /// stay the caller's.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern DistanceCalculator* DistanceCalculatorConstruct(DistanceCalculator* p0, xNormal.Settings* p1, xNormal.PluginManager* p2, xNormalC_SDK_106.IProgressCallback* p3);
+    internal unsafe static DistanceCalculator* DistanceCalculatorConstruct(DistanceCalculator* p0, xNormal.Settings* p1, xNormal.PluginManager* p2, xNormalC_SDK_106.IProgressCallback* p3)
+    {
+        p0->m_settings = p1;
+        p0->m_pPM = p2;
+        p0->m_progress = p3;
+        return p0;
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Nothing to release: the calculator owns nothing.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void DistanceCalculatorDestroy(DistanceCalculator* p0);
+    internal unsafe static void DistanceCalculatorDestroy(DistanceCalculator* p0)
+    {
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Runs the calculator; p1 receives the front and back distances, the largest found so far while it runs.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void DistanceCalculatorInit(DistanceCalculator* p0, std.gv* p1);
+    internal unsafe static void DistanceCalculatorInit(DistanceCalculator* p0, std.gv* p1)
+    {
+        DistanceCalculator.Init(p0, p1);
+    }
 
     [System.Runtime.InteropServices.DllImport("msvcr90.dll", EntryPoint="clock", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -547,9 +565,16 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void SetBoolSetting(xNormal.Settings* p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p1);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// The 3D viewer of the settings' visible meshes with the default graphics driver: p1 x p2 the
+    /// video mode, p4 the tangent basis calculator for normal-mapped meshes, p5 run windowed, p6 use
+    /// the game pad. Freed by Viewer3D.Release.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormal.IViewer3D* CreateViewer3D(xNormal.Settings* p0, float p1, float p2, xNormal.PluginManager* p3, xNormalC_SDK_106.ITangentBasisCalculator* p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6);
+    internal unsafe static xNormal.IViewer3D* CreateViewer3D(xNormal.Settings* p0, float p1, float p2, xNormal.PluginManager* p3, xNormalC_SDK_106.ITangentBasisCalculator* p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6)
+    {
+        return xNormal.Viewer3D.Create(p0, p1, p2, p3, p4, p5, p6);
+    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -779,13 +804,25 @@ internal partial class Module1
         return Heightmap.CreateOcclusionmap(p0, p1, p2, p3, true, p4);
     }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// A cavity map from a tangent-space normal map: p1 the method, p2 bright, p3 contrast, p4 the radius,
+    /// p5 tiling, p6 use the luminance (EDT); see Cavitymap.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* CreateCavitymap(xNormalC_SDK_106.fo* p0, eCREATECAVITY_METHOD p1, float p2, float p3, uint p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, xNormalC_SDK_106.IProgressCallback* p7);
+    internal unsafe static xNormalC_SDK_106.fo* CreateCavitymap(xNormalC_SDK_106.fo* p0, eCREATECAVITY_METHOD p1, float p2, float p3, uint p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, xNormalC_SDK_106.IProgressCallback* p7)
+    {
+        return Cavitymap.Create(p0, p1, p2, p3, p4, p5, p6, p7);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Simple AO per vertex of the mesh file p2 into the SBM p3 (p4 CPU, p5 distribution, p6 rays, p7 the
+    /// other values): see xNormal.SimpleAO.HalfSphereByCols.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* GetOcclusionHalfSphereByCols(xNormal.PluginManager* p0, xNormalC_SDK_106.IProgressCallback* p1, char* p2, char* p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, int p5, uint p6, float* p7);
+    internal unsafe static xNormalC_SDK_106.fo* GetOcclusionHalfSphereByCols(xNormal.PluginManager* p0, xNormalC_SDK_106.IProgressCallback* p1, char* p2, char* p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, int p5, uint p6, float* p7)
+    {
+        return xNormal.SimpleAO.HalfSphereByCols(p0, new string(p2), new string(p3), p4, p5, p6, p7);
+    }
 
     /// <summary>
     /// Frees the meshes the geometry holds.
@@ -796,9 +833,15 @@ internal partial class Module1
         GetManaged<xNormalC_SDK_106.Geometry>(p0).Meshes.Clear();
     }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// A normal map from photos lit from the left (p0), right (p1), top (p2) and bottom (p3): p4 the smooth
+    /// factor, p5 use the luminance; see LitPhotos.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* CreateNormalmapFromLitPhotos(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, xNormalC_SDK_106.fo* p2, xNormalC_SDK_106.fo* p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, xNormalC_SDK_106.IProgressCallback* p6);
+    internal unsafe static xNormalC_SDK_106.fo* CreateNormalmapFromLitPhotos(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, xNormalC_SDK_106.fo* p2, xNormalC_SDK_106.fo* p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, xNormalC_SDK_106.IProgressCallback* p6)
+    {
+        return LitPhotos.Create(p0, p1, p2, p3, p4, p5, p6);
+    }
 
     // fp::empty(): true when the image container holds no image.
     internal unsafe static bool bph(xNormalC_SDK_106.fp* p0)
@@ -886,17 +929,35 @@ internal partial class Module1
         }
     }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Simple AO image (p10 x p11) of the meshes p0: p2 rays, p3 distribution, p4 bias, p5 edge padding,
+    /// p6..p9 bright, intensity, contrast, gamma, p13 background; p12 (precision) and p1 are not needed.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern xNormalC_SDK_106.fo* GetHemisphereCosineWithColor(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.Color* p13, xNormalC_SDK_106.IProgressCallback* p14);
+    internal unsafe static xNormalC_SDK_106.fo* GetHemisphereCosineWithColor(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.Color* p13, xNormalC_SDK_106.IProgressCallback* p14)
+    {
+        return xNormal.SimpleAO.Image(GetManaged<xNormalC_SDK_106.Geometry>(p0), p2, p3, p4, p5, p6, p7, p8, p9, (int)p10, (int)p11, *p13);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Simple AO per vertex over the hemisphere (the shadow-map way: p10 x p11 maps at precision p12 chose
+    /// only how), into the vertex colours of p0; values as GetHemisphereCosineWithColor.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void GetHemisphereCosine(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.IProgressCallback* p13);
+    internal unsafe static void GetHemisphereCosine(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.IProgressCallback* p13)
+    {
+        xNormal.SimpleAO.PerVertex(GetManaged<xNormalC_SDK_106.Geometry>(p0), p2, p3, p4, p6, p7, p8, p9, 180f);
+    }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Simple AO per vertex on the CPU into the vertex colours of p0: p2 rays, p3 distribution, p4 bias,
+    /// p5..p8 bright, intensity, contrast, gamma, p9 the cone angle in degrees.
+    /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void GetHemisphereCosineLone(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, float p5, float p6, float p7, float p8, float p9, xNormalC_SDK_106.IProgressCallback* p10);
+    internal unsafe static void GetHemisphereCosineLone(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, float p5, float p6, float p7, float p8, float p9, xNormalC_SDK_106.IProgressCallback* p10)
+    {
+        xNormal.SimpleAO.PerVertex(GetManaged<xNormalC_SDK_106.Geometry>(p0), p2, p3, p4, p5, p6, p7, p8, p9);
+    }
 
     /// <summary>
     /// The mesh scale: multiplies the coordinates of the geometry by p1.
