@@ -11,8 +11,7 @@ internal static unsafe class RadiosityNormalmap
     internal static void Convert(xNormalC_SDK_106.fo* nm, uint method, uint radius, bool occlusion, bool tile, float contrast, float bias, xNormalC_SDK_106.IProgressCallback* progress)
     {
         int w = nm->m_width, h = nm->m_height;
-        float s3 = (float)System.Math.Sqrt(1.0 / 3.0), s23 = (float)System.Math.Sqrt(2.0 / 3.0), yDir = method == 1 ? -1f : 1f;
-        float[,] basis = { { s23, 0f, s3 }, { -s23 / 2f, 0.5f * yDir * (float)System.Math.Sqrt(2.0), s3 }, { -s23 / 2f, -0.5f * yDir * (float)System.Math.Sqrt(2.0), s3 } };
+        float[,] basis = Basis(method);
         float[] src = new float[w * h * 4], v = new float[3];
         System.Runtime.InteropServices.Marshal.Copy((System.IntPtr)nm->m_pixels, src, 0, src.Length);
         for (int y = 0; y < h; y++)
@@ -21,19 +20,36 @@ internal static unsafe class RadiosityNormalmap
             for (int x = 0; x < w; x++)
             {
                 float* p = nm->m_pixels + ((long)y * w + x) * 4;
-                float sum = 0f;
-                for (int b = 0; b < 3; b++)
-                {
-                    float d = System.Math.Max(0f, (2f * p[0] - 1f) * basis[b, 0] + (2f * p[1] - 1f) * basis[b, 1] + (2f * p[2] - 1f) * basis[b, 2]);
-                    v[b] = method == 2 ? d * d : d;
-                    sum += v[b];
-                }
+                Weights(basis, method, 2f * p[0] - 1f, 2f * p[1] - 1f, 2f * p[2] - 1f, v);
                 for (int b = 0; b < 3; b++)
                 {
                     float occ = occlusion ? Module1.ClampFloat(Horizon(src, w, h, x, y, basis[b, 0], basis[b, 1], (int)radius, tile) * contrast - bias, 1f, 0f) : 0f;
-                    p[b] = (method == 2 && sum > 0f ? v[b] / sum : v[b]) * (1f - occ);
+                    p[b] = v[b] * (1f - occ);
                 }
             }
+        }
+    }
+
+    /// <summary>The three basis directions of the method, one a row, in tangent space.</summary>
+    internal static float[,] Basis(uint method)
+    {
+        float s3 = (float)System.Math.Sqrt(1.0 / 3.0), s23 = (float)System.Math.Sqrt(2.0 / 3.0), yDir = method == 1 ? -1f : 1f;
+        return new float[,] { { s23, 0f, s3 }, { -s23 / 2f, 0.5f * yDir * (float)System.Math.Sqrt(2.0), s3 }, { -s23 / 2f, -0.5f * yDir * (float)System.Math.Sqrt(2.0), s3 } };
+    }
+
+    /// <summary>The light the tangent-space normal (x, y, z) takes from each basis direction, into v.</summary>
+    internal static void Weights(float[,] basis, uint method, float x, float y, float z, float[] v)
+    {
+        float sum = 0f;
+        for (int b = 0; b < 3; b++)
+        {
+            float d = System.Math.Max(0f, x * basis[b, 0] + y * basis[b, 1] + z * basis[b, 2]);
+            v[b] = method == 2 ? d * d : d;
+            sum += v[b];
+        }
+        for (int b = 0; b < 3 && method == 2 && sum > 0f; b++)
+        {
+            v[b] /= sum;
         }
     }
 

@@ -33,8 +33,8 @@ namespace xNormal
 					f.SetValue(s, f.FieldType == typeof(string) ? (object)combo.Text : int.TryParse(combo.Text, out int value) ? value : combo.SelectedIndex);
 				else if (control is TextBox text)
 					f.SetValue(s, text.Text);
-				else if (control is Panel colour)
-					f.SetValue(s, colour.BackColor.ToArgb());
+				else if (control is Panel || control is Button)
+					f.SetValue(s, ((Control)control).BackColor.ToArgb());
 				else
 				{
 					IList rows = (IList)f.GetValue(s);
@@ -68,8 +68,8 @@ namespace xNormal
 				}
 				else if (control is TextBox text)
 					text.Text = (string)value;
-				else if (control is Panel colour)
-					colour.BackColor = System.Drawing.Color.FromArgb((int)value);
+				else if (control is Panel || control is Button)
+					((Control)control).BackColor = System.Drawing.Color.FromArgb((int)value);
 				else
 				{
 					DataGridView grid = (DataGridView)control;
@@ -100,6 +100,16 @@ namespace xNormal
 			{
 				if (name == "HeightConfigDlg")
 					dialog = new HeightConfigDlg(m_pPM);
+				else if (name == "WireframeAndRayFailsOptionsDlg")
+					dialog = new WireframeAndRayFailsOptionsDlg(m_pPM);
+				else if (name == "DirectionMapOptionsDlg")
+					dialog = new DirectionMapOptionsDlg(m_pPM);
+				else if (name == "RadiosityNMOptionsDlg")
+					dialog = new RadiosityNMOptionsDlg(m_pPM);
+				else if (name == "CurvatureConfigDlg")
+					dialog = new CurvatureConfigDlg(m_pPM);
+				else if (name == "TranslucencyOptionsDlg")
+					dialog = new TranslucencyOptionsDlg();
 				m_mapDialogs.Add(name, dialog);
 			}
 			return dialog;

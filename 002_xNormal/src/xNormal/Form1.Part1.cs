@@ -1249,9 +1249,19 @@ namespace xNormal
 		}
 		private void OnExtraMapsConfigButtonClick(object sender, EventArgs e)
 		{
-			// The normal map and base texture buttons have no options dialog; later maps add theirs here.
+			// The normal map, base texture, vertex colour and derivative map buttons have no options dialog; later maps add theirs here.
 			if (sender == GenerateHeightsOptButton)
 				MapDialog("HeightConfigDlg").Show(this);
+			else if (sender == GenerateWireAndRaysOptButton)
+				MapDialog("WireframeAndRayFailsOptionsDlg").Show(this);
+			else if (sender == GenerateDirectionsOptButton)
+				MapDialog("DirectionMapOptionsDlg").Show(this);
+			else if (sender == GenerateRadiosityNMOptButton)
+				MapDialog("RadiosityNMOptionsDlg").Show(this);
+			else if (sender == GenerateCurvatureMapOptionsButton)
+				MapDialog("CurvatureConfigDlg").Show(this);
+			else if (sender == GenerateTranslucencyMapOptionsButton)
+				MapDialog("TranslucencyOptionsDlg").Show(this);
 		}
 		private unsafe void BrowseDetailFile_Click(object sender, EventArgs e)
 		{

@@ -16,7 +16,7 @@ namespace xNormal
     /// A map is a Map subclass added in Maps(); the sample it is given holds the lowpoly frame and the hit.
     /// </summary>
     [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal unsafe struct NormalMapGenerator
+    internal unsafe partial struct NormalMapGenerator
     {
         private long _value;
 
@@ -30,6 +30,10 @@ namespace xNormal
             internal Vector HitNormal;
             /// <summary>Distance from the lowpoly surface to the hit along Normal (outwards positive).</summary>
             internal float Height;
+            /// <summary>The hit point, the hit itself, and the lowpoly's ray length (front plus back distance).</summary>
+            internal Vector HitPosition;
+            internal RayCaster.Hit Hit;
+            internal float RayDistance;
         }
 
         internal sealed class HighMesh
@@ -53,6 +57,9 @@ namespace xNormal
             internal string File;
             internal fo* Image;
             internal float[] Background = { 0f, 0f, 0f, 0f };
+            /// <summary>The highpoly ray caster and the lowpoly meshes, for maps that cast rays of their own or draw the UVs.</summary>
+            internal RayCaster Caster;
+            internal List<PolyMesh> LowMeshes;
 
             internal abstract bool Shade(ref Sample s, float* rgba);
 
@@ -173,6 +180,7 @@ namespace xNormal
                 maps.Add(new HeightMap { File = OutputFile(s, "heights") });
             if (s.GenerateBaseTexChk)
                 maps.Add(new BaseTextureMap { File = OutputFile(s, "baseTexBaked") });
+            AddDetailMaps(s, maps);
             return maps;
         }
 
@@ -246,6 +254,7 @@ namespace xNormal
                 Dictionary<PolyMesh, HighMesh> byMesh = new Dictionary<PolyMesh, HighMesh>();
                 foreach (HighMesh high in highs)
                     byMesh[high.Mesh] = high;
+                maps.ForEach(m => { m.Caster = caster; m.LowMeshes = lows.ConvertAll(l => l.Mesh); });
 
                 // Which lowpoly face covers each sample (later meshes of the list over earlier ones).
                 int sw = w * k, sh = h * k;
@@ -424,6 +433,9 @@ namespace xNormal
             Vector at = origin + dir * hit.Distance;
             smp.Height = Vector.Dot(at - smp.Position, smp.Normal);
             smp.High = byMesh[hit.Mesh];
+            smp.HitPosition = at;
+            smp.Hit = hit;
+            smp.RayDistance = max;
             smp.HitNormal = UVRasterizer.Interpolate(hit.Mesh.Normals, hit.Face.Normal, hit.Bary).Normalized;
             if (hit.Face.UV != null)
                 smp.HitUV = UVRasterizer.Interpolate(hit.Mesh.UVs, hit.Face.UV, hit.Bary);

@@ -41,5 +41,23 @@ namespace xNormal
         internal int HeightConfigDlg_Normalization;
         internal float HeightConfigDlg_NormalizeMin = -100f, HeightConfigDlg_NormalizeMax = 100f;
         internal int HeightConfigDlg_HMBackgroundColor = unchecked((int)0xFF000000);
+
+        // Wireframe and ray fails, vector displacement, radiosity normal, curvature and translucency map
+        // options (NormalMapGenerator.DetailMaps.cs says what they do). Swizzles are list indices (X+, X-, Y+, Y-, Z+, Z-).
+        internal bool WireframeAndRayFailsOptionsDlg_RenderWireframeChk = true, WireframeAndRayFailsOptionsDlg_RenderRayFailsChk = true;
+        internal int WireframeAndRayFailsOptionsDlg_WireframeColPanel = System.Drawing.Color.WhiteSmoke.ToArgb(), WireframeAndRayFailsOptionsDlg_CWColPanel = System.Drawing.Color.DodgerBlue.ToArgb(),
+            WireframeAndRayFailsOptionsDlg_SeamColPanel = System.Drawing.Color.Lime.ToArgb(), WireframeAndRayFailsOptionsDlg_RayFailColPanel = System.Drawing.Color.OrangeRed.ToArgb(), WireframeAndRayFailsOptionsDlg_WireBackgroundColor = unchecked((int)0xFF000000);
+        internal int DirectionMapOptionsDlg_SwizzleNormalmapX, DirectionMapOptionsDlg_SwizzleNormalmapY = 2, DirectionMapOptionsDlg_SwizzleNormalmapZ = 4, DirectionMapOptionsDlg_Normalization, DirectionMapOptionsDlg_VDMBackgroundColor = unchecked((int)0xFF000000);
+        internal bool DirectionMapOptionsDlg_TangentSpace;
+        internal float DirectionMapOptionsDlg_NormalizeMin, DirectionMapOptionsDlg_NormalizeMax = 100f;
+        internal int RadiosityNMOptionsDlg_NRays = 128, RadiosityNMOptionsDlg_Distribution, RadiosityNMOptionsDlg_CoordinateSystem = 2, RadiosityNMOptionsDlg_RadNMBackgroundColor = unchecked((int)0xFF000000);
+        internal bool RadiosityNMOptionsDlg_EncodeAO = true, RadiosityNMOptionsDlg_LimitRayDistance = true, RadiosityNMOptionsDlg_Jitter, RadiosityNMOptionsDlg_AllowPureOcclusion;
+        internal float RadiosityNMOptionsDlg_Bias = 0.00005f, RadiosityNMOptionsDlg_ConeAngle = 178f, RadiosityNMOptionsDlg_AttenA = 1f, RadiosityNMOptionsDlg_AttenB = 0.05f, RadiosityNMOptionsDlg_AttenC, RadiosityNMOptionsDlg_Contrast = 2f;
+        internal int CurvatureConfigDlg_NRays = 128, CurvatureConfigDlg_Algorithm, CurvatureConfigDlg_Distribution = 1, CurvatureConfigDlg_ToneMapping = 2, CurvatureConfigDlg_CurvBackgroundColor = unchecked((int)0xFF000000);
+        internal bool CurvatureConfigDlg_Jitter, CurvatureConfigDlg_Smoothing = true;
+        internal float CurvatureConfigDlg_ConeAngle = 178f, CurvatureConfigDlg_Bias = 0.0001f, CurvatureConfigDlg_SearchDistance = 0.5f;
+        internal int TranslucencyOptionsDlg_NRays = 128, TranslucencyOptionsDlg_Distribution = 1, TranslucencyOptionsDlg_TransluBackgroundCol = unchecked((int)0xFF000000);
+        internal bool TranslucencyOptionsDlg_Jitter;
+        internal float TranslucencyOptionsDlg_Bias = 0.005f, TranslucencyOptionsDlg_ConeAngle = 162f, TranslucencyOptionsDlg_SearchDistance = 1f;
     }
 }

@@ -46,6 +46,8 @@ namespace xNormal {
 		}
 
 		void SetLocalization() {
+			// The designer left its class name as the title: the English title, then the language's texts.
+			Text = "Wireframe and ray fails options";
 			Localization.Localize(this);
 		}
 
