@@ -1252,6 +1252,16 @@ namespace xNormal
 			// The normal map, base texture, vertex colour and derivative map buttons have no options dialog; later maps add theirs here.
 			if (sender == GenerateHeightsOptButton)
 				MapDialog("HeightConfigDlg").Show(this);
+			else if (sender == GenerateOccOptButton)
+				MapDialog("AOConfigDlg").Show(this);
+			else if (sender == GenerateBentOptButton)
+				MapDialog("BentConfigDlg").Show(this);
+			else if (sender == GeneratePRTpnOptButton)
+				MapDialog("PRTConfigDlg").Show(this);
+			else if (sender == GenerateProximityOptButton)
+				MapDialog("ProximityConfigDlg").Show(this);
+			else if (sender == GenerateCavityOptButton)
+				MapDialog("CavityOptionsDlg").Show(this);
 			else if (sender == GenerateWireAndRaysOptButton)
 				MapDialog("WireframeAndRayFailsOptionsDlg").Show(this);
 			else if (sender == GenerateDirectionsOptButton)
@@ -1262,6 +1272,7 @@ namespace xNormal
 				MapDialog("CurvatureConfigDlg").Show(this);
 			else if (sender == GenerateTranslucencyMapOptionsButton)
 				MapDialog("TranslucencyOptionsDlg").Show(this);
+			// The convexity map has no options: its button opens nothing.
 		}
 		private unsafe void BrowseDetailFile_Click(object sender, EventArgs e)
 		{
@@ -1459,13 +1470,19 @@ namespace xNormal
 		{
 			// filled by: Settings files, batch render from the command line, and the seven examples
 		}
-		private void NMToCavity_Click(object sender, EventArgs e)
+		private unsafe void NMToCavity_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: normal map to cavity map (NormalmapToCavityDlg)
+			using (NormalmapToCavityDlg dlg = new NormalmapToCavityDlg(this, m_pPM))
+			{
+				dlg.ShowDialog();
+			}
 		}
-		private void OnPhotoNormalButtonClick(object sender, EventArgs e)
+		private unsafe void OnPhotoNormalButtonClick(object sender, EventArgs e)
 		{
-			// filled by: Tool: PhotoNormal (normal map from four lit photos)
+			using (PhotoNormal dlg = new PhotoNormal(this, m_pPM))
+			{
+				dlg.ShowDialog();
+			}
 		}
 		private unsafe void ObjectTangentSpaceConverterButton_Click(object sender, EventArgs e)
 		{
@@ -1503,13 +1520,26 @@ namespace xNormal
 				dlg.Dispose();
 			}
 		}
-		private void SimpleAOCalculatorButton_Click(object sender, EventArgs e)
+		private unsafe void SimpleAOCalculatorButton_Click(object sender, EventArgs e)
 		{
-			// filled by: Tool: simple ambient occlusion (GUI and -aogpu)
+			SimpleAODlg dlg = new SimpleAODlg(this, m_pPM);
+			dlg.ShowDialog();
 		}
-		private void OnRayDistanceCalculatorClick(object sender, EventArgs e)
+		private unsafe void OnRayDistanceCalculatorClick(object sender, EventArgs e)
 		{
-			// filled by: Tool: ray distance calculator
+			Settings* s = NewNativeSettings();
+			try
+			{
+				using (DistanceCalculatorDlg dlg = new DistanceCalculatorDlg(m_pPM, s))
+				{
+					if (dlg.ShowDialog(this) == DialogResult.OK)
+						SetSettings(Module1.GetManaged<SettingsData>(s));
+				}
+			}
+			finally
+			{
+				Module1.FreeManagedHolder(s);
+			}
 		}
 		private unsafe void OnSBMConverterToolbutton_Click(object sender, EventArgs e)
 		{

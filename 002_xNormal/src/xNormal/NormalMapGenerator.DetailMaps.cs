@@ -6,8 +6,9 @@ namespace xNormal
     /// <summary>
     /// The wireframe and ray fails, vector displacement, radiosity normal, vertex colour, curvature,
     /// derivative and translucency maps, read from their option dialogs' fields of SettingsData.
-    /// Rays of their own (radiosity occlusion, curvature, translucency) are spread over a cone by
-    /// Rays; colours are ARGB; a map's texels that no ray reached take its dialog's background colour.
+    /// Rays of their own (radiosity occlusion, curvature, translucency) are RayMap's, cast over the
+    /// cone around an axis of their own: the sample's copy with that axis as its normal; a map's
+    /// texels that no ray reached take its dialog's background colour.
     /// </summary>
     internal unsafe partial struct NormalMapGenerator
     {
@@ -16,83 +17,23 @@ namespace xNormal
             if (s.GenerateWireframeAndRaysChk)
                 maps.Add(new WireframeMap { File = OutputFile(s, "wireframe") });
             if (s.GenerateDirectionChk)
-                maps.Add(new DisplacementMap(s) { File = OutputFile(s, "vdm"), Background = Rgba(s.DirectionMapOptionsDlg_VDMBackgroundColor, 0f) });
+                maps.Add(new DisplacementMap(s) { File = OutputFile(s, "vdm"), Background = Colour(s.DirectionMapOptionsDlg_VDMBackgroundColor, 0f) });
             if (s.GenerateRadiosityNMChk)
-                maps.Add(new RadiosityMap(s) { File = OutputFile(s, "radiosity"), Background = Rgba(s.RadiosityNMOptionsDlg_RadNMBackgroundColor, 0f) });
+                maps.Add(new RadiosityMap(s) { File = OutputFile(s, "radiosity"), Background = Colour(s.RadiosityNMOptionsDlg_RadNMBackgroundColor, 0f) });
             if (s.BakeHighpolyVertexColorsChk)
                 maps.Add(new VertexColorMap { File = OutputFile(s, "vcols") });
             if (s.GenerateCurvatureMapChk)
-                maps.Add(new CurvatureMap(s) { File = OutputFile(s, "curvature"), Background = Rgba(s.CurvatureConfigDlg_CurvBackgroundColor, 0f) });
+                maps.Add(new CurvatureMap(s) { File = OutputFile(s, "curvature"), Background = Colour(s.CurvatureConfigDlg_CurvBackgroundColor, 0f) });
             if (s.GenerateDerivativeNormalMapChk)
                 maps.Add(new DerivativeMap { File = OutputFile(s, "derivative"), Background = new[] { 0.5f, 0.5f, 0f, 0f } });
             if (s.GenerateTransluMapChk)
-                maps.Add(new TranslucencyMap(s) { File = OutputFile(s, "translucency"), Background = Rgba(s.TranslucencyOptionsDlg_TransluBackgroundCol, 0f) });
-        }
-
-        private static float[] Rgba(int argb, float alpha)
-        {
-            System.Drawing.Color c = System.Drawing.Color.FromArgb(argb);
-            return new[] { c.R / 255f, c.G / 255f, c.B / 255f, alpha };
+                maps.Add(new TranslucencyMap(s) { File = OutputFile(s, "translucency"), Background = Colour(s.TranslucencyOptionsDlg_TransluBackgroundCol, 0f) });
         }
 
         /// <summary>The highpoly normal in the lowpoly's tangent frame.</summary>
         private static Vector TangentNormal(ref Sample s)
         {
             return new Vector(Vector.Dot(s.HitNormal, s.Tangent), Vector.Dot(s.HitNormal, s.Binormal), Vector.Dot(s.HitNormal, s.Normal)).Normalized;
-        }
-
-        /// <summary>
-        /// A dialog's ray set: n directions on a spiral within the cone of the full angle (degrees)
-        /// around an axis, spread after the distribution (0 uniform over the solid angle, 1 cosine,
-        /// 2 cosine squared). With jitter the spiral turns by an angle hashed from the ray's origin.
-        /// </summary>
-        private sealed class Rays
-        {
-            private readonly Vector[] m_dirs;
-            private readonly bool m_jitter;
-
-            internal Rays(int n, int distribution, float angle, bool jitter)
-            {
-                double c = System.Math.Cos(System.Math.Min(angle, 180f) * System.Math.PI / 360.0);
-                m_dirs = new Vector[n];
-                m_jitter = jitter;
-                for (int i = 0; i < n; i++)
-                {
-                    double u = (i + 0.5) / n;
-                    double cos = distribution == 0 ? 1.0 - u * (1.0 - c) : distribution == 1 ? System.Math.Sqrt(1.0 - u * (1.0 - c * c)) : System.Math.Pow(1.0 - u * (1.0 - c * c * c), 1.0 / 3.0);
-                    double sin = System.Math.Sqrt(System.Math.Max(0.0, 1.0 - cos * cos)), phi = i * 2.399963229728653;
-                    m_dirs[i] = new Vector((float)(sin * System.Math.Cos(phi)), (float)(sin * System.Math.Sin(phi)), (float)cos);
-                }
-            }
-
-            internal int Count => m_dirs.Length;
-
-            internal IEnumerable<Vector> Around(Vector axis, Vector origin)
-            {
-                double turn = 0.0;
-                if (m_jitter)
-                {
-                    turn = System.Math.Sin(origin.x * 12.9898 + origin.y * 78.233 + origin.z * 37.719) * 43758.5453;
-                    turn = (turn - System.Math.Floor(turn)) * 2.0 * System.Math.PI;
-                }
-                Vector u = Vector.Cross(System.Math.Abs(axis.x) < 0.9f ? new Vector(1f, 0f, 0f) : new Vector(0f, 1f, 0f), axis).Normalized;
-                Vector t = u * (float)System.Math.Cos(turn) + Vector.Cross(axis, u) * (float)System.Math.Sin(turn), b = Vector.Cross(axis, t);
-                foreach (Vector d in m_dirs)
-                    yield return t * d.x + b * d.y + axis * d.z;
-            }
-        }
-
-        /// <summary>A map that casts its dialog's rays (Rays) from the hit.</summary>
-        private abstract class RayMap : Map
-        {
-            protected readonly SettingsData m_s;
-            protected readonly Rays m_rays;
-
-            protected RayMap(SettingsData s, int n, int distribution, float angle, bool jitter)
-            {
-                m_s = s;
-                m_rays = new Rays(n, distribution, angle, jitter);
-            }
         }
 
         /// <summary>
@@ -114,7 +55,7 @@ namespace xNormal
                 bool[] covered = new bool[w * h];
                 foreach (PolyMesh mesh in LowMeshes)
                     UVRasterizer.Rasterize(mesh, w, h, (x, y, face, bary) => covered[y * w + x] = true);
-                float[] back = Rgba(s.WireframeAndRayFailsOptionsDlg_WireBackgroundColor, 1f), fail = Rgba(s.WireframeAndRayFailsOptionsDlg_RayFailColPanel, 1f);
+                float[] back = Colour(s.WireframeAndRayFailsOptionsDlg_WireBackgroundColor, 1f), fail = Colour(s.WireframeAndRayFailsOptionsDlg_RayFailColPanel, 1f);
                 for (int i = 0; i < w * h; i++)
                 {
                     float[] c = covered[i] && !set[i] && s.WireframeAndRayFailsOptionsDlg_RenderRayFailsChk ? fail : back;
@@ -124,7 +65,7 @@ namespace xNormal
                 }
                 if (!s.WireframeAndRayFailsOptionsDlg_RenderWireframeChk)
                     return;
-                float[] wire = Rgba(s.WireframeAndRayFailsOptionsDlg_WireframeColPanel, 1f), cw = Rgba(s.WireframeAndRayFailsOptionsDlg_CWColPanel, 1f), seam = Rgba(s.WireframeAndRayFailsOptionsDlg_SeamColPanel, 1f);
+                float[] wire = Colour(s.WireframeAndRayFailsOptionsDlg_WireframeColPanel, 1f), cw = Colour(s.WireframeAndRayFailsOptionsDlg_CWColPanel, 1f), seam = Colour(s.WireframeAndRayFailsOptionsDlg_SeamColPanel, 1f);
                 foreach (PolyMesh mesh in LowMeshes)
                 {
                     // Each 3D edge (its two position indices, lower first) with the UVs of the first face that has it.
@@ -192,7 +133,7 @@ namespace xNormal
 
             internal override bool Shade(ref Sample s, float* rgba)
             {
-                Vector d = s.HitPosition - s.Position;
+                Vector d = HitPosition(ref s) - s.Position;
                 if (m_tangentSpace)
                     d = new Vector(Vector.Dot(d, s.Tangent), Vector.Dot(d, s.Binormal), Vector.Dot(d, s.Normal));
                 float* v = stackalloc float[] { d.x, d.y, d.z };
@@ -224,18 +165,20 @@ namespace xNormal
         /// <summary>
         /// The radiosity normal map: the tangent-space highpoly normal in the three-vector basis of the
         /// dialog's coordinate system (RadiosityNormalmap). With Encode AO, each channel is darkened by the
-        /// occlusion over the cone around its basis direction: rays leave the hit (bias out along its
-        /// normal), those below its surface left out; a hit at distance t occludes 1 / (A + B t + C t^2)
+        /// occlusion over the cone around its basis direction: rays leave the hit (bias out along that
+        /// direction), those below its surface left out; a hit at distance t occludes 1 / (A + B t + C t^2)
         /// (at most 1), limited to the lowpoly's ray length when asked; the channel is multiplied by
         /// 1 - clamp(occlusion * contrast). A texel all of whose rays hit keeps its light unless pure
         /// occlusion is allowed.
         /// </summary>
         private sealed class RadiosityMap : RayMap
         {
+            private readonly SettingsData m_s;
             private readonly float[,] m_basis;
 
-            internal RadiosityMap(SettingsData s) : base(s, s.RadiosityNMOptionsDlg_NRays, s.RadiosityNMOptionsDlg_Distribution, s.RadiosityNMOptionsDlg_ConeAngle, s.RadiosityNMOptionsDlg_Jitter)
+            internal RadiosityMap(SettingsData s) : base(s.RadiosityNMOptionsDlg_NRays, s.RadiosityNMOptionsDlg_Distribution, s.RadiosityNMOptionsDlg_ConeAngle, s.RadiosityNMOptionsDlg_Bias, s.RadiosityNMOptionsDlg_LimitRayDistance ? 0f : float.MaxValue, s.RadiosityNMOptionsDlg_Jitter, false)
             {
+                m_s = s;
                 m_basis = RadiosityNormalmap.Basis((uint)s.RadiosityNMOptionsDlg_CoordinateSystem);
             }
 
@@ -247,18 +190,19 @@ namespace xNormal
                 bool pure = m_s.RadiosityNMOptionsDlg_EncodeAO;
                 for (int b = 0; b < 3 && m_s.RadiosityNMOptionsDlg_EncodeAO; b++)
                 {
-                    Vector axis = (s.Tangent * m_basis[b, 0] + s.Binormal * m_basis[b, 1] + s.Normal * m_basis[b, 2]).Normalized;
-                    Vector origin = s.HitPosition + s.HitNormal * m_s.RadiosityNMOptionsDlg_Bias;
+                    Sample around = s;
+                    around.HitNormal = (s.Tangent * m_basis[b, 0] + s.Binormal * m_basis[b, 1] + s.Normal * m_basis[b, 2]).Normalized;
+                    float[] dist = Cast(ref around, out Vector[] dirs);
                     int count = 0, hits = 0;
-                    foreach (Vector d in m_rays.Around(axis, origin))
+                    for (int i = 0; i < dirs.Length; i++)
                     {
-                        if (Vector.Dot(d, s.HitNormal) <= 0f)
+                        if (Vector.Dot(dirs[i], s.HitNormal) <= 0f)
                             continue;
                         count++;
-                        if (Caster.Closest(origin, d, 0f, m_s.RadiosityNMOptionsDlg_LimitRayDistance ? s.RayDistance : float.MaxValue, out RayCaster.Hit hit))
+                        if (dist[i] < float.MaxValue)
                         {
                             hits++;
-                            occ[b] += System.Math.Min(1f, 1f / (m_s.RadiosityNMOptionsDlg_AttenA + m_s.RadiosityNMOptionsDlg_AttenB * hit.Distance + m_s.RadiosityNMOptionsDlg_AttenC * hit.Distance * hit.Distance));
+                            occ[b] += System.Math.Min(1f, 1f / (m_s.RadiosityNMOptionsDlg_AttenA + m_s.RadiosityNMOptionsDlg_AttenB * dist[i] + m_s.RadiosityNMOptionsDlg_AttenC * dist[i] * dist[i]));
                         }
                     }
                     occ[b] = count > 0 ? occ[b] / count : 0f;
@@ -305,21 +249,26 @@ namespace xNormal
         /// </summary>
         private sealed class CurvatureMap : RayMap
         {
-            internal CurvatureMap(SettingsData s) : base(s, s.CurvatureConfigDlg_NRays, s.CurvatureConfigDlg_Distribution, s.CurvatureConfigDlg_ConeAngle, s.CurvatureConfigDlg_Jitter)
+            private readonly SettingsData m_s;
+
+            // From R above the hit: the rays' axis is the inverse normal, so the bias is -R.
+            internal CurvatureMap(SettingsData s) : base(s.CurvatureConfigDlg_NRays, s.CurvatureConfigDlg_Distribution, s.CurvatureConfigDlg_ConeAngle, -s.CurvatureConfigDlg_SearchDistance, 2f * s.CurvatureConfigDlg_SearchDistance, s.CurvatureConfigDlg_Jitter, false)
             {
+                m_s = s;
             }
 
             internal override bool Shade(ref Sample s, float* rgba)
             {
                 float r = m_s.CurvatureConfigDlg_SearchDistance, sum = 0f, weights = 0f;
-                Vector p = s.HitPosition, n = s.HitNormal, origin = p + n * r;
-                foreach (Vector d in m_rays.Around(n * -1f, origin))
+                Vector n = s.HitNormal;
+                Sample around = s;
+                around.HitNormal = n * -1f;
+                float[] dist = Cast(ref around, out Vector[] dirs);
+                for (int i = 0; i < dirs.Length; i++)
                 {
-                    if (!Caster.Closest(origin, d, 0f, 2f * r, out RayCaster.Hit hit))
-                        continue;
-                    Vector q = origin + d * hit.Distance - p;
+                    Vector q = n * r + dirs[i] * dist[i];
                     float len2 = Vector.Dot(q, q);
-                    if (len2 > r * r || len2 <= m_s.CurvatureConfigDlg_Bias * m_s.CurvatureConfigDlg_Bias)
+                    if (dist[i] == float.MaxValue || len2 > r * r || len2 <= m_s.CurvatureConfigDlg_Bias * m_s.CurvatureConfigDlg_Bias)
                         continue;
                     float weight = m_s.CurvatureConfigDlg_Algorithm == 1 ? (float)System.Math.Exp(-2f * len2 / (r * r)) : 1f;
                     sum += weight * -2f * Vector.Dot(q, n) / len2;
@@ -379,20 +328,22 @@ namespace xNormal
         /// </summary>
         private sealed class TranslucencyMap : RayMap
         {
-            internal TranslucencyMap(SettingsData s) : base(s, s.TranslucencyOptionsDlg_NRays, s.TranslucencyOptionsDlg_Distribution, s.TranslucencyOptionsDlg_ConeAngle, s.TranslucencyOptionsDlg_Jitter)
+            private readonly float m_r;
+
+            internal TranslucencyMap(SettingsData s) : base(s.TranslucencyOptionsDlg_NRays, s.TranslucencyOptionsDlg_Distribution, s.TranslucencyOptionsDlg_ConeAngle, s.TranslucencyOptionsDlg_Bias, s.TranslucencyOptionsDlg_SearchDistance, s.TranslucencyOptionsDlg_Jitter, false)
             {
+                m_r = s.TranslucencyOptionsDlg_SearchDistance;
             }
 
             internal override bool Shade(ref Sample s, float* rgba)
             {
-                float r = m_s.TranslucencyOptionsDlg_SearchDistance, sum = 0f;
-                Vector origin = s.HitPosition - s.HitNormal * m_s.TranslucencyOptionsDlg_Bias;
-                foreach (Vector d in m_rays.Around(s.HitNormal * -1f, origin))
-                {
-                    if (Caster.Closest(origin, d, 0f, r, out RayCaster.Hit hit))
-                        sum += 1f - hit.Distance / r;
-                }
-                rgba[0] = rgba[1] = rgba[2] = sum / m_rays.Count;
+                Sample around = s;
+                around.HitNormal = s.HitNormal * -1f;
+                float[] dist = Cast(ref around, out Vector[] dirs);
+                float sum = 0f;
+                foreach (float d in dist)
+                    sum += d < float.MaxValue ? 1f - d / m_r : 0f;
+                rgba[0] = rgba[1] = rgba[2] = sum / dist.Length;
                 rgba[3] = 1f;
                 return true;
             }

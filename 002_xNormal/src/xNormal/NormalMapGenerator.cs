@@ -30,10 +30,10 @@ namespace xNormal
             internal Vector HitNormal;
             /// <summary>Distance from the lowpoly surface to the hit along Normal (outwards positive).</summary>
             internal float Height;
-            /// <summary>The hit point, the hit itself, and the lowpoly's ray length (front plus back distance).</summary>
-            internal Vector HitPosition;
+            /// <summary>For the maps that cast rays of their own: the hit, the highpoly ray caster and the lowpoly ray's length.</summary>
             internal RayCaster.Hit Hit;
-            internal float RayDistance;
+            internal RayCaster Caster;
+            internal float RayLength;
         }
 
         internal sealed class HighMesh
@@ -57,8 +57,7 @@ namespace xNormal
             internal string File;
             internal fo* Image;
             internal float[] Background = { 0f, 0f, 0f, 0f };
-            /// <summary>The highpoly ray caster and the lowpoly meshes, for maps that cast rays of their own or draw the UVs.</summary>
-            internal RayCaster Caster;
+            /// <summary>The lowpoly meshes, for maps that draw the UVs.</summary>
             internal List<PolyMesh> LowMeshes;
 
             internal abstract bool Shade(ref Sample s, float* rgba);
@@ -180,6 +179,7 @@ namespace xNormal
                 maps.Add(new HeightMap { File = OutputFile(s, "heights") });
             if (s.GenerateBaseTexChk)
                 maps.Add(new BaseTextureMap { File = OutputFile(s, "baseTexBaked") });
+            AddRayMaps(s, maps);
             AddDetailMaps(s, maps);
             return maps;
         }
@@ -255,7 +255,7 @@ namespace xNormal
                 Dictionary<PolyMesh, HighMesh> byMesh = new Dictionary<PolyMesh, HighMesh>();
                 foreach (HighMesh high in highs)
                     byMesh[high.Mesh] = high;
-                maps.ForEach(m => { m.Caster = caster; m.LowMeshes = lows.ConvertAll(l => l.Mesh); });
+                maps.ForEach(m => m.LowMeshes = lows.ConvertAll(l => l.Mesh));
 
                 // Which lowpoly face covers each sample (later meshes of the list over earlier ones).
                 int sw = w * k, sh = h * k;
@@ -434,9 +434,9 @@ namespace xNormal
             Vector at = origin + dir * hit.Distance;
             smp.Height = Vector.Dot(at - smp.Position, smp.Normal);
             smp.High = byMesh[hit.Mesh];
-            smp.HitPosition = at;
             smp.Hit = hit;
-            smp.RayDistance = max;
+            smp.Caster = caster;
+            smp.RayLength = max;
             smp.HitNormal = UVRasterizer.Interpolate(hit.Mesh.Normals, hit.Face.Normal, hit.Bary).Normalized;
             if (hit.Face.UV != null)
                 smp.HitUV = UVRasterizer.Interpolate(hit.Mesh.UVs, hit.Face.UV, hit.Bary);
