@@ -77,7 +77,7 @@ namespace xNormal
                         {
                             int a = f.Position[c], b = f.Position[(c + 1) % 3];
                             Vector[] uv = a < b ? new[] { mesh.UVs[f.UV[c]], mesh.UVs[f.UV[(c + 1) % 3]] } : new[] { mesh.UVs[f.UV[(c + 1) % 3]], mesh.UVs[f.UV[c]] };
-                            long key = (long)System.Math.Min(a, b) << 32 | (uint)System.Math.Max(a, b);
+                            long key = EdgeKey(a, b);
                             if (!edges.TryGetValue(key, out Vector[] first))
                                 edges.Add(key, uv);
                             else if (first[0].x != uv[0].x || first[0].y != uv[0].y || first[1].x != uv[1].x || first[1].y != uv[1].y)
@@ -93,10 +93,15 @@ namespace xNormal
                         for (int c = 0; c < 3; c++)
                         {
                             int a = f.Position[c], b = f.Position[(c + 1) % 3];
-                            Line(mesh.UVs[f.UV[c]], mesh.UVs[f.UV[(c + 1) % 3]], seams.Contains((long)System.Math.Min(a, b) << 32 | (uint)System.Math.Max(a, b)) ? seam : clockwise ? cw : wire);
+                            Line(mesh.UVs[f.UV[c]], mesh.UVs[f.UV[(c + 1) % 3]], seams.Contains(EdgeKey(a, b)) ? seam : clockwise ? cw : wire);
                         }
                     }
                 }
+            }
+
+            private static long EdgeKey(int a, int b)
+            {
+                return (long)System.Math.Min(a, b) << 32 | (uint)System.Math.Max(a, b);
             }
 
             private void Line(Vector a, Vector b, float[] colour)
