@@ -110,6 +110,16 @@ namespace xNormal
 					dialog = new ProximityConfigDlg(m_pPM);
 				else if (name == "CavityOptionsDlg")
 					dialog = new CavityOptionsDlg(m_pPM);
+				else if (name == "WireframeAndRayFailsOptionsDlg")
+					dialog = new WireframeAndRayFailsOptionsDlg(m_pPM);
+				else if (name == "DirectionMapOptionsDlg")
+					dialog = new DirectionMapOptionsDlg(m_pPM);
+				else if (name == "RadiosityNMOptionsDlg")
+					dialog = new RadiosityNMOptionsDlg(m_pPM);
+				else if (name == "CurvatureConfigDlg")
+					dialog = new CurvatureConfigDlg(m_pPM);
+				else if (name == "TranslucencyOptionsDlg")
+					dialog = new TranslucencyOptionsDlg();
 				m_mapDialogs.Add(name, dialog);
 			}
 			return dialog;

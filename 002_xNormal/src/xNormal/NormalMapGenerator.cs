@@ -57,6 +57,8 @@ namespace xNormal
             internal string File;
             internal fo* Image;
             internal float[] Background = { 0f, 0f, 0f, 0f };
+            /// <summary>The lowpoly meshes, for maps that draw the UVs.</summary>
+            internal List<PolyMesh> LowMeshes;
 
             internal abstract bool Shade(ref Sample s, float* rgba);
 
@@ -178,6 +180,7 @@ namespace xNormal
             if (s.GenerateBaseTexChk)
                 maps.Add(new BaseTextureMap { File = OutputFile(s, "baseTexBaked") });
             AddRayMaps(s, maps);
+            AddDetailMaps(s, maps);
             return maps;
         }
 
@@ -252,6 +255,7 @@ namespace xNormal
                 Dictionary<PolyMesh, HighMesh> byMesh = new Dictionary<PolyMesh, HighMesh>();
                 foreach (HighMesh high in highs)
                     byMesh[high.Mesh] = high;
+                maps.ForEach(m => m.LowMeshes = lows.ConvertAll(l => l.Mesh));
 
                 // Which lowpoly face covers each sample (later meshes of the list over earlier ones).
                 int sw = w * k, sh = h * k;
