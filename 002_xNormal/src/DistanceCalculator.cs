@@ -28,12 +28,12 @@ using xNormalC_SDK_106;
         foreach (sHIGHPOLY_FILE row in s.HighpolyFiles)
         {
             if (row.HighPoly_Visible)
-                highs.AddRange(MeshLoader.Load(self->m_pPM, row.HighPoly_File, (uint)row.Highpoly_SmoothNormals, row.Highpoly_Scale).Meshes);
+                highs.AddRange(MeshLoader.Load(self->m_pPM, row.HighPoly_File, (uint)row.Highpoly_SmoothNormals, row.Highpoly_Scale, row.HighPoly_PositionOffset).Meshes);
         }
         foreach (sLOWPOLY_FILE row in s.LowpolyFiles)
         {
             if (row.LowPoly_Visible)
-                lows.AddRange(MeshLoader.Load(self->m_pPM, row.LowPoly_File, (uint)row.LowPoly_Smooth_Normals, row.Lowpoly_Scale).Meshes);
+                lows.AddRange(MeshLoader.Load(self->m_pPM, row.LowPoly_File, (uint)row.LowPoly_Smooth_Normals, row.Lowpoly_Scale, row.LowPoly_PosOffset).Meshes);
         }
         RayCaster caster = new RayCaster(highs);
         result->m_front = result->m_back = 0f;

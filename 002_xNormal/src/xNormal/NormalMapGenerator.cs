@@ -214,7 +214,7 @@ namespace xNormal
                 {
                     if (!row.HighPoly_Visible)
                         continue;
-                    foreach (PolyMesh mesh in LoadMesh(registry, row.HighPoly_File, row.Highpoly_Scale, row.HighPoly_PositionOffset, (uint)row.Highpoly_SmoothNormals).Meshes)
+                    foreach (PolyMesh mesh in MeshLoader.Load(pm, row.HighPoly_File, (uint)row.Highpoly_SmoothNormals, row.Highpoly_Scale, row.HighPoly_PositionOffset).Meshes)
                     {
                         HighMesh high = new HighMesh { Mesh = mesh, BaseTextureIsNormalMap = row.HighPoly_BaseTexture_IsTSNM };
                         if (!string.IsNullOrEmpty(row.HighPoly_BaseTexture))
@@ -228,8 +228,8 @@ namespace xNormal
                 {
                     if (!row.LowPoly_Visible)
                         continue;
-                    Geometry cage = row.LowPoly_Use_Cage && !string.IsNullOrEmpty(row.LowPoly_CageFile) ? LoadMesh(registry, row.LowPoly_CageFile, row.Lowpoly_Scale, row.LowPoly_PosOffset, 0u) : null;
-                    Geometry geometry = LoadMesh(registry, row.LowPoly_File, row.Lowpoly_Scale, row.LowPoly_PosOffset, (uint)row.LowPoly_Smooth_Normals);
+                    Geometry cage = row.LowPoly_Use_Cage && !string.IsNullOrEmpty(row.LowPoly_CageFile) ? MeshLoader.Load(pm, row.LowPoly_CageFile, 0u, row.Lowpoly_Scale, row.LowPoly_PosOffset) : null;
+                    Geometry geometry = MeshLoader.Load(pm, row.LowPoly_File, (uint)row.LowPoly_Smooth_Normals, row.Lowpoly_Scale, row.LowPoly_PosOffset);
                     for (int m = 0; m < geometry.Meshes.Count; m++)
                     {
                         PolyMesh mesh = geometry.Meshes[m];
@@ -244,7 +244,7 @@ namespace xNormal
                         }
                         LowMesh low = new LowMesh { Row = row, Mesh = mesh };
                         if (!string.IsNullOrEmpty(row.Lowpoly_BlockersFile))
-                            low.Blockers = new RayCaster(LoadMesh(registry, row.Lowpoly_BlockersFile, row.Lowpoly_Scale, row.LowPoly_PosOffset, 0u).Meshes);
+                            low.Blockers = new RayCaster(MeshLoader.Load(pm, row.Lowpoly_BlockersFile, 0u, row.Lowpoly_Scale, row.LowPoly_PosOffset).Meshes);
                         if (!string.IsNullOrEmpty(row.LowPoly_HighpolyNormalsOverride))
                             low.NormalsOverride = ImageIO.LoadImage(pm, row.LowPoly_HighpolyNormalsOverride);
                         lows.Add(low);
@@ -360,30 +360,6 @@ namespace xNormal
                 foreach (LowMesh low in lows)
                     fo.Release(low.NormalsOverride);
             }
-        }
-
-        /// <summary>The meshes of a file, triangulated, scaled, moved by the offset "x;y;z" and with the chosen normals.</summary>
-        private static Geometry LoadMesh(PluginRegistry registry, string file, float scale, string offset, uint smoothNormals)
-        {
-            MeshImporter importer = registry.ForFile<MeshImporter>(file) ?? throw new System.Exception("No mesh importer reads the file " + file);
-            Geometry geometry = importer.Load(file);
-            string[] o = (offset ?? "").Split(';');
-            Vector move = o.Length == 3 ? new Vector(Float(o[0]), Float(o[1]), Float(o[2])) : new Vector();
-            foreach (PolyMesh mesh in geometry.Meshes)
-            {
-                registry.Of<Triangulator>().First().Triangulate(mesh);
-                for (int i = 0; i < mesh.Positions.Count; i++)
-                    mesh.Positions[i] = mesh.Positions[i] * scale + move;
-                for (int i = 0; i < mesh.Cage.Count; i++)
-                    mesh.Cage[i] = mesh.Cage[i] * scale + move;
-            }
-            HostGeometry.SmoothNormals(geometry, smoothNormals);
-            return geometry;
-        }
-
-        private static float Float(string text)
-        {
-            return float.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>Casts the ray of one lowpoly sample; false when it reaches no highpoly mesh.</summary>

@@ -45,13 +45,13 @@ namespace xNormal
                 foreach (sHIGHPOLY_FILE row in s.HighpolyFiles)
                 {
                     if (row.HighPoly_Visible)
-                        viewer.Add(pm, row.HighPoly_File, true, row.Highpoly_Scale, row.Highpoly_SmoothNormals, "Base", row.HighPoly_BaseTexture);
+                        viewer.Add(pm, row.HighPoly_File, true, row.Highpoly_Scale, row.HighPoly_PositionOffset, row.Highpoly_SmoothNormals, "Base", row.HighPoly_BaseTexture);
                 }
                 foreach (sLOWPOLY_FILE row in s.LowpolyFiles)
                 {
                     if (!row.LowPoly_Visible)
                         continue;
-                    Mesh mesh = viewer.Add(pm, row.LowPoly_File, false, row.Lowpoly_Scale, row.LowPoly_Smooth_Normals, "Base", row.LowPoly_BaseTex, "Normal", row.LowPoly_NormTex,
+                    Mesh mesh = viewer.Add(pm, row.LowPoly_File, false, row.Lowpoly_Scale, row.LowPoly_PosOffset, row.LowPoly_Smooth_Normals, "Base", row.LowPoly_BaseTex, "Normal", row.LowPoly_NormTex,
                         "Height", row.LowPoly_HeightTex, "Occlusion / light map", row.LowPoly_LMAOTex, "Reflection", row.LowPoly_ReflectTex, "Gloss", row.LowPoly_GlossTex, "Emissive", row.LowPoly_EmissiveTex,
                         "Specular", row.LowPoly_SpecTex, "Diffuse GI", row.LowPoly_DiffuseGITex, "Vector displacement", row.LowPoly_VectDispTex);
                     mesh.Material = row;
@@ -71,9 +71,9 @@ namespace xNormal
         }
 
         /// <summary>Loads a mesh and the textures of its slots (pairs of slot name and file; an empty file is no texture).</summary>
-        private Mesh Add(PluginManager* pm, string file, bool highpoly, float scale, int smoothNormals, params string[] textures)
+        private Mesh Add(PluginManager* pm, string file, bool highpoly, float scale, string offset, int smoothNormals, params string[] textures)
         {
-            Mesh mesh = new Mesh { File = file, Highpoly = highpoly, Scale = scale, Geometry = MeshLoader.Load(pm, file, (uint)smoothNormals, scale) };
+            Mesh mesh = new Mesh { File = file, Highpoly = highpoly, Scale = scale, Geometry = MeshLoader.Load(pm, file, (uint)smoothNormals, scale, offset) };
             Meshes.Add(mesh);
             for (int i = 0; i < textures.Length; i += 2)
             {
