@@ -39,25 +39,6 @@ namespace xNormal_3dsmax_sbm_exporter
       }
     }
 
-    /// <summary>Reports the progress of the program's calculators to the dialog; Stop stops them.</summary>
-    private sealed class Callback : ProgressCallback
-    {
-      private readonly MainDlg m_dlg;
-
-      internal Callback(MainDlg dlg)
-      {
-        m_dlg = dlg;
-      }
-
-      internal override void Report(float fraction, string message)
-      {
-        if (!m_dlg.NotifyFromThread(message, (int)(fraction * 100f)))
-        {
-          Stop();
-        }
-      }
-    }
-
     /// <summary>
     /// The worker: each node's mesh in world space with the chosen channels (UVs from map channel 1,
     /// vertex colours from channel 0, normals per face or smoothed per vertex, the Projection cage, the
@@ -67,7 +48,7 @@ namespace xNormal_3dsmax_sbm_exporter
     {
       Geometry geometry = new Geometry();
       StringBuilder err = new StringBuilder();
-      m_pCallback = (IProgressCallback*)prog::Module1.NewManagedHolder(new Callback(this), (ulong)sizeof(IProgressCallback));
+      m_pCallback = (IProgressCallback*)prog::Module1.NewManagedHolder(new ProgressCallback((fraction, message) => NotifyFromThread(message, (int)(fraction * 100f))), (ulong)sizeof(IProgressCallback));
       HostGeometry* pGeometry = (HostGeometry*)prog::Module1.NewManagedHolder(geometry, (ulong)sizeof(HostGeometry));
       IString* pFile = (IString*)prog::Module1.NewManagedHolder(new StringBuilder(m_strFile), (ulong)sizeof(IString));
       IString* pErr = (IString*)prog::Module1.NewManagedHolder(err, (ulong)sizeof(IString));
