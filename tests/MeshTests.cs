@@ -73,6 +73,17 @@ public unsafe class MeshTests : PluginManagerTestBase
     }
 
     [Fact]
+    public void ARayThroughASharedEdgeHitsOneOfItsTriangles()
+    {
+        // Two triangles of the smiley example's dome and a texel's ray through their shared edge 1-3.
+        PolyMesh mesh = new PolyMesh();
+        mesh.Positions.AddRange(new[] { new Vector(-0.22961f, 0.55433f, 0.18634f), new Vector(-0.42426f, 0.42426f, 0.18634f), new Vector(-0.55433f, 0.22961f, 0.18634f), new Vector(-0.53033f, 0.53033f, 0.13819f) });
+        mesh.Faces.Add(new PolyMesh.Face { Position = new[] { 0, 3, 1 } });
+        mesh.Faces.Add(new PolyMesh.Face { Position = new[] { 2, 1, 3 } });
+        Assert.True(new xNormal.RayCaster(new[] { mesh }).Closest(new Vector(-0.5292969f, 0.5292969f, 0.4f), new Vector(0, 0, -1), 0f, 0.5f, out _));
+    }
+
+    [Fact]
     public void MissingFileIsReportedByName()
     {
         System.Exception ex = Assert.Throws<System.Exception>(() => Module1.ShowSBMConverterDialog(m_pm, new List<string> { Path.Combine(m_dir, "missing.obj") }));

@@ -181,7 +181,7 @@ namespace xNormal
                 }
                 for (int i = m_node[node * 2], end = i + count; i < end; i++)
                 {
-                    // Moller-Trumbore, both faces.
+                    // Moller-Trumbore, both faces; the bounds allow a rounding error, so a ray through a shared edge hits.
                     int t = i * 9;
                     float e1x = m_tri[t + 3], e1y = m_tri[t + 4], e1z = m_tri[t + 5];
                     float e2x = m_tri[t + 6], e2y = m_tri[t + 7], e2z = m_tri[t + 8];
@@ -194,13 +194,13 @@ namespace xNormal
                     float inv = 1f / det;
                     float sx = o.x - m_tri[t], sy = o.y - m_tri[t + 1], sz = o.z - m_tri[t + 2];
                     float u = (sx * px + sy * py + sz * pz) * inv;
-                    if (u < 0f || u > 1f)
+                    if (u < -1e-5f || u > 1.00001f)
                     {
                         continue;
                     }
                     float qx = sy * e1z - sz * e1y, qy = sz * e1x - sx * e1z, qz = sx * e1y - sy * e1x;
                     float v = (d.x * qx + d.y * qy + d.z * qz) * inv;
-                    if (v < 0f || u + v > 1f)
+                    if (v < -1e-5f || u + v > 1.00001f)
                     {
                         continue;
                     }
