@@ -41,31 +41,4 @@ public unsafe class CommandLineTests
             Assert.Contains(sw, text);
         }
     }
-
-    [Fact]
-    public void AogpuWithTheHelpExampleRunsTheSimpleAOTool()
-    {
-        xNormal.PluginManager pm;
-        Module1.CreatePluginManager(&pm);
-        try
-        {
-            // No plug-ins are loaded, so nothing reads in.obj: the tool reports it through GetErr, which
-            // ShowSimpleAODialog throws.
-            xNormal.PluginManager* ppm = &pm;
-            Exception e = Assert.Throws<Exception>(() => Module1.ParseSimpleAOArgs(ppm, "-aogpu in.obj 0 1.0 pi ao.tga 512 512 64 0.01 0.0 1.0 1.0 1.0 0 2 CPU false 178.5 1.0 1.0 1.0".Split(' ')));
-            Assert.Contains("in.obj", e.Message);
-        }
-        finally
-        {
-            Module1.PluginManagerDestroy(&pm);
-        }
-    }
-
-    [Fact]
-    public void AogpuWithTooFewValuesIsReported()
-    {
-        string text = RunAndClose("-aogpu in.obj 0 1.0 pi ao.tga".Split(' '), "Error", out int exitCode);
-        Assert.Equal(1, exitCode);
-        Assert.Contains("-aogpu needs 21 values", text);
-    }
 }

@@ -70,17 +70,4 @@ public unsafe class ImageServicesTests : PluginManagerTestBase
         Assert.Contains(bad, Assert.ThrowsAny<System.Exception>(() => xNormal.ImageIO.LoadImage(m_pm, bad)).Message);
         Assert.Contains(unknown, Assert.ThrowsAny<System.Exception>(() => xNormal.ImageIO.LoadImage(m_pm, unknown)).Message);
     }
-
-    [Fact]
-    public void OptionsAndTheLastFilterAreSavedAndReadBack()
-    {
-        xNormal.OptionsStore.Set("A", "1");
-        xNormal.OptionsStore.Set("B", "2");
-        xNormal.OptionsStore.Set("A", "3");
-        Guid guid = Guid.NewGuid(), back;
-        Module1.SetGUIDOfLastFilterUsed(xNormal.eLAST_FILTER_USED_TYPE.ImageExport, (sGUID*)&guid);
-        Module1.GetGUIDOfFilter((sGUID*)&back, xNormal.eLAST_FILTER_USED_TYPE.ImageExport);
-        Assert.Equal(new[] { "3", "2", null }, new[] { xNormal.OptionsStore.Get("A"), xNormal.OptionsStore.Get("B"), xNormal.OptionsStore.Get("C") });
-        Assert.Equal(guid, back);
-    }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -92,9 +93,13 @@ public unsafe class SettingsFilesTests : MainWindowTestBase
         string bad = Path.Combine(m_dir, "bad.xml"), unknown = Path.Combine(m_dir, "unknown.xml"), missing = Path.Combine(m_dir, "missing.xml");
         File.WriteAllText(bad, "<Settings><EdgePadding>4</Settings>");
         File.WriteAllText(unknown, "<Settings>\n<EdgePaddding>4</EdgePaddding></Settings>");
-        Assert.Equal(1, Run(new[] { bad, unknown, missing }, out string output));
+        // A file whose mesh is missing fails while loading the meshes; given twice, each run prints its own progress.
+        string noMesh = Path.Combine(m_dir, "nomesh.xml");
+        File.WriteAllText(noMesh, "<Settings><HighpolyFiles><HighPoly_File>none.obj</HighPoly_File></HighpolyFiles></Settings>");
+        Assert.Equal(1, Run(new[] { bad, unknown, missing, noMesh, noMesh }, out string output));
         Assert.Contains(bad + ": ", output);
         Assert.Contains(unknown + ": Unknown setting EdgePaddding on line 2.", output);
         Assert.Contains(missing + ": ", output);
+        Assert.Equal(2, output.Split('\n').Count(l => l.Trim() == "0% Loading the meshes"));
     }
 }

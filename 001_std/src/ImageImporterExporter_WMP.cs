@@ -75,7 +75,6 @@ namespace ImageImporterExporter_wmp
             try
             {
                 this.InitializeComponent();
-                xNormal.Localization.Localize(this);
                 flag = true;
             }
             finally

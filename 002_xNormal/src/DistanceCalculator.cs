@@ -11,7 +11,7 @@ using xNormalC_SDK_106;
 /// the bake then does), only surfaces facing the way the lowpoly faces count, so the far side of a
 /// closed mesh is not taken. Init writes the largest of each found so far into its std.gv (front, back)
 /// while it runs, reports each percent of the lowpoly faces done, and ends early when told to stop.
-/// Position offsets of the mesh rows are not applied.
+/// The meshes are loaded as the bake loads them (MeshLoader), with the rows' scales and position offsets.
 /// </summary>
 [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal unsafe struct DistanceCalculator
 {

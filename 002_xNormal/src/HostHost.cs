@@ -24,6 +24,7 @@
         internal void Render(string file)
         {
             System.Console.WriteLine("Rendering " + file);
+            m_last = null;
             xNormal.Settings* settings = null;
             xNormalC_SDK_106.IProgressCallback* progress = (xNormalC_SDK_106.IProgressCallback*)Module1.NewManagedHolder(new xNormalC_SDK_106.ProgressCallback(Print), (ulong)sizeof(xNormalC_SDK_106.IProgressCallback));
             try

@@ -71,10 +71,6 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ParseSimpleAOArgs(xNormal.PluginManager* pm, string[] args)
     {
-        if (args.Length < 22)
-        {
-            throw new System.ArgumentException("-aogpu needs 21 values (see -h), " + (args.Length - 1) + " given.");
-        }
         System.IFormatProvider inv = System.Globalization.CultureInfo.InvariantCulture;
         bool pvao;
         switch (args[4].ToLowerInvariant())

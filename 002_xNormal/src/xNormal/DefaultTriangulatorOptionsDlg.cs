@@ -20,7 +20,6 @@ namespace xNormal
             try
             {
                 InitializeComponent();
-                Localization.Localize(this);
                 flag = true;
             }
             finally

@@ -1249,7 +1249,7 @@ namespace xNormal
 		}
 		private void OnExtraMapsConfigButtonClick(object sender, EventArgs e)
 		{
-			// The normal map, base texture, vertex colour and derivative map buttons have no options dialog; later maps add theirs here.
+			// The normal map, base texture, convexity, vertex colour and derivative map buttons have no options dialog: they open nothing.
 			if (sender == GenerateHeightsOptButton)
 				MapDialog("HeightConfigDlg").Show(this);
 			else if (sender == GenerateOccOptButton)
@@ -1272,7 +1272,6 @@ namespace xNormal
 				MapDialog("CurvatureConfigDlg").Show(this);
 			else if (sender == GenerateTranslucencyMapOptionsButton)
 				MapDialog("TranslucencyOptionsDlg").Show(this);
-			// The convexity map has no options: its button opens nothing.
 		}
 		private unsafe void BrowseDetailFile_Click(object sender, EventArgs e)
 		{

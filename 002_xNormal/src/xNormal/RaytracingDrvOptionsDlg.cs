@@ -26,7 +26,6 @@ namespace xNormal
         public RaytracingDrvOptionsDlg()
         {
             InitializeComponent();
-            Localization.Localize(this);
         }
 
         private void DisposeComponents()

@@ -13,7 +13,7 @@ namespace xNormal
     /// as one XML element per field, a mesh list as one element per row. Units: sizes and padding in
     /// pixels; AA and DetailMethod are the index of the list's choice (AA 0 = 1x, 1 = 2x, 2 = 4x);
     /// NormalmapRenderer is the renderer plug-in's name. The initial values are the window's
-    /// designer values. A later map adds its check box here and its options as fields of its own,
+    /// designer values. Each map has its check box here and its options as fields of its own,
     /// named DialogClass_Control after the control of its option dialog (Form1.MapDialog); a colour
     /// is its ARGB value.
     /// </summary>

@@ -39,7 +39,6 @@ namespace xNormal
 			try
 			{
 				InitializeComponent();
-				Localization.Localize(this);
 				SetDefaults();
 			}
 			catch
