@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using xNormalC_SDK_106;
 using Xunit;
