@@ -523,12 +523,12 @@ internal partial class Module1
         }
     }
 
-    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="_vcomp_for_static_simple_init", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("vcomp90.dll", EntryPoint="_vcomp_for_static_simple_init", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void _vcomp_for_static_simple_init(int p0, int p1, int p2, nint p3, int* p4, int* p5);
 
-    [System.Runtime.InteropServices.DllImport("msvcp90d.dll", EntryPoint="_vcomp_for_static_end", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("vcomp90.dll", EntryPoint="_vcomp_for_static_end", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _vcomp_for_static_end();
@@ -552,7 +552,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void* __RTDynamicCast(void* p0, int p1, void* p2, void* p3, int p4);
 
-    [System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("user32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int ClipCursor(tagRECT* p0);
@@ -766,7 +766,7 @@ internal partial class Module1
     /// On success the size returned excludes the terminating null. The buffer must be large enough
     /// for the name plus one.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("advapi32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int GetComputerNameA(sbyte* p0, uint* p1);
@@ -857,7 +857,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int omp_get_thread_num();
 
-    [System.Runtime.InteropServices.DllImport("msvcr90d.dll", EntryPoint="_vcomp_atomic_add_i4", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("vcomp90.dll", EntryPoint="_vcomp_atomic_add_i4", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void _vcomp_atomic_add_i4(int* p0, int p1);
