@@ -21,8 +21,10 @@ namespace xNormal
 		{
 			// Cancelling the close and hiding keeps the form and its control values alive, so the
 			// same instance can be shown again with the user's settings intact.
-			e.Cancel = true;
-			Hide();
+			if(e.CloseReason == CloseReason.UserClosing) {
+				e.Cancel = true;
+				Hide();
+			}
 		}
 
 		private void OnMinMaxClick(object sender, EventArgs e)
