@@ -92,6 +92,7 @@ public unsafe class DetailMapsTests : MainWindowTestBase
         Application.OpenForms.OfType<xNormal.WireframeAndRayFailsOptionsDlg>().Single().RenderRayFailsChk.Checked = false;
         xNormal.DirectionMapOptionsDlg vdm = Application.OpenForms.OfType<xNormal.DirectionMapOptionsDlg>().Single();
         vdm.Normalization.SelectedIndex = (int)xNormal.DirectionMapOptionsDlg.VDMNormalizationType.k_nvtManual;
+        vdm.NormalizeMin.Value = -0.2m;
         vdm.NormalizeMax.Value = 0.2m;
         vdm.SwizzleNormalmapX.SelectedIndex = 4;
         xNormal.RadiosityNMOptionsDlg radiosity = Application.OpenForms.OfType<xNormal.RadiosityNMOptionsDlg>().Single();
@@ -103,7 +104,7 @@ public unsafe class DetailMapsTests : MainWindowTestBase
             dialog.Close();
         Bake();
         Near(new[] { 0, 0, 0 }, Pixel("wireframe", 0.9f, 0.5f));
-        Near(new[] { 128, 0, 128 }, Pixel("vdm", 0.4f, 0.4f), 8);         // Z (0.1 at the top) into R; manual 0..0.2
+        Near(new[] { 191, 128, 191 }, Pixel("vdm", 0.4f, 0.4f), 8);       // Z (0.1 at the top) into R; manual -0.2..0.2
         Near(new[] { 147, 147, 147 }, Pixel("radiosity", 0.1f, 0.4f));   // OpenGL: cos 54.7 = 0.577 each, no occlusion
         Near(new[] { 128, 128, 128 }, Pixel("curvature", 0.7f, 0.1f));
         Near(new[] { 0, 0, 0 }, Pixel("translucency", 0.1f, 0.1f));        // the floor lies beyond the search distance

@@ -216,6 +216,11 @@ namespace xNormal
             0,
             0,
             0});
+            this.NormalizeMin.Minimum = new decimal(new int[] {
+            1000000000,
+            0,
+            0,
+            -2147483648});
             this.NormalizeMin.Name = "NormalizeMin";
             this.NormalizeMin.Size = new System.Drawing.Size(120, 20);
             this.NormalizeMin.TabIndex = 9;
