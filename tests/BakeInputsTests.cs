@@ -73,6 +73,17 @@ public unsafe class BakeInputsTests : MainWindowTestBase
     }
 
     [Fact]
+    public void AFolderTypedAfterTheStartingNameEnablesDoIt()
+    {
+        using (xNormal.MultiHighLoadDlg dlg = new xNormal.MultiHighLoadDlg(m_pm))
+        {
+            foreach (var text in new[] { ("StartingName", "rock"), ("FolderPath", m_dir) })
+                ((TextBox)typeof(xNormal.MultiHighLoadDlg).GetField(text.Item1, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg)).Text = text.Item2;
+            Assert.True(((Button)typeof(xNormal.MultiHighLoadDlg).GetField("DoItButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg)).Enabled);
+        }
+    }
+
+    [Fact]
     public void ClearEmptiesTheList()
     {
         Drop("OnLowpolyDragDrop", Write("a.obj"), Write("b.obj"));

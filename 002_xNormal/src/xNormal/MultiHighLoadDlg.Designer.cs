@@ -113,6 +113,7 @@ namespace xNormal
 			this.FolderPath.Size = new System.Drawing.Size(520, 20);
 			this.FolderPath.TabIndex = 4;
 			this.FolderPath.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.FolderPath.TextChanged += new System.EventHandler(this.OnStartingNameChanged);
 			//
 			// StartingName
 			//
