@@ -51,11 +51,13 @@ namespace xNormal
         }
 
         /// <summary>
-        /// Cancelling the close keeps this instance and its control values alive, so the dialog can
+        /// Cancelling a user close keeps this instance and its control values alive, so the dialog can
         /// be shown again with the user's last settings; only Hide runs.
         /// </summary>
         void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             this.Hide();
         }
