@@ -413,7 +413,9 @@ namespace xNormal
 		
 		void OnClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			// this form is never closed, just hidden, so the state is remembered
+			// a user close only hides this form, so the state is remembered; other close reasons proceed
+			if (e.CloseReason != CloseReason.UserClosing)
+				return;
 			e.Cancel = true;
 			// Cancelling alone would leave the form on screen, so it is also hidden; a later Show
 			// brings back the same values.
