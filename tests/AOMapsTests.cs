@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -71,5 +72,23 @@ public unsafe class AOMapsTests : MainWindowTestBase
         float[] occluded = Beside("occlusion");
         Assert.True(occluded[0] > 0.99f && occluded[1] < 0.9f);
         Assert.True(Beside("bentNormals")[0] > 0.55f);
+    }
+
+    [Fact]
+    public void OptionDialogsHideOnAUserCloseAndLetTheMainWindowClose()
+    {
+        ((Button)Field(m_form, "NormalmapButton")).PerformClick();
+        foreach (string map in new[] { "Heights", "Occ", "Bent", "PRTpn", "Proximity", "Cavity", "WireAndRays", "Directions", "RadiosityNM" })
+            ((Button)Field(m_form, "Generate" + map + "OptButton")).PerformClick();
+        ((Button)Field(m_form, "GenerateCurvatureMapOptionsButton")).PerformClick();
+        ((Button)Field(m_form, "GenerateTranslucencyMapOptionsButton")).PerformClick();
+        Assert.Equal(11, m_form.OwnedForms.Length);
+        foreach (Form dialog in m_form.OwnedForms)
+        {
+            FormClosingEventArgs user = new FormClosingEventArgs(CloseReason.UserClosing, false), owner = new FormClosingEventArgs(CloseReason.FormOwnerClosing, false);
+            typeof(Form).GetMethod("OnFormClosing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { user });
+            typeof(Form).GetMethod("OnFormClosing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { owner });
+            Assert.True(user.Cancel && !owner.Cancel, dialog.Name);
+        }
     }
 }

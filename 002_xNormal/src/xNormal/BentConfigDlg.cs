@@ -472,6 +472,8 @@ public unsafe partial class BentConfigDlg : Form
 	{
 		// Cancelling the close and hiding instead keeps the form and every control value alive, so
 		// settings survive between openings. This means the Close button also only hides.
+		if (e.CloseReason != CloseReason.UserClosing)
+			return;
 		e.Cancel = true;
 		Hide();
 	}

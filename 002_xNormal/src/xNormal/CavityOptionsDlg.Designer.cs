@@ -261,6 +261,8 @@ namespace xNormal
 		}
 		private void OnFormClosing(object sender, FormClosingEventArgs e)
 		{
+			if (e.CloseReason != CloseReason.UserClosing)
+				return;
 			e.Cancel = true;
 			this.Hide();
 		}

@@ -27,6 +27,8 @@ namespace xNormal
 		{
 			// Cancelling the close and hiding keeps this instance and its settings alive, so the
 			// dialog can be shown again.
+			if (e.CloseReason != CloseReason.UserClosing)
+				return;
 			e.Cancel = true;
 			this.Hide();
 		}

@@ -76,7 +76,9 @@ namespace xNormal
         private void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             // Cancelling the close keeps the form and its settings alive so the owner can read
-            // them and show it again; any close, including the Close button, only hides it.
+            // them and show it again; a user close, including the Close button, only hides it.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             this.Hide();
         }

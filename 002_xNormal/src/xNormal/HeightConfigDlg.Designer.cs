@@ -334,6 +334,8 @@ namespace xNormal
 
 		private void OnFormClosing(object sender, FormClosingEventArgs e)
 		{
+			if (e.CloseReason != CloseReason.UserClosing)
+				return;
 			e.Cancel = true;
 			Hide();
 		}

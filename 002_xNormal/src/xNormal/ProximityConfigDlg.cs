@@ -250,6 +250,8 @@ namespace xNormal
         /// </summary>
         private void OnClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             this.Hide();
         }

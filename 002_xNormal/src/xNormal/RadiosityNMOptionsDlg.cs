@@ -599,6 +599,8 @@ namespace xNormal
     /// </summary>
     private void OnFormClosing(object sender, FormClosingEventArgs e)
     {
+      if (e.CloseReason != CloseReason.UserClosing)
+        return;
       e.Cancel = true;
       Hide();
     }

@@ -402,6 +402,8 @@ namespace xNormal {
 		}
 
 		void OnFormClosing(object sender, FormClosingEventArgs e) {
+			if (e.CloseReason != CloseReason.UserClosing)
+				return;
 			e.Cancel = true;
 			Hide();
 		}
