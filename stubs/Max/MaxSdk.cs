@@ -1,4 +1,4 @@
-// Stands in for 3ds Max, the host of the SBM exporter plug-in (003_b, 004_part), which cannot be had here:
+// Stands in for 3ds Max, the host of the SBM exporter plug-in (SbmExporter), which cannot be had here:
 // the SDK types the plug-in names, and only the SDK members it calls (core interface, nodes, ObjectState,
 // ObjectWrapper, Mesh, Matrix3 and Point3 helpers, Tab<INode*>, the ClassDesc and SceneExport virtual
 // tables, the heap), holding a scene that its user builds (MaxScene, MaxNode, MaxMesh). A native object is
