@@ -36,11 +36,11 @@ public unsafe class AmbientCubemapTests : PluginManagerTestBase
     public void AConstantEnvironmentGivesAConstantMapOfTheSameValue()
     {
         string env = Path.Combine(m_dir, "env.tga"), map = Path.Combine(m_dir, "ambient.tga");
-        fo* img = fo.Create(32, 16);
+        FloatImage* img = FloatImage.Create(32, 16);
         for (int i = 0; i < 32 * 16 * 4; i++)
             img->m_pixels[i] = i % 4 == 1 ? 0.25f : 0.5f;
         ImageIO.SaveImage(m_pm, img, env);
-        fo.Release(img);
+        FloatImage.Release(img);
         using (Form1 form = new Form1(m_pm))
         using (Timer timer = AnswerFileDialogs(env, map))
         {
@@ -52,13 +52,13 @@ public unsafe class AmbientCubemapTests : PluginManagerTestBase
         Assert.Equal(16, img->m_height);
         for (int i = 0; i < 32 * 16 * 4; i++)
             Assert.Equal(i % 4 == 3 ? 1f : i % 4 == 1 ? 64 / 255f : 128 / 255f, img->m_pixels[i], 3);
-        fo.Release(img);
+        FloatImage.Release(img);
     }
 
     [Fact]
     public void AnEnvironmentLitFromAboveGivesABrighterTopThanBottom()
     {
-        fo* env = fo.Create(64, 32), map = fo.Create(16, 8);
+        FloatImage* env = FloatImage.Create(64, 32), map = FloatImage.Create(16, 8);
         for (int i = 0; i < 64 * 8 * 4; i++)
             env->m_pixels[i] = 1f; // the top quarter of the sky is white, the rest black
         SHCoefficients sh;
@@ -66,7 +66,7 @@ public unsafe class AmbientCubemapTests : PluginManagerTestBase
         float top = map->m_pixels[0], equator = map->m_pixels[(3 * 16) * 4], bottom = map->m_pixels[(7 * 16) * 4];
         Assert.True(top > equator && equator > bottom, top + " " + equator + " " + bottom);
         Assert.True(sh.m_c[0] > 0f);
-        fo.Release(env);
-        fo.Release(map);
+        FloatImage.Release(env);
+        FloatImage.Release(map);
     }
 }

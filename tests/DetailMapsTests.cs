@@ -44,10 +44,10 @@ public unsafe class DetailMapsTests : MainWindowTestBase
     /// <summary>RGB of the texel at (u, v) of out_suffix.tga, in 0..255.</summary>
     private int[] Pixel(string suffix, float u, float v)
     {
-        xNormalC_SDK_106.fo* img = xNormal.ImageIO.LoadImage(m_pm, Path.Combine(m_dir, "out_" + suffix + ".tga"));
+        xNormalC_SDK_106.FloatImage* img = xNormal.ImageIO.LoadImage(m_pm, Path.Combine(m_dir, "out_" + suffix + ".tga"));
         float* p = xNormal.NormalMapGenerator.SamplePixel(img, u, v);
         int[] rgb = { (int)Math.Round(p[0] * 255), (int)Math.Round(p[1] * 255), (int)Math.Round(p[2] * 255) };
-        xNormalC_SDK_106.fo.Release(img);
+        xNormalC_SDK_106.FloatImage.Release(img);
         return rgb;
     }
 

@@ -14,7 +14,7 @@ public unsafe class HeightToolsTests : PluginManagerTestBase
     private void Drop(Form dlg, int size, float flat, int x, int y, float dot)
     {
         Module1.LoadPlugIns(m_pm, null, false);
-        fo* img = fo.Create(size, size);
+        FloatImage* img = FloatImage.Create(size, size);
         for (int i = 0; i < size * size; i++)
         {
             float h = i == y * size + x ? dot : flat;
@@ -23,7 +23,7 @@ public unsafe class HeightToolsTests : PluginManagerTestBase
         }
         string path = Path.Combine(m_dir, "height.tga");
         xNormal.ImageIO.SaveImage(m_pm, img, path);
-        fo.Release(img);
+        FloatImage.Release(img);
         Call(dlg, "OnHeightDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
     }
 

@@ -25,10 +25,10 @@ public unsafe class HeightmapToNMTests : PluginManagerTestBase, System.IDisposab
     /// <summary>Writes an 8x8 TGA whose grey level is height(x, y) and drops it on the window.</summary>
     private void DropHeightmap(System.Func<int, int, float> height, string name = "h.tga")
     {
-        fo* img = fo.Create(8, 8);
+        FloatImage* img = FloatImage.Create(8, 8);
         for (int i = 0; i < 64; i++) img->m_pixels[i * 4] = img->m_pixels[i * 4 + 1] = img->m_pixels[i * 4 + 2] = img->m_pixels[i * 4 + 3] = height(i % 8, i / 8);
         xNormal.ImageIO.SaveImage(m_pm, img, Path.Combine(m_dir, name));
-        fo.Release(img);
+        FloatImage.Release(img);
         Drop(Path.Combine(m_dir, name));
     }
 

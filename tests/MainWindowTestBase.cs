@@ -37,10 +37,10 @@ public abstract unsafe class MainWindowTestBase : PluginManagerTestBase, IDispos
     /// <summary>RGB of the pixel at (u, v) of the map "out_" + suffix + ".tga" saved in the test folder.</summary>
     protected float[] Pixel(string suffix, float u, float v)
     {
-        xNormalC_SDK_106.fo* img = xNormal.ImageIO.LoadImage(m_pm, System.IO.Path.Combine(m_dir, "out_" + suffix + ".tga"));
+        xNormalC_SDK_106.FloatImage* img = xNormal.ImageIO.LoadImage(m_pm, System.IO.Path.Combine(m_dir, "out_" + suffix + ".tga"));
         float* p = xNormal.NormalMapGenerator.SamplePixel(img, u, v);
         float[] rgb = { p[0], p[1], p[2] };
-        xNormalC_SDK_106.fo.Release(img);
+        xNormalC_SDK_106.FloatImage.Release(img);
         return rgb;
     }
 

@@ -38,7 +38,7 @@ public unsafe class NormalmapToolsTests : PluginManagerTestBase
     /// <summary>Saves a 32x32 image whose RGB at (x, y) is f(x, y) as TGA in the test folder.</summary>
     private string Save(string name, Func<int, int, float[]> f)
     {
-        fo* img = fo.Create(32, 32);
+        FloatImage* img = FloatImage.Create(32, 32);
         for (int y = 0; y < 32; y++)
             for (int x = 0; x < 32; x++)
             {
@@ -47,7 +47,7 @@ public unsafe class NormalmapToolsTests : PluginManagerTestBase
             }
         string path = Path.Combine(m_dir, name);
         xNormal.ImageIO.SaveImage(m_pm, img, path);
-        fo.Release(img);
+        FloatImage.Release(img);
         return path;
     }
 

@@ -22,23 +22,23 @@ public unsafe class ObjectTangentSpaceTests : PluginManagerTestBase
     /// <summary>Writes an 8x8 map, left half a, right half b (0..1 colours).</summary>
     private string Map(string name, Vector a, Vector b)
     {
-        fo* img = fo.Create(8, 8);
+        FloatImage* img = FloatImage.Create(8, 8);
         for (int i = 0; i < 64; i++)
         {
             Vector c = i % 8 < 4 ? a : b;
             img->m_pixels[i * 4] = c.x; img->m_pixels[i * 4 + 1] = c.y; img->m_pixels[i * 4 + 2] = c.z; img->m_pixels[i * 4 + 3] = 1f;
         }
         xNormal.ImageIO.SaveImage(m_pm, img, Path.Combine(m_dir, name));
-        fo.Release(img);
+        FloatImage.Release(img);
         return Path.Combine(m_dir, name);
     }
 
     private void AssertTexel(string file, int x, int y, Vector expected)
     {
-        fo* img = xNormal.ImageIO.LoadImage(m_pm, file);
+        FloatImage* img = xNormal.ImageIO.LoadImage(m_pm, file);
         float* p = img->m_pixels + (y * img->m_width + x) * 4;
         Vector actual = new Vector(p[0], p[1], p[2]);
-        fo.Release(img);
+        FloatImage.Release(img);
         Assert.True((actual - expected).Length < 0.02f, $"texel {x},{y}: {actual.x} {actual.y} {actual.z}");
     }
 

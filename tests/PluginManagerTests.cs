@@ -59,9 +59,9 @@ public unsafe class PluginManagerTests : PluginManagerTestBase
             Get<Button>(dlg, "ConfigureButton").PerformClick();
         }
         timer.Dispose();
-        fo* img = fo.Create(2, 2);
+        FloatImage* img = FloatImage.Create(2, 2);
         ImageIO.SaveImage(m_pm, img, Path.Combine(m_dir, "x.wdp"));
-        fo.Release(img);
+        FloatImage.Release(img);
         ImageImporterExporter_wmp.WmpCodec.Decode(Path.Combine(m_dir, "x.wdp"), out _, out _, out byte quality);
         Assert.Equal(40, quality);
     }

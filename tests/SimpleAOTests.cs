@@ -54,12 +54,12 @@ public unsafe class SimpleAOTests : PluginManagerTestBase
     {
         string tga = Path.Combine(m_dir, "ao.tga");
         RunHelpExample("pi", tga);
-        fo* img = xNormal.ImageIO.LoadImage(m_pm, tga);
+        FloatImage* img = xNormal.ImageIO.LoadImage(m_pm, tga);
         // Texel (44, 32) lies 0.25 from the box's +x side, (60, 3) near the plane's far corner; under the box it is closed.
         float near = img->m_pixels[(32 * 64 + 44) * 4], far = img->m_pixels[(3 * 64 + 60) * 4];
         Assert.True(near < far - 0.2f, near + " vs " + far);
         Assert.True(img->m_pixels[(32 * 64 + 32) * 4] < 0.05f);
-        fo.Release(img);
+        FloatImage.Release(img);
     }
 
     [Fact]

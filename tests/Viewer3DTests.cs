@@ -19,12 +19,12 @@ public unsafe class Viewer3DTests : PluginManagerTestBase
     private string Write(string name, int width = 0)
     {
         string path = Path.Combine(m_dir, name);
-        xNormalC_SDK_106.fo* image = width > 0 ? xNormalC_SDK_106.fo.Create(width, 2) : null;
+        xNormalC_SDK_106.FloatImage* image = width > 0 ? xNormalC_SDK_106.FloatImage.Create(width, 2) : null;
         if (width > 0)
             xNormal.ImageIO.SaveImage(m_pm, image, path);
         else
             File.WriteAllText(path, "v 0 0 0\nv 1 0 0\nv 1 1 0\nvt 0 0\nvt 1 0\nvt 1 1\nf 1/1 2/2 3/3\n");
-        xNormalC_SDK_106.fo.Release(image);
+        xNormalC_SDK_106.FloatImage.Release(image);
         return path;
     }
 

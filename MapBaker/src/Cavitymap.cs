@@ -18,7 +18,7 @@ using xNormalC_SDK_106;
 /// </summary>
 internal static unsafe class Cavitymap
 {
-    internal static fo* Create(fo* nm, eCREATECAVITY_METHOD method, float bright, float contrast, uint radius, bool tile, bool luminance, IProgressCallback* progress)
+    internal static FloatImage* Create(FloatImage* nm, eCREATECAVITY_METHOD method, float bright, float contrast, uint radius, bool tile, bool luminance, IProgressCallback* progress)
     {
         int w = nm->m_width, h = nm->m_height, r = (int)radius;
         float[] gx = new float[w * h], gy = new float[w * h], d = new float[w * h];
@@ -75,7 +75,7 @@ internal static unsafe class Cavitymap
                 }
             }
         }
-        fo* img = fo.Create(w, h);
+        FloatImage* img = FloatImage.Create(w, h);
         for (int i = 0; i < w * h; i++)
         {
             float v = Module1.ClampFloat(0.5f + bright + contrast * d[i], 1f, 0f);

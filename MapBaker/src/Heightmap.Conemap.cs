@@ -10,11 +10,11 @@
 /// </summary>
 internal unsafe partial struct Heightmap
 {
-    internal static xNormalC_SDK_106.fo* CreateConemap(Heightmap* hm, uint type, xNormalC_SDK_106.IProgressCallback* progress)
+    internal static xNormalC_SDK_106.FloatImage* CreateConemap(Heightmap* hm, uint type, xNormalC_SDK_106.IProgressCallback* progress)
     {
         int w = hm->m_width, h = hm->m_height;
         float* heights = hm->m_heights;
-        xNormalC_SDK_106.fo* img = xNormalC_SDK_106.fo.Create(w, h);
+        xNormalC_SDK_106.FloatImage* img = xNormalC_SDK_106.FloatImage.Create(w, h);
         float size = System.Math.Max(w, h);
         for (int y = 0; y < h; y++)
         {

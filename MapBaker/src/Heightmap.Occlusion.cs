@@ -8,11 +8,11 @@
 /// </summary>
 internal unsafe partial struct Heightmap
 {
-    internal static xNormalC_SDK_106.fo* CreateOcclusionmap(Heightmap* hm, uint radius, float min, float max, bool lone, xNormalC_SDK_106.IProgressCallback* progress)
+    internal static xNormalC_SDK_106.FloatImage* CreateOcclusionmap(Heightmap* hm, uint radius, float min, float max, bool lone, xNormalC_SDK_106.IProgressCallback* progress)
     {
         int w = hm->m_width, h = hm->m_height;
         float* heights = hm->m_heights;
-        xNormalC_SDK_106.fo* img = xNormalC_SDK_106.fo.Create(w, h);
+        xNormalC_SDK_106.FloatImage* img = xNormalC_SDK_106.FloatImage.Create(w, h);
         int r = (int)System.Math.Max(radius, 1u);
         for (int y = 0; y < h; y++)
         {
@@ -60,9 +60,9 @@ internal unsafe partial struct Heightmap
     }
 
     /// <summary>A new height field of level 0 of the slot (free it with Release), each height then put through map.</summary>
-    internal static Heightmap* FromSlot(xNormalC_SDK_106.fp* slot, int source, bool normalize, System.Func<float, float> map)
+    internal static Heightmap* FromSlot(xNormalC_SDK_106.ImageLevels* slot, int source, bool normalize, System.Func<float, float> map)
     {
-        Heightmap* hm = Module1.CreateHeightmap((Heightmap*)Module1.@new((ulong)sizeof(Heightmap)), xNormalC_SDK_106.fp.Level(slot, 0), (eHEIGHT_SOURCE)source, normalize);
+        Heightmap* hm = Module1.CreateHeightmap((Heightmap*)Module1.@new((ulong)sizeof(Heightmap)), xNormalC_SDK_106.ImageLevels.Level(slot, 0), (eHEIGHT_SOURCE)source, normalize);
         for (int i = 0; i < hm->m_width * hm->m_height; i++)
         {
             hm->m_heights[i] = map(hm->m_heights[i]);

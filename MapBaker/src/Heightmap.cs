@@ -13,7 +13,7 @@
     internal enum eKERNEL_TYPE { _4SAMPLES, _3X3, _5X5, SO_3X3, SO_5X5, PRE_3X3, PRE_5X5 }
 
     /// <summary>Fills self (memory of sizeof(Heightmap)) from img; normalize stretches the heights to 0..1.</summary>
-    internal static Heightmap* Create(Heightmap* self, xNormalC_SDK_106.fo* img, eHEIGHT_SOURCE source, bool normalize)
+    internal static Heightmap* Create(Heightmap* self, xNormalC_SDK_106.FloatImage* img, eHEIGHT_SOURCE source, bool normalize)
     {
         int count = img->m_width * img->m_height;
         self->m_width = img->m_width;
@@ -64,7 +64,7 @@
     /// past the border wrap when tiling, else repeat the edge; biased heights are 0..1 standing for -1..1.
     /// swizzle names the axis and sign of R, G and B ("X+Y+Z+").
     /// </summary>
-    internal static xNormalC_SDK_106.fo* ToNormalmap(Heightmap* hm, eKERNEL_TYPE kernel, float scale, bool tile, bool biased, string swizzle, xNormalC_SDK_106.IProgressCallback* progress)
+    internal static xNormalC_SDK_106.FloatImage* ToNormalmap(Heightmap* hm, eKERNEL_TYPE kernel, float scale, bool tile, bool biased, string swizzle, xNormalC_SDK_106.IProgressCallback* progress)
     {
         int w = hm->m_width, h = hm->m_height, r = kernel == eKERNEL_TYPE._5X5 || kernel == eKERNEL_TYPE.SO_5X5 || kernel == eKERNEL_TYPE.PRE_5X5 ? 2 : 1;
         float norm = 0f;
@@ -76,7 +76,7 @@
             }
         }
         scale *= biased ? 2f : 1f;
-        xNormalC_SDK_106.fo* nm = xNormalC_SDK_106.fo.Create(w, h);
+        xNormalC_SDK_106.FloatImage* nm = xNormalC_SDK_106.FloatImage.Create(w, h);
         for (int y = 0; y < h; y++)
         {
             try
@@ -85,7 +85,7 @@
             }
             catch
             {
-                xNormalC_SDK_106.fo.Release(nm);
+                xNormalC_SDK_106.FloatImage.Release(nm);
                 throw;
             }
             for (int x = 0; x < w; x++)

@@ -16,11 +16,11 @@ internal unsafe class RenderCallback
     {
     }
 
-    internal virtual void TileRender(uint x, uint y, uint threadID, xNormalC_SDK_106.fo* tile)
+    internal virtual void TileRender(uint x, uint y, uint threadID, xNormalC_SDK_106.FloatImage* tile)
     {
     }
 
-    internal virtual void FinalImage(xNormalC_SDK_106.fo* image)
+    internal virtual void FinalImage(xNormalC_SDK_106.FloatImage* image)
     {
     }
 }

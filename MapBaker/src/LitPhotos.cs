@@ -8,12 +8,12 @@ using xNormalC_SDK_106;
 /// </summary>
 internal static unsafe class LitPhotos
 {
-    internal static fo* Create(fo* left, fo* right, fo* top, fo* bottom, float smooth, bool luminance, IProgressCallback* progress)
+    internal static FloatImage* Create(FloatImage* left, FloatImage* right, FloatImage* top, FloatImage* bottom, float smooth, bool luminance, IProgressCallback* progress)
     {
         int w = left->m_width, h = left->m_height;
-        fo*[] photos = { left, right, top, bottom };
+        FloatImage*[] photos = { left, right, top, bottom };
         Heightmap*[] light = new Heightmap*[4];
-        foreach (fo* photo in photos)
+        foreach (FloatImage* photo in photos)
         {
             if (photo->m_width != w || photo->m_height != h)
             {
@@ -25,7 +25,7 @@ internal static unsafe class LitPhotos
         {
             light[i] = Heightmap.Create((Heightmap*)Module1.@new((ulong)sizeof(Heightmap)), photos[i], luminance ? Heightmap.eHEIGHT_SOURCE.Lum : Heightmap.eHEIGHT_SOURCE.AvgRGB, false);
         }
-        fo* nm = fo.Create(w, h);
+        FloatImage* nm = FloatImage.Create(w, h);
         for (int p = 0; p < w * h; p++)
         {
             float l = light[0]->m_heights[p], r = light[1]->m_heights[p], t = light[2]->m_heights[p], b = light[3]->m_heights[p];

@@ -514,7 +514,7 @@ internal partial class Module1
     /// surface facing each direction receives. p3 is the number of worker threads, 0 for one per
     /// processor. Returns early, p1 unfinished, when p4 is asked to stop.
     /// </summary>
-    internal unsafe static void CreateAmbientMap(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, SHCoefficients* p2, ulong p3, xNormalC_SDK_106.IProgressCallback* p4)
+    internal unsafe static void CreateAmbientMap(xNormalC_SDK_106.FloatImage* p0, xNormalC_SDK_106.FloatImage* p1, SHCoefficients* p2, ulong p3, xNormalC_SDK_106.IProgressCallback* p4)
     {
         xNormalC_SDK_106.ProgressCallback progress = GetManaged<xNormalC_SDK_106.ProgressCallback>(p4);
         if (p2->Project(p0, progress))
@@ -722,7 +722,7 @@ internal partial class Module1
     internal unsafe static extern sbyte TreeEmpty(std.cc* p0);
 
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static Heightmap* CreateHeightmap(Heightmap* p0, xNormalC_SDK_106.fo* p1, Heightmap.eHEIGHT_SOURCE p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3)
+    internal unsafe static Heightmap* CreateHeightmap(Heightmap* p0, xNormalC_SDK_106.FloatImage* p1, Heightmap.eHEIGHT_SOURCE p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3)
     {
         return Heightmap.Create(p0, p1, p2, p3);
     }
@@ -752,12 +752,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void GrowlSendNotification(Growl* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
-    internal unsafe static xNormalC_SDK_106.fo* HeightmapToConemapGL(Heightmap* p0, uint p1, xNormalC_SDK_106.IProgressCallback* p2)
+    internal unsafe static xNormalC_SDK_106.FloatImage* HeightmapToConemapGL(Heightmap* p0, uint p1, xNormalC_SDK_106.IProgressCallback* p2)
     {
         return Heightmap.CreateConemap(p0, p1, p2);
     }
 
-    internal unsafe static xNormalC_SDK_106.fo* HeightmapToConemapLone(Heightmap* p0, xNormalC_SDK_106.IProgressCallback* p1)
+    internal unsafe static xNormalC_SDK_106.FloatImage* HeightmapToConemapLone(Heightmap* p0, xNormalC_SDK_106.IProgressCallback* p1)
     {
         return Heightmap.CreateConemap(p0, 0, p1);
     }
@@ -772,7 +772,7 @@ internal partial class Module1
     internal unsafe static extern int GetComputerNameA(sbyte* p0, uint* p1);
 
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static xNormalC_SDK_106.fo* HM2NMConverter(xNormalC_SDK_106.fo* p0, Heightmap.eHEIGHT_SOURCE p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2, Heightmap.eKERNEL_TYPE p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, sbyte* p7, xNormalC_SDK_106.IProgressCallback* p8)
+    internal unsafe static xNormalC_SDK_106.FloatImage* HM2NMConverter(xNormalC_SDK_106.FloatImage* p0, Heightmap.eHEIGHT_SOURCE p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2, Heightmap.eKERNEL_TYPE p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, sbyte* p7, xNormalC_SDK_106.IProgressCallback* p8)
     {
         // Normal map of the height field read from p0 (p2 normalises): kernel p3, scale p4, tiling p5,
         // biased heights p6, swizzle p7.
@@ -788,18 +788,18 @@ internal partial class Module1
     }
 
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static void NM2RadNMConverter(xNormalC_SDK_106.fo* p0, uint p1, uint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, float p5, float p6, xNormalC_SDK_106.IProgressCallback* p7)
+    internal unsafe static void NM2RadNMConverter(xNormalC_SDK_106.FloatImage* p0, uint p1, uint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, float p5, float p6, xNormalC_SDK_106.IProgressCallback* p7)
     {
         // Method p1, occlusion p3 within radius p2 (tiling p4), contrast p5, bias p6.
         RadiosityNormalmap.Convert(p0, p1, p2, p3, p4, p5, p6, p7);
     }
 
-    internal unsafe static xNormalC_SDK_106.fo* CreateOcclusionmap(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4)
+    internal unsafe static xNormalC_SDK_106.FloatImage* CreateOcclusionmap(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4)
     {
         return Heightmap.CreateOcclusionmap(p0, p1, p2, p3, false, p4);
     }
 
-    internal unsafe static xNormalC_SDK_106.fo* CreateOcclusionmapLoneO(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4)
+    internal unsafe static xNormalC_SDK_106.FloatImage* CreateOcclusionmapLoneO(Heightmap* p0, uint p1, float p2, float p3, xNormalC_SDK_106.IProgressCallback* p4)
     {
         return Heightmap.CreateOcclusionmap(p0, p1, p2, p3, true, p4);
     }
@@ -809,7 +809,7 @@ internal partial class Module1
     /// p5 tiling, p6 use the luminance (EDT); see Cavitymap.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static xNormalC_SDK_106.fo* CreateCavitymap(xNormalC_SDK_106.fo* p0, eCREATECAVITY_METHOD p1, float p2, float p3, uint p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, xNormalC_SDK_106.IProgressCallback* p7)
+    internal unsafe static xNormalC_SDK_106.FloatImage* CreateCavitymap(xNormalC_SDK_106.FloatImage* p0, eCREATECAVITY_METHOD p1, float p2, float p3, uint p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6, xNormalC_SDK_106.IProgressCallback* p7)
     {
         return Cavitymap.Create(p0, p1, p2, p3, p4, p5, p6, p7);
     }
@@ -819,7 +819,7 @@ internal partial class Module1
     /// other values): see xNormal.SimpleAO.HalfSphereByCols.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static xNormalC_SDK_106.fo* GetOcclusionHalfSphereByCols(xNormal.PluginManager* p0, xNormalC_SDK_106.IProgressCallback* p1, char* p2, char* p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, int p5, uint p6, float* p7)
+    internal unsafe static xNormalC_SDK_106.FloatImage* GetOcclusionHalfSphereByCols(xNormal.PluginManager* p0, xNormalC_SDK_106.IProgressCallback* p1, char* p2, char* p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, int p5, uint p6, float* p7)
     {
         return xNormal.SimpleAO.HalfSphereByCols(p0, new string(p2), new string(p3), p4, p5, p6, p7);
     }
@@ -838,13 +838,13 @@ internal partial class Module1
     /// factor, p5 use the luminance; see LitPhotos.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static xNormalC_SDK_106.fo* CreateNormalmapFromLitPhotos(xNormalC_SDK_106.fo* p0, xNormalC_SDK_106.fo* p1, xNormalC_SDK_106.fo* p2, xNormalC_SDK_106.fo* p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, xNormalC_SDK_106.IProgressCallback* p6)
+    internal unsafe static xNormalC_SDK_106.FloatImage* CreateNormalmapFromLitPhotos(xNormalC_SDK_106.FloatImage* p0, xNormalC_SDK_106.FloatImage* p1, xNormalC_SDK_106.FloatImage* p2, xNormalC_SDK_106.FloatImage* p3, float p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, xNormalC_SDK_106.IProgressCallback* p6)
     {
         return LitPhotos.Create(p0, p1, p2, p3, p4, p5, p6);
     }
 
-    // fp::empty(): true when the image container holds no image.
-    internal unsafe static bool bph(xNormalC_SDK_106.fp* p0)
+    // ImageLevels::empty(): true when the image container holds no image.
+    internal unsafe static bool bph(xNormalC_SDK_106.ImageLevels* p0)
     {
         return p0->m_count == 0;
     }
@@ -934,7 +934,7 @@ internal partial class Module1
     /// p6..p9 bright, intensity, contrast, gamma, p13 background; p12 (precision) and p1 are not needed.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static xNormalC_SDK_106.fo* GetHemisphereCosineWithColor(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.Color* p13, xNormalC_SDK_106.IProgressCallback* p14)
+    internal unsafe static xNormalC_SDK_106.FloatImage* GetHemisphereCosineWithColor(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.Color* p13, xNormalC_SDK_106.IProgressCallback* p14)
     {
         return xNormal.SimpleAO.Image(GetManaged<xNormalC_SDK_106.Geometry>(p0), p2, p3, p4, p5, p6, p7, p8, p9, (int)p10, (int)p11, *p13);
     }
@@ -1426,22 +1426,22 @@ internal partial class Module1
     /// <summary>
     /// As with InitFromHostImage, a pointer already held is overwritten without being released.
     /// </summary>
-    internal unsafe static xNormalC_SDK_106.ho* InitFromFo(xNormalC_SDK_106.ho* a, xNormalC_SDK_106.fo* ptr)
+    internal unsafe static xNormalC_SDK_106.ImageHolder* InitFromImage(xNormalC_SDK_106.ImageHolder* a, xNormalC_SDK_106.FloatImage* ptr)
     {
         *(long*)a = (long)ptr;
         return a;
     }
 
-    internal unsafe static xNormalC_SDK_106.fo* GetFo(xNormalC_SDK_106.ho* a)
+    internal unsafe static xNormalC_SDK_106.FloatImage* GetImage(xNormalC_SDK_106.ImageHolder* a)
     {
-        return (xNormalC_SDK_106.fo*)(*(long*)a);
+        return (xNormalC_SDK_106.FloatImage*)(*(long*)a);
     }
 
-    internal unsafe static xNormalC_SDK_106.fo* TakeFo(xNormalC_SDK_106.ho* a)
+    internal unsafe static xNormalC_SDK_106.FloatImage* TakeImage(xNormalC_SDK_106.ImageHolder* a)
     {
-        // The pointer is handed over and the slot cleared. GetFo and GetFoFromHo then return null
+        // The pointer is handed over and the slot cleared. GetImage and GetImageFromHolder then return null
         // for this holder.
-        xNormalC_SDK_106.fo* value = (xNormalC_SDK_106.fo*)(*(long*)a);
+        xNormalC_SDK_106.FloatImage* value = (xNormalC_SDK_106.FloatImage*)(*(long*)a);
         *(long*)a = 0L;
         return value;
     }
@@ -1557,9 +1557,9 @@ internal partial class Module1
         bnm(a);
     }
 
-    internal unsafe static xNormalC_SDK_106.fo* GetFoFromHo(xNormalC_SDK_106.ho* a)
+    internal unsafe static xNormalC_SDK_106.FloatImage* GetImageFromHolder(xNormalC_SDK_106.ImageHolder* a)
     {
-        return (xNormalC_SDK_106.fo*)(*(long*)a);
+        return (xNormalC_SDK_106.FloatImage*)(*(long*)a);
     }
 
     internal unsafe static void ReleaseJc(std.jc* a)
@@ -1623,9 +1623,9 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static xNormalC_SDK_106.fo* GetFoHolder(xNormalC_SDK_106.ho* a)
+    internal unsafe static xNormalC_SDK_106.FloatImage* GetHolderImage(xNormalC_SDK_106.ImageHolder* a)
     {
-        return (xNormalC_SDK_106.fo*)(*(long*)a);
+        return (xNormalC_SDK_106.FloatImage*)(*(long*)a);
     }
 
     internal static void ShowHelpMessage()

@@ -8,7 +8,7 @@
 /// </summary>
 internal static unsafe class RadiosityNormalmap
 {
-    internal static void Convert(xNormalC_SDK_106.fo* nm, uint method, uint radius, bool occlusion, bool tile, float contrast, float bias, xNormalC_SDK_106.IProgressCallback* progress)
+    internal static void Convert(xNormalC_SDK_106.FloatImage* nm, uint method, uint radius, bool occlusion, bool tile, float contrast, float bias, xNormalC_SDK_106.IProgressCallback* progress)
     {
         int w = nm->m_width, h = nm->m_height;
         float[,] basis = Basis(method);

@@ -9,7 +9,7 @@
     internal fixed float m_c[27];
 
     /// <summary>The nine basis functions at the unit direction of pixel row y, column x.</summary>
-    private static void Basis(xNormalC_SDK_106.fo* img, int x, int y, double* b)
+    private static void Basis(xNormalC_SDK_106.FloatImage* img, int x, int y, double* b)
     {
         double theta = System.Math.PI * (y + 0.5) / img->m_height, phi = 2.0 * System.Math.PI * (x + 0.5) / img->m_width;
         double dx = System.Math.Sin(theta) * System.Math.Cos(phi), dy = System.Math.Cos(theta), dz = System.Math.Sin(theta) * System.Math.Sin(phi);
@@ -28,7 +28,7 @@
     /// Integrates the environment's RGB against each basis function over the sphere, each pixel weighted
     /// by its solid angle (the weights scaled to sum to 4π). False when asked to stop.
     /// </summary>
-    internal bool Project(xNormalC_SDK_106.fo* env, xNormalC_SDK_106.ProgressCallback progress)
+    internal bool Project(xNormalC_SDK_106.FloatImage* env, xNormalC_SDK_106.ProgressCallback progress)
     {
         double* sum = stackalloc double[27];
         double* b = stackalloc double[9];
@@ -67,7 +67,7 @@
     /// Fills the map with the irradiance of the coefficients over π (the light a white diffuse surface
     /// returns), bands weighted 1, 2/3 and 1/4, negatives cut to 0, alpha 1; rows over threads workers.
     /// </summary>
-    internal void Render(xNormalC_SDK_106.fo* map, int threads, xNormalC_SDK_106.ProgressCallback progress)
+    internal void Render(xNormalC_SDK_106.FloatImage* map, int threads, xNormalC_SDK_106.ProgressCallback progress)
     {
         double[] c = new double[27];
         for (int k = 0; k < 27; k++)

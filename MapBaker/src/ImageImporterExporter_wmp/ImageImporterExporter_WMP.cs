@@ -864,12 +864,12 @@ internal sealed unsafe class ImageExporter_WMP : ImageExporter
         }
     }
 
-    internal override void Save(fo* image, string path)
+    internal override void Save(FloatImage* image, string path)
     {
         byte[] rgba = new byte[image->m_width * image->m_height * 4];
         for (int i = 0; i < rgba.Length; i++)
         {
-            rgba[i] = fo.ToByte(image->m_pixels[i]);
+            rgba[i] = FloatImage.ToByte(image->m_pixels[i]);
         }
         ImageImporterExporter_wmp.WmpCodec.Encode(path, image->m_width, image->m_height, m_options.Quality, rgba);
     }
@@ -887,11 +887,11 @@ internal sealed unsafe class ImageImporter_TIFF : ImageImporter
 
     internal override string[] Extensions => new string[] { "tif", "tiff" };
 
-    internal override fo* Load(string path)
+    internal override FloatImage* Load(string path)
     {
         using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(path))
         {
-            return fo.FromBitmap(bitmap);
+            return FloatImage.FromBitmap(bitmap);
         }
     }
 }
@@ -908,10 +908,10 @@ internal sealed unsafe class ImageImporter_WMP : ImageImporter
 
     internal override string[] Extensions => new string[] { "wdp", "hdp" };
 
-    internal override fo* Load(string path)
+    internal override FloatImage* Load(string path)
     {
         byte[] rgba = ImageImporterExporter_wmp.WmpCodec.Decode(path, out int width, out int height, out byte quality);
-        fo* img = fo.Create(width, height);
+        FloatImage* img = FloatImage.Create(width, height);
         for (int i = 0; i < rgba.Length; i++)
         {
             img->m_pixels[i] = rgba[i] / 255f;

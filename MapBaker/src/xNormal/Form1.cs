@@ -1646,14 +1646,14 @@ namespace xNormal
 			{
 				return;
 			}
-			xNormalC_SDK_106.fo* env = null;
-			xNormalC_SDK_106.fo* ambient = null;
+			xNormalC_SDK_106.FloatImage* env = null;
+			xNormalC_SDK_106.FloatImage* ambient = null;
 			SHCoefficients* sh = stackalloc SHCoefficients[1];
 			GenericProgressDlg dlg = new GenericProgressDlg("Environment to ambient cube map converter");
 			try
 			{
 				env = ImageIO.LoadImage(m_pPM, files[0]);
-				ambient = xNormalC_SDK_106.fo.Create(env->m_width, env->m_height);
+				ambient = xNormalC_SDK_106.FloatImage.Create(env->m_width, env->m_height);
 				dlg.Run(this, progress => Module1.CreateAmbientMap(env, ambient, sh, 0, progress));
 				if (!dlg.Callback.MustStop)
 				{
@@ -1667,8 +1667,8 @@ namespace xNormal
 			finally
 			{
 				dlg.Dispose();
-				xNormalC_SDK_106.fo.Release(env);
-				xNormalC_SDK_106.fo.Release(ambient);
+				xNormalC_SDK_106.FloatImage.Release(env);
+				xNormalC_SDK_106.FloatImage.Release(ambient);
 			}
 		}
 		private void OnPluginImageClick(object sender, EventArgs e)

@@ -12,10 +12,10 @@ unsafe	internal sealed partial class HMToOccDlg : Form
 	{
 		private PluginManager*					m_pPM;
 
-		private xNormalC_SDK_106.fp*							m_pHeightmapsImg;
+		private xNormalC_SDK_106.ImageLevels*							m_pHeightmapsImg;
 		private int							m_iHMLvl;
 		private int							m_iOMLvl;
-		private xNormalC_SDK_106.fp*							m_pOcclusionmapsImg;
+		private xNormalC_SDK_106.ImageLevels*							m_pOcclusionmapsImg;
 
 		private Form1						m_pForm1;
 
@@ -243,7 +243,7 @@ unsafe	internal sealed partial class HMToOccDlg : Form
 		}
 
 		// A new height map (null: cancelled or failed, the old one stays) is shown and can be converted.
-		private void SetHeightmap(xNormalC_SDK_106.fp* img)
+		private void SetHeightmap(xNormalC_SDK_106.ImageLevels* img)
 		{
 			if(ImageSlots.Replace(ref m_pHeightmapsImg,img))
 			{
@@ -270,12 +270,12 @@ unsafe	internal sealed partial class HMToOccDlg : Form
 		// Bias reads the heights as signed around mid grey (2h-1), which doubles the relief.
 		private void OcclusionContextMenu_Generate_Click(object sender,EventArgs e)
 		{
-			xNormalC_SDK_106.fp* hm=m_pHeightmapsImg;
+			xNormalC_SDK_106.ImageLevels* hm=m_pHeightmapsImg;
 			int source=HeightSource.SelectedIndex,method=Method.SelectedIndex;
 			bool normalize=NormalizeSource.Checked,biased=Biased.Checked;
 			uint radius=(uint)Radius.Value;
 			float min=MinValue.BackColor.R/255f,max=MaxValue.BackColor.R/255f;
-			xNormalC_SDK_106.fp* om=ImageSlots.Run(this,Text,progress=>
+			xNormalC_SDK_106.ImageLevels* om=ImageSlots.Run(this,Text,progress=>
 			{
 				Heightmap* h=Heightmap.FromSlot(hm,source,normalize,v => biased ? 2f*v-1f : v);
 				try

@@ -46,8 +46,8 @@ namespace xNormal
         private CheckBox HeightIsDepth;
         private IContainer components;
         private PluginManager* m_pPM;
-        private fp* m_pHeightmapsImg;
-        private fp* m_pConemapsImg;
+        private ImageLevels* m_pHeightmapsImg;
+        private ImageLevels* m_pConemapsImg;
         private int m_iHMLvl;
         private int m_iCMLvl;
         private Form1 m_pForm1;
@@ -575,7 +575,7 @@ namespace xNormal
         }
 
         // A new height map (null: cancelled or failed, the old one stays) is shown and can be converted.
-        private void SetHeightmap(fp* img)
+        private void SetHeightmap(ImageLevels* img)
         {
             if (ImageSlots.Replace(ref this.m_pHeightmapsImg, img))
             {
@@ -602,10 +602,10 @@ namespace xNormal
         // Height is depth: the map holds depths (white is deep), so the heights are inverted first.
         private void ConemapContextMenu_Generate_Click(object sender, EventArgs e)
         {
-            fp* hm = this.m_pHeightmapsImg;
+            ImageLevels* hm = this.m_pHeightmapsImg;
             int source = this.HeightSource.SelectedIndex, type = this.ConeType.SelectedIndex;
             bool normalize = this.NormalizeSource.Checked, depth = this.HeightIsDepth.Checked;
-            fp* cm = ImageSlots.Run(this, this.Text, progress =>
+            ImageLevels* cm = ImageSlots.Run(this, this.Text, progress =>
             {
                 Heightmap* h = Heightmap.FromSlot(hm, source, normalize, v => depth ? 1f - v : v);
                 try

@@ -7,12 +7,12 @@ namespace xNormal
     {
         PluginManager* m_pPM;
         //stored heightmap images
-        xNormalC_SDK_106.fp* m_pHeightmapsImg;
+        xNormalC_SDK_106.ImageLevels* m_pHeightmapsImg;
         //current display level of heightmap
         int m_iHMLvl;
         //current display level of normalmap
         int m_iNMLvl;
-        xNormalC_SDK_106.fp* m_pNormalmaps;
+        xNormalC_SDK_106.ImageLevels* m_pNormalmaps;
         System.Globalization.NumberFormatInfo m_nfi;
         Form1 m_pForm1;
 
@@ -69,7 +69,7 @@ namespace xNormal
             ImageSlots.Show(m_pNormalmaps, level, NMPanel, NormalmapDisplayRGB, NormalmapDisplayAlpha, NMSizeLabel);
         }
         /// <summary>Puts a newly loaded height map in place and shows it; null (cancelled or failed) changes nothing.</summary>
-        void SetHeightmap(xNormalC_SDK_106.fp* image)
+        void SetHeightmap(xNormalC_SDK_106.ImageLevels* image)
         {
             if (ImageSlots.Replace(ref m_pHeightmapsImg, image))
             {
@@ -95,18 +95,18 @@ namespace xNormal
         }
         void NMContextMenu_Generate_Click(object sender, System.EventArgs e)
         {
-            xNormalC_SDK_106.fo* hm = xNormalC_SDK_106.fp.Level(m_pHeightmapsImg, m_iHMLvl);
+            xNormalC_SDK_106.FloatImage* hm = xNormalC_SDK_106.ImageLevels.Level(m_pHeightmapsImg, m_iHMLvl);
             Heightmap.eHEIGHT_SOURCE source = (Heightmap.eHEIGHT_SOURCE)HeightSource.SelectedIndex;
             Heightmap.eKERNEL_TYPE kernel = (Heightmap.eKERNEL_TYPE)Method.SelectedIndex;
             bool normalize = NormalizeHeights.Checked, tile = TileNM.Checked, biased = Biased.Checked, radNM = RadNMChk.Checked, occlusion = RadNMOccChk.Checked;
             float scale = (float)Scale.Value, contrast = (float)AOContrast.Value, bias = (float)AOBias.Value;
             uint radMethod = (uint)RadNMMethod.SelectedIndex, radius = (uint)Radius.Value;
             byte[] swizzle = System.Text.Encoding.ASCII.GetBytes((string)SwizzleNormalmapX.SelectedItem + SwizzleNormalmapY.SelectedItem + SwizzleNormalmapZ.SelectedItem + "\0");
-            xNormalC_SDK_106.fp* nm = ImageSlots.Run(this, Text, progress =>
+            xNormalC_SDK_106.ImageLevels* nm = ImageSlots.Run(this, Text, progress =>
             {
                 fixed (byte* pSwizzle = swizzle)
                 {
-                    xNormalC_SDK_106.fo* result = Module1.HM2NMConverter(hm, source, normalize, kernel, scale, tile, biased, (sbyte*)pSwizzle, progress);
+                    xNormalC_SDK_106.FloatImage* result = Module1.HM2NMConverter(hm, source, normalize, kernel, scale, tile, biased, (sbyte*)pSwizzle, progress);
                     try
                     {
                         if (radNM)
@@ -118,7 +118,7 @@ namespace xNormal
                     catch
                     {
                         // Stopped or failed: the half-made map is dropped.
-                        xNormalC_SDK_106.fo.Release(result);
+                        xNormalC_SDK_106.FloatImage.Release(result);
                         throw;
                     }
                 }

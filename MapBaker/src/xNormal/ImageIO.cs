@@ -8,7 +8,7 @@ namespace xNormal
     /// </summary>
     internal static unsafe class ImageIO
     {
-        internal static fo* LoadImage(PluginManager* pm, string path)
+        internal static FloatImage* LoadImage(PluginManager* pm, string path)
         {
             ImageImporter importer = Find<ImageImporter>(pm, path);
             try
@@ -21,7 +21,7 @@ namespace xNormal
             }
         }
 
-        internal static void SaveImage(PluginManager* pm, fo* image, string path)
+        internal static void SaveImage(PluginManager* pm, FloatImage* image, string path)
         {
             ImageExporter exporter = Find<ImageExporter>(pm, path);
             try

@@ -13,19 +13,19 @@ namespace xNormal
     internal static unsafe class ImageSlots
     {
         /// <summary>A converter: its new result image, reporting to progress.</summary>
-        internal delegate fo* Work(IProgressCallback* progress);
+        internal delegate FloatImage* Work(IProgressCallback* progress);
 
-        internal static fp* Browse(PluginManager* pm, IWin32Window owner)
+        internal static ImageLevels* Browse(PluginManager* pm, IWin32Window owner)
         {
             string[] files = PluginFileDialogs.BrowseOpen(pm, ePLUGIN_CATEGORY.ImageImporter, eLAST_FILTER_USED_TYPE.ImageImport, false, owner);
             return files == null ? null : Load(pm, files[0], owner);
         }
 
-        internal static fp* Load(PluginManager* pm, string path, IWin32Window owner)
+        internal static ImageLevels* Load(PluginManager* pm, string path, IWin32Window owner)
         {
             try
             {
-                return fp.Create(ImageIO.LoadImage(pm, path));
+                return ImageLevels.Create(ImageIO.LoadImage(pm, path));
             }
             catch (System.Exception e)
             {
@@ -34,37 +34,37 @@ namespace xNormal
             }
         }
 
-        internal static fp* Paste()
+        internal static ImageLevels* Paste()
         {
             using (System.Drawing.Bitmap bitmap = Clipboard.GetImage() as System.Drawing.Bitmap)
             {
-                return bitmap == null ? null : fp.Create(fo.FromBitmap(bitmap));
+                return bitmap == null ? null : ImageLevels.Create(FloatImage.FromBitmap(bitmap));
             }
         }
 
         /// <summary>The first file of a file drop, loaded.</summary>
-        internal static fp* Drop(PluginManager* pm, DragEventArgs e, IWin32Window owner)
+        internal static ImageLevels* Drop(PluginManager* pm, DragEventArgs e, IWin32Window owner)
         {
             string[] files = e.Data.GetData(DataFormats.FileDrop) as string[];
             return files == null || files.Length == 0 ? null : Load(pm, files[0], owner);
         }
 
         /// <summary>Releases slot and puts image there; a null image leaves the slot alone and gives false.</summary>
-        internal static bool Replace(ref fp* slot, fp* image)
+        internal static bool Replace(ref ImageLevels* slot, ImageLevels* image)
         {
             if (image == null)
             {
                 return false;
             }
-            fp.Release(slot);
+            ImageLevels.Release(slot);
             slot = image;
             return true;
         }
 
         /// <summary>Frees the slot and nulls it; safe to call again.</summary>
-        internal static void Release(ref fp* slot)
+        internal static void Release(ref ImageLevels* slot)
         {
-            fp.Release(slot);
+            ImageLevels.Release(slot);
             slot = null;
         }
 
@@ -72,9 +72,9 @@ namespace xNormal
         /// Shows the level in the panel as its one PictureBox (alpha as grey when alpha is checked; the
         /// context menu of the panel or its nearest container that has one), enables the toggles, writes the size.
         /// </summary>
-        internal static void Show(fp* slot, int level, Panel panel, CheckBox rgb, CheckBox alpha, Label size)
+        internal static void Show(ImageLevels* slot, int level, Panel panel, CheckBox rgb, CheckBox alpha, Label size)
         {
-            fo* img = fp.Level(slot, level);
+            FloatImage* img = ImageLevels.Level(slot, level);
             while (panel.Controls.Count > 0)
             {
                 PictureBox old = (PictureBox)panel.Controls[0];
@@ -83,7 +83,7 @@ namespace xNormal
             }
             PictureBox box = new PictureBox();
             box.SizeMode = PictureBoxSizeMode.AutoSize;
-            box.Image = fo.ToBitmap(img, alpha.Checked);
+            box.Image = FloatImage.ToBitmap(img, alpha.Checked);
             for (Control owner = panel; owner != null && box.ContextMenuStrip == null; owner = owner.Parent)
             {
                 box.ContextMenuStrip = owner.ContextMenuStrip;
@@ -95,14 +95,14 @@ namespace xNormal
         }
 
         /// <summary>Saves level 0 of the slot to the file chosen in the save dialog.</summary>
-        internal static void Save(PluginManager* pm, fp* slot, IWin32Window owner)
+        internal static void Save(PluginManager* pm, ImageLevels* slot, IWin32Window owner)
         {
             string path = PluginFileDialogs.BrowseSave(pm, ePLUGIN_CATEGORY.ImageExporter, eLAST_FILTER_USED_TYPE.ImageExport, owner);
             try
             {
                 if (path != null)
                 {
-                    ImageIO.SaveImage(pm, fp.Level(slot, 0), path);
+                    ImageIO.SaveImage(pm, ImageLevels.Level(slot, 0), path);
                 }
             }
             catch (System.Exception e)
@@ -115,9 +115,9 @@ namespace xNormal
         /// Runs work (which returns its result image) behind the progress window; a new slot holding the
         /// result, or null when the user stopped it or it failed.
         /// </summary>
-        internal static fp* Run(IWin32Window owner, string title, Work work)
+        internal static ImageLevels* Run(IWin32Window owner, string title, Work work)
         {
-            fo* result = null;
+            FloatImage* result = null;
             try
             {
                 using (GenericProgressDlg dlg = new GenericProgressDlg(title))
@@ -132,7 +132,7 @@ namespace xNormal
             {
                 ShowError(owner, e.Message);
             }
-            return result == null ? null : fp.Create(result);
+            return result == null ? null : ImageLevels.Create(result);
         }
 
         /// <summary>Reports from a native to its progress callback; throws OperationCanceledException when Stop was pressed.</summary>

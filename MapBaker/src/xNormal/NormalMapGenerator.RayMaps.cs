@@ -336,7 +336,7 @@ namespace xNormal
         }
 
         /// <summary>Maps the grey of the set texels, divided by the largest magnitude among them, through tone.</summary>
-        private static void Scale(fo* img, bool[] set, Func<float, float> tone)
+        private static void Scale(FloatImage* img, bool[] set, Func<float, float> tone)
         {
             float max = 0f;
             for (int i = 0; i < set.Length; i++)

@@ -39,7 +39,7 @@ namespace xNormal
         internal sealed class HighMesh
         {
             internal PolyMesh Mesh;
-            internal fo* BaseTexture;
+            internal FloatImage* BaseTexture;
             internal bool BaseTextureIsNormalMap;
         }
 
@@ -48,14 +48,14 @@ namespace xNormal
             internal sLOWPOLY_FILE Row;
             internal PolyMesh Mesh;
             internal RayCaster Blockers;
-            internal fo* NormalsOverride;
+            internal FloatImage* NormalsOverride;
         }
 
         /// <summary>One output map. Shade gives a sample's RGBA (false: the sample gives nothing).</summary>
         internal abstract class Map
         {
             internal string File;
-            internal fo* Image;
+            internal FloatImage* Image;
             internal float[] Background = { 0f, 0f, 0f, 0f };
             /// <summary>The lowpoly meshes, for maps that draw the UVs.</summary>
             internal List<PolyMesh> LowMeshes;
@@ -93,11 +93,11 @@ namespace xNormal
                     return;
                 // The detail normals, of the detail image's heights, tilt the baked ones: the detail's
                 // x and y add to the baked x and y, the sum is made unit again.
-                fo* detail = ImageIO.LoadImage(pm, s.FineDetailFile);
+                FloatImage* detail = ImageIO.LoadImage(pm, s.FineDetailFile);
                 Heightmap* hm = Heightmap.Create((Heightmap*)Module1.@new((ulong)sizeof(Heightmap)), detail, Heightmap.eHEIGHT_SOURCE.Gray, false);
-                fo* dnm = Heightmap.ToNormalmap(hm, (Heightmap.eKERNEL_TYPE)s.DetailMethod, s.FineDetailScale, true, false, "X+Y+Z+", null);
+                FloatImage* dnm = Heightmap.ToNormalmap(hm, (Heightmap.eKERNEL_TYPE)s.DetailMethod, s.FineDetailScale, true, false, "X+Y+Z+", null);
                 Heightmap.Release(hm);
-                fo.Release(detail);
+                FloatImage.Release(detail);
                 int w = Image->m_width, h = Image->m_height;
                 for (int i = 0; i < w * h; i++)
                 {
@@ -110,7 +110,7 @@ namespace xNormal
                     p[1] = n.y * 0.5f + 0.5f;
                     p[2] = n.z * 0.5f + 0.5f;
                 }
-                fo.Release(dnm);
+                FloatImage.Release(dnm);
             }
         }
 
@@ -273,7 +273,7 @@ namespace xNormal
                 }
 
                 foreach (Map map in maps)
-                    map.Image = fo.Create(w, h);
+                    map.Image = FloatImage.Create(w, h);
                 bool[][] set = maps.ConvertAll(m => new bool[w * h]).ToArray();
                 render.CreatePreview((uint)w, (uint)h, (uint)bucket);
                 int bx = (w + bucket - 1) / bucket, by = (h + bucket - 1) / bucket, done = 0;
@@ -322,14 +322,14 @@ namespace xNormal
                     if (maps.Count > 0)
                     {
                         // The first map's part of the bucket, for the preview.
-                        fo* tile = fo.Create(System.Math.Min(w, x0 + bucket) - x0, y1 - y0);
+                        FloatImage* tile = FloatImage.Create(System.Math.Min(w, x0 + bucket) - x0, y1 - y0);
                         for (int y = 0; y < tile->m_height; y++)
                         {
                             for (int c = 0; c < tile->m_width * 4; c++)
                                 tile->m_pixels[(long)y * tile->m_width * 4 + c] = maps[0].Image->m_pixels[((long)(y0 + y) * w + x0) * 4 + c];
                         }
                         render.TileRender((uint)x0, (uint)(h - y1), thread, tile);
-                        fo.Release(tile);
+                        FloatImage.Release(tile);
                     }
                     int n = System.Threading.Interlocked.Increment(ref done);
                     progress.Report((float)n / (bx * by), "Rendering the maps");
@@ -354,11 +354,11 @@ namespace xNormal
             finally
             {
                 foreach (Map map in maps)
-                    fo.Release(map.Image);
+                    FloatImage.Release(map.Image);
                 foreach (HighMesh high in highs)
-                    fo.Release(high.BaseTexture);
+                    FloatImage.Release(high.BaseTexture);
                 foreach (LowMesh low in lows)
-                    fo.Release(low.NormalsOverride);
+                    FloatImage.Release(low.NormalsOverride);
             }
         }
 
@@ -453,7 +453,7 @@ namespace xNormal
         }
 
         /// <summary>The pixel nearest to the UV (wrapped; v = 0 is the bottom row).</summary>
-        internal static float* SamplePixel(fo* img, float u, float v)
+        internal static float* SamplePixel(FloatImage* img, float u, float v)
         {
             int x = (int)System.Math.Floor(u * img->m_width), y = (int)System.Math.Floor((1f - v) * img->m_height);
             x = (x % img->m_width + img->m_width) % img->m_width;

@@ -63,8 +63,8 @@ namespace xNormal
 
 		unsafe PluginManager* m_pPM;
 		Form1				m_pForm1;
-		unsafe xNormalC_SDK_106.fp* m_pCavitymaps;
-		unsafe xNormalC_SDK_106.fp* m_pNormalmaps;
+		unsafe xNormalC_SDK_106.ImageLevels* m_pCavitymaps;
+		unsafe xNormalC_SDK_106.ImageLevels* m_pNormalmaps;
 		int					m_iCMLvl;
 		int					m_iNMLvl;
 		NumberFormatInfo	m_nfi;
@@ -80,8 +80,8 @@ namespace xNormal
 
 				// Null until a map is loaded or generated; ReleaseCavitymaps and ReleaseNormalmaps
 				// run from Dispose, so these must start out null.
-				this.m_pCavitymaps	= (xNormalC_SDK_106.fp*)0;
-				this.m_pNormalmaps	= (xNormalC_SDK_106.fp*)0;
+				this.m_pCavitymaps	= (xNormalC_SDK_106.ImageLevels*)0;
+				this.m_pNormalmaps	= (xNormalC_SDK_106.ImageLevels*)0;
 
 				// Invariant format with '.' as decimal separator, six decimals and no grouping, so
 				// numbers read and written as settings do not depend on the user's locale.
@@ -991,7 +991,7 @@ namespace xNormal
 		}
 
 		/// <summary>A loaded, pasted or dropped normal map (null: nothing came) takes the old one's place and can be converted.</summary>
-		unsafe void SetNormalmap(xNormalC_SDK_106.fp* image)
+		unsafe void SetNormalmap(xNormalC_SDK_106.ImageLevels* image)
 		{
 			if (ImageSlots.Replace(ref m_pNormalmaps, image))
 			{
@@ -1026,20 +1026,20 @@ namespace xNormal
 			float bright = (float)CavitymapBright.Value, contrast = (float)CavitymapContrast.Value;
 			uint radius = (uint)Radius.Value;
 			bool tile = CavitymapAllowTiling.Checked, normalize = CavitymapNormalize.Checked, luminance = CavitymapUseLuminance.Checked;
-			xNormalC_SDK_106.fo* src = xNormalC_SDK_106.fp.Level(m_pNormalmaps, 0);
-			xNormalC_SDK_106.fp* result = ImageSlots.Run(this, CavitymapContextMenu_Generate.Text, progress =>
+			xNormalC_SDK_106.FloatImage* src = xNormalC_SDK_106.ImageLevels.Level(m_pNormalmaps, 0);
+			xNormalC_SDK_106.ImageLevels* result = ImageSlots.Run(this, CavitymapContextMenu_Generate.Text, progress =>
 			{
-				xNormalC_SDK_106.fo* nm = xNormalC_SDK_106.fo.Create(src->m_width, src->m_height);
+				xNormalC_SDK_106.FloatImage* nm = xNormalC_SDK_106.FloatImage.Create(src->m_width, src->m_height);
 				try
 				{
 					long bytes = (long)src->m_width * src->m_height * 16;
 					Buffer.MemoryCopy(src->m_pixels, nm->m_pixels, bytes, bytes);
-					xNormalC_SDK_106.fo.Swizzle(nm, swizzle, true, normalize);
+					xNormalC_SDK_106.FloatImage.Swizzle(nm, swizzle, true, normalize);
 					return Module1.CreateCavitymap(nm, method, bright, contrast, radius, tile, luminance, progress);
 				}
 				finally
 				{
-					xNormalC_SDK_106.fo.Release(nm);
+					xNormalC_SDK_106.FloatImage.Release(nm);
 				}
 			});
 			if (ImageSlots.Replace(ref m_pCavitymaps, result))

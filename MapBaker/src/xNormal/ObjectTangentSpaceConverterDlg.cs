@@ -253,8 +253,8 @@ namespace xNormal
 
         unsafe void GenerateButton_Click(object sender, EventArgs e)
         {
-            fo* input = null;
-            fo* output = null;
+            FloatImage* input = null;
+            FloatImage* output = null;
             Cursor = Cursors.WaitCursor;
             try
             {
@@ -281,8 +281,8 @@ namespace xNormal
             }
             finally
             {
-                fo.Release(output);
-                fo.Release(input);
+                FloatImage.Release(output);
+                FloatImage.Release(input);
                 Cursor = Cursors.Default;
             }
         }
@@ -292,9 +292,9 @@ namespace xNormal
         /// triangles cover, with the basis interpolated over the triangle; the rest is padded from the
         /// covered texels, and what the padding does not reach stays black and transparent.
         /// </summary>
-        static unsafe fo* ConvertNormals(Geometry geometry, fo* input, bool os2ts, int edgePadding)
+        static unsafe FloatImage* ConvertNormals(Geometry geometry, FloatImage* input, bool os2ts, int edgePadding)
         {
-            fo* output = fo.Create(input->m_width, input->m_height);
+            FloatImage* output = FloatImage.Create(input->m_width, input->m_height);
             bool[] set = new bool[input->m_width * input->m_height];
             foreach (PolyMesh mesh in geometry.Meshes)
             {

@@ -81,15 +81,15 @@ namespace xNormal
         
         private unsafe PluginManager* m_pPM;
         
-        private unsafe xNormalC_SDK_106.fp* m_stlImgLeft;
+        private unsafe xNormalC_SDK_106.ImageLevels* m_stlImgLeft;
         
-        private unsafe xNormalC_SDK_106.fp* m_stlImgRight;
+        private unsafe xNormalC_SDK_106.ImageLevels* m_stlImgRight;
         
-        private unsafe xNormalC_SDK_106.fp* m_stlImgTop;
+        private unsafe xNormalC_SDK_106.ImageLevels* m_stlImgTop;
         
-        private unsafe xNormalC_SDK_106.fp* m_stlImgBottom;
+        private unsafe xNormalC_SDK_106.ImageLevels* m_stlImgBottom;
         
-        private unsafe xNormalC_SDK_106.fp* m_stlNM;
+        private unsafe xNormalC_SDK_106.ImageLevels* m_stlNM;
         
         private global::xNormal.Form1 m_pForm1;
         
@@ -107,11 +107,11 @@ namespace xNormal
                 this.InitializeComponent();
                 this.m_pPM = pm;
                 this.m_pForm1 = parent;
-                this.m_stlImgBottom = default(xNormalC_SDK_106.fp*);
-                this.m_stlImgTop = default(xNormalC_SDK_106.fp*);
-                this.m_stlImgRight = default(xNormalC_SDK_106.fp*);
-                this.m_stlImgLeft = default(xNormalC_SDK_106.fp*);
-                this.m_stlNM = default(xNormalC_SDK_106.fp*);
+                this.m_stlImgBottom = default(xNormalC_SDK_106.ImageLevels*);
+                this.m_stlImgTop = default(xNormalC_SDK_106.ImageLevels*);
+                this.m_stlImgRight = default(xNormalC_SDK_106.ImageLevels*);
+                this.m_stlImgLeft = default(xNormalC_SDK_106.ImageLevels*);
+                this.m_stlNM = default(xNormalC_SDK_106.ImageLevels*);
                 this.SwizzleNormalmapX.SelectedIndex = 0;
                 this.SwizzleNormalmapY.SelectedIndex = 2;
                 this.SwizzleNormalmapZ.SelectedIndex = 4;
@@ -697,7 +697,7 @@ namespace xNormal
             global::System.Windows.Forms.Clipboard.SetDataObject(data, true);
         }
         
-        private unsafe void SetImages(global::System.Object sender, xNormalC_SDK_106.fp* image, global::System.Drawing.Bitmap bitmap)
+        private unsafe void SetImages(global::System.Object sender, xNormalC_SDK_106.ImageLevels* image, global::System.Drawing.Bitmap bitmap)
         {
             global::System.Windows.Forms.PictureBox PictureBox;
             global::System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem = sender as global::System.Windows.Forms.ToolStripMenuItem;
@@ -806,11 +806,11 @@ namespace xNormal
         }
 
         /// <summary>A loaded, pasted or dropped photo (null: nothing came) goes to the picture box of sender through SetImages.</summary>
-        private unsafe void SetImage(global::System.Object sender, xNormalC_SDK_106.fp* image)
+        private unsafe void SetImage(global::System.Object sender, xNormalC_SDK_106.ImageLevels* image)
         {
             if (image != null)
             {
-                this.SetImages(sender, image, fo.ToBitmap(fp.Level(image, 0), false));
+                this.SetImages(sender, image, FloatImage.ToBitmap(ImageLevels.Level(image, 0), false));
             }
         }
 
@@ -835,16 +835,16 @@ namespace xNormal
             this.m_arrSwizzle = new int[] { this.SwizzleNormalmapX.SelectedIndex, this.SwizzleNormalmapY.SelectedIndex, this.SwizzleNormalmapZ.SelectedIndex };
             this.m_flSmoothFactor = (float)this.SmoothFactor.Value;
             this.m_bUseLuminance = this.UseLuminance.Checked;
-            fo* left = fp.Level(this.m_stlImgLeft, 0), right = fp.Level(this.m_stlImgRight, 0), top = fp.Level(this.m_stlImgTop, 0), bottom = fp.Level(this.m_stlImgBottom, 0);
-            fp* nm = ImageSlots.Run(this, this.PreviewMenu_Generate.Text, progress =>
+            FloatImage* left = ImageLevels.Level(this.m_stlImgLeft, 0), right = ImageLevels.Level(this.m_stlImgRight, 0), top = ImageLevels.Level(this.m_stlImgTop, 0), bottom = ImageLevels.Level(this.m_stlImgBottom, 0);
+            ImageLevels* nm = ImageSlots.Run(this, this.PreviewMenu_Generate.Text, progress =>
             {
-                fo* img = Module1.CreateNormalmapFromLitPhotos(left, right, top, bottom, this.m_flSmoothFactor, this.m_bUseLuminance, progress);
-                fo.Swizzle(img, this.m_arrSwizzle, false, false);
+                FloatImage* img = Module1.CreateNormalmapFromLitPhotos(left, right, top, bottom, this.m_flSmoothFactor, this.m_bUseLuminance, progress);
+                FloatImage.Swizzle(img, this.m_arrSwizzle, false, false);
                 return img;
             });
             if (ImageSlots.Replace(ref this.m_stlNM, nm))
             {
-                this.PreviewPicture.Image = fo.ToBitmap(fp.Level(nm, 0), false);
+                this.PreviewPicture.Image = FloatImage.ToBitmap(ImageLevels.Level(nm, 0), false);
             }
         }
 

@@ -581,10 +581,10 @@ namespace xNormal
             RenderFinished?.Invoke(this, EventArgs.Empty);
         }
 
-        /// <summary>Copies the tile (a boxed IntPtr to a fo; x, y from the bottom-left) into the preview, scaled down.</summary>
+        /// <summary>Copies the tile (a boxed IntPtr to a FloatImage; x, y from the bottom-left) into the preview, scaled down.</summary>
         private unsafe void NotifyTileRender(uint x, uint y, uint threadID, ValueType img)
         {
-            xNormalC_SDK_106.fo* tile = (xNormalC_SDK_106.fo*)(IntPtr)img;
+            xNormalC_SDK_106.FloatImage* tile = (xNormalC_SDK_106.FloatImage*)(IntPtr)img;
             PaintImage(tile, (int)x, (int)(m_uiFramebHeight - y) - tile->m_height);
             if (m_stlActivatedTiles.TryGetValue((int)threadID, out sACTIVATED_TILE outline))
                 outline.active = false;
@@ -593,13 +593,13 @@ namespace xNormal
 
         private unsafe void PaintFinalImage(ValueType img)
         {
-            PaintImage((xNormalC_SDK_106.fo*)(IntPtr)img, 0, 0);
+            PaintImage((xNormalC_SDK_106.FloatImage*)(IntPtr)img, 0, 0);
             m_stlActivatedTiles.Clear();
             Preview.Invalidate();
         }
 
         /// <summary>Paints the image, whose top-left pixel is (left, top) of the full-size image, into both preview bitmaps.</summary>
-        private unsafe void PaintImage(xNormalC_SDK_106.fo* img, int left, int top)
+        private unsafe void PaintImage(xNormalC_SDK_106.FloatImage* img, int left, int top)
         {
             int scale = (int)m_uiScaleFactor;
             for (int py = (top + scale - 1) / scale; py * scale < top + img->m_height && py < m_previewImgRGB.Height; py++)
@@ -607,8 +607,8 @@ namespace xNormal
                 for (int px = (left + scale - 1) / scale; px * scale < left + img->m_width && px < m_previewImgRGB.Width; px++)
                 {
                     float* p = img->m_pixels + ((long)(py * scale - top) * img->m_width + px * scale - left) * 4;
-                    m_previewImgRGB.SetPixel(px, py, Color.FromArgb(xNormalC_SDK_106.fo.ToByte(p[0]), xNormalC_SDK_106.fo.ToByte(p[1]), xNormalC_SDK_106.fo.ToByte(p[2])));
-                    byte a = xNormalC_SDK_106.fo.ToByte(p[3]);
+                    m_previewImgRGB.SetPixel(px, py, Color.FromArgb(xNormalC_SDK_106.FloatImage.ToByte(p[0]), xNormalC_SDK_106.FloatImage.ToByte(p[1]), xNormalC_SDK_106.FloatImage.ToByte(p[2])));
+                    byte a = xNormalC_SDK_106.FloatImage.ToByte(p[3]);
                     m_previewImgA.SetPixel(px, py, Color.FromArgb(a, a, a));
                 }
             }
@@ -634,12 +634,12 @@ namespace xNormal
                 m_dlg.NotifyTileActivateFromThread(x, y, threadID);
             }
 
-            internal override void TileRender(uint x, uint y, uint threadID, xNormalC_SDK_106.fo* tile)
+            internal override void TileRender(uint x, uint y, uint threadID, xNormalC_SDK_106.FloatImage* tile)
             {
                 m_dlg.Invoke(new NotifyTileRenderDel(m_dlg.NotifyTileRender), x, y, threadID, (IntPtr)tile);
             }
 
-            internal override void FinalImage(xNormalC_SDK_106.fo* image)
+            internal override void FinalImage(xNormalC_SDK_106.FloatImage* image)
             {
                 m_dlg.Invoke(new PaintFinalImageDel(m_dlg.PaintFinalImage), (IntPtr)image);
             }

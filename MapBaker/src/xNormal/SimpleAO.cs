@@ -18,7 +18,7 @@ namespace xNormal
     internal static unsafe class SimpleAO
     {
         /// <summary>The grey AO image of the UV layout; texels outside it get bg, then padding spreads the edges.</summary>
-        internal static fo* Image(Geometry geometry, uint nRays, eAO_DISTRIBUTION distribution, float bias, uint padding, float bright, float intensity, float contrast, float gamma, int width, int height, Color bg)
+        internal static FloatImage* Image(Geometry geometry, uint nRays, eAO_DISTRIBUTION distribution, float bias, uint padding, float bright, float intensity, float contrast, float gamma, int width, int height, Color bg)
         {
             RayCaster caster = new RayCaster(geometry.Meshes);
             Vector[] dirs = Directions(nRays, distribution, 180f);
@@ -27,7 +27,7 @@ namespace xNormal
             {
                 UVRasterizer.Rasterize(mesh, width, height, (x, y, face, bary) => texels.Add((y * width + x, mesh, face, bary)));
             }
-            fo* img = fo.Create(width, height);
+            FloatImage* img = FloatImage.Create(width, height);
             bool[] set = new bool[width * height];
             for (int i = 0; i < width * height; i++)
             {
@@ -83,7 +83,7 @@ namespace xNormal
         /// angle, shadow-map width, height, precision. Returns the colours one column per vertex (all
         /// meshes in order) in a one-row image.
         /// </summary>
-        internal static fo* HalfSphereByCols(PluginManager* pm, string inMesh, string outMesh, bool useCPU, int distribution, uint nRays, float* values)
+        internal static FloatImage* HalfSphereByCols(PluginManager* pm, string inMesh, string outMesh, bool useCPU, int distribution, uint nRays, float* values)
         {
             Geometry geometry = MeshLoader.Load(pm, inMesh, 0, values[0]);
             std.gc* gc = (std.gc*)Module1.NewManagedHolder(geometry, (ulong)sizeof(std.gc));
@@ -115,7 +115,7 @@ namespace xNormal
             }
             List<Color> colors = new List<Color>();
             geometry.Meshes.ForEach(m => colors.AddRange(m.Colors));
-            fo* img = fo.Create(colors.Count, 1);
+            FloatImage* img = FloatImage.Create(colors.Count, 1);
             for (int i = 0; i < colors.Count; i++)
             {
                 *(Color*)(img->m_pixels + i * 4) = colors[i];

@@ -1399,7 +1399,7 @@ namespace xNormal {
     private unsafe void GenerateButton_Click(object sender, EventArgs e) {
       // Image tab: the AO of the UV layout saved by the image exporter of the file's extension;
       // Per-vertex tab: the AO as vertex colours of the output mesh.
-      xNormalC_SDK_106.fo* img = null;
+      xNormalC_SDK_106.FloatImage* img = null;
       std.gc* gc = null;
       Cursor = Cursors.WaitCursor;
       try {
@@ -1424,7 +1424,7 @@ namespace xNormal {
         }
       } finally {
         Cursor = Cursors.Default;
-        xNormalC_SDK_106.fo.Release(img);
+        xNormalC_SDK_106.FloatImage.Release(img);
         Module1.FreeManagedHolder(gc);
       }
     }

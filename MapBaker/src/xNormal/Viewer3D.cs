@@ -16,7 +16,7 @@ namespace xNormal
         internal sealed class Texture
         {
             internal string Slot, File;
-            internal fo* Image;
+            internal FloatImage* Image;
         }
 
         internal sealed class Mesh
@@ -96,7 +96,7 @@ namespace xNormal
             foreach (Mesh mesh in viewer?.Meshes ?? new List<Mesh>())
             {
                 foreach (Texture texture in mesh.Textures)
-                    fo.Release(texture.Image);
+                    FloatImage.Release(texture.Image);
             }
             Module1.FreeManagedHolder(native);
         }

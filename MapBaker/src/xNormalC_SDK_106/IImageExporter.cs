@@ -7,6 +7,6 @@ namespace xNormalC_SDK_106
     {
         internal override ePLUGIN_CATEGORY Category => ePLUGIN_CATEGORY.ImageExporter;
 
-        internal abstract void Save(fo* image, string path);
+        internal abstract void Save(FloatImage* image, string path);
     }
 }

@@ -7,7 +7,7 @@ namespace xNormalC_SDK_106
     {
         internal override ePLUGIN_CATEGORY Category => ePLUGIN_CATEGORY.ImageImporter;
 
-        /// <summary>A new image (fo.Release frees it); throws when the file cannot be read.</summary>
-        internal abstract fo* Load(string path);
+        /// <summary>A new image (FloatImage.Release frees it); throws when the file cannot be read.</summary>
+        internal abstract FloatImage* Load(string path);
     }
 }

@@ -15,7 +15,7 @@ namespace xNormalPlugins
 
         internal override string[] Extensions => new string[] { "tga" };
 
-        internal override fo* Load(string path)
+        internal override FloatImage* Load(string path)
         {
             byte[] file = System.IO.File.ReadAllBytes(path);
             int type = file[2];
@@ -29,7 +29,7 @@ namespace xNormalPlugins
             // The pixels follow the image id and the colour map, if any.
             int pos = 18 + file[0] + (file[1] != 0 ? (file[5] | (file[6] << 8)) * ((file[7] + 7) / 8) : 0);
             bool topDown = (file[17] & 0x20) != 0;
-            fo* img = fo.Create(width, height);
+            FloatImage* img = FloatImage.Create(width, height);
             int count = 0;
             bool repeat = false;
             for (int i = 0; i < width * height; i++)
@@ -71,7 +71,7 @@ namespace xNormalPlugins
 
         internal override string[] Extensions => new string[] { "tga" };
 
-        internal override void Save(fo* image, string path)
+        internal override void Save(FloatImage* image, string path)
         {
             int width = image->m_width;
             int height = image->m_height;
@@ -86,10 +86,10 @@ namespace xNormalPlugins
             float* src = image->m_pixels;
             for (int pos = 18; pos < file.Length; pos += 4, src += 4)
             {
-                file[pos] = fo.ToByte(src[2]);
-                file[pos + 1] = fo.ToByte(src[1]);
-                file[pos + 2] = fo.ToByte(src[0]);
-                file[pos + 3] = fo.ToByte(src[3]);
+                file[pos] = FloatImage.ToByte(src[2]);
+                file[pos + 1] = FloatImage.ToByte(src[1]);
+                file[pos + 2] = FloatImage.ToByte(src[0]);
+                file[pos + 3] = FloatImage.ToByte(src[3]);
             }
             System.IO.File.WriteAllBytes(path, file);
         }

@@ -3,16 +3,16 @@ namespace xNormalC_SDK_106
     /// <summary>
     /// One image: width, height and RGBA float pixels (0..1, rows top to bottom) in native memory.
     /// </summary>
-    [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)] internal unsafe struct fo
+    [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)] internal unsafe struct FloatImage
     {
         internal int m_width;
         internal int m_height;
         internal float* m_pixels;
 
         /// <summary>A new black, transparent image.</summary>
-        internal static fo* Create(int width, int height)
+        internal static FloatImage* Create(int width, int height)
         {
-            fo* img = (fo*)Module1.@new((ulong)sizeof(fo));
+            FloatImage* img = (FloatImage*)Module1.@new((ulong)sizeof(FloatImage));
             ulong count = (ulong)width * (ulong)height * 4ul;
             img->m_width = width;
             img->m_height = height;
@@ -24,7 +24,7 @@ namespace xNormalC_SDK_106
             return img;
         }
 
-        internal static void Release(fo* img)
+        internal static void Release(FloatImage* img)
         {
             if (img != null)
             {
@@ -34,7 +34,7 @@ namespace xNormalC_SDK_106
         }
 
         /// <summary>The image for display and the clipboard: its RGB, or its alpha as grey.</summary>
-        internal static System.Drawing.Bitmap ToBitmap(fo* img, bool alpha)
+        internal static System.Drawing.Bitmap ToBitmap(FloatImage* img, bool alpha)
         {
             System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(img->m_width, img->m_height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             System.Drawing.Imaging.BitmapData data = bitmap.LockBits(new System.Drawing.Rectangle(0, 0, img->m_width, img->m_height), System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
@@ -56,9 +56,9 @@ namespace xNormalC_SDK_106
         }
 
         /// <summary>A new image holding the bitmap's pixels (alpha included).</summary>
-        internal static fo* FromBitmap(System.Drawing.Bitmap bitmap)
+        internal static FloatImage* FromBitmap(System.Drawing.Bitmap bitmap)
         {
-            fo* img = Create(bitmap.Width, bitmap.Height);
+            FloatImage* img = Create(bitmap.Width, bitmap.Height);
             System.Drawing.Imaging.BitmapData data = bitmap.LockBits(new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             for (int y = 0; y < img->m_height; y++)
             {
@@ -81,7 +81,7 @@ namespace xNormalC_SDK_106
         /// swizzle list (X+, X-, Y+, Y-, Z+, Z-) for channel i (R, G, B): decode reads channel i as that axis,
         /// otherwise channel i is written from it. normalize makes each vector unit length.
         /// </summary>
-        internal static void Swizzle(fo* img, int[] swizzle, bool decode, bool normalize)
+        internal static void Swizzle(FloatImage* img, int[] swizzle, bool decode, bool normalize)
         {
             float[] o = new float[3];
             for (long p = 0; p < (long)img->m_width * img->m_height * 4; p += 4)
