@@ -187,7 +187,7 @@ internal partial class Module1
     /// The current language's text for the key p2, into p1; empty when the table lacks the key, so
     /// the caller keeps its own text.
     /// </summary>
-    internal unsafe static std.bs* CtypeSet(xNormal.Localization* p0, std.bs* p1, std.bs* p2)
+    internal unsafe static std.wstring* CtypeSet(xNormal.Localization* p0, std.wstring* p1, std.wstring* p2)
     {
         return InitString(p1, xNormal.Localization.Lookup(ToManagedString(p2)));
     }
@@ -281,10 +281,10 @@ internal partial class Module1
 
     /// <summary>
     /// The category's name as the plug-in manager shows it. p2 points at the ePLUGIN_CATEGORY; the
-    /// text goes into p1 (DisposeStream frees it). The same holds for the two functions below.
+    /// text goes into p1 (DisposeString frees it). The same holds for the two functions below.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static std.bs* GetPluginNameFromPluginCategory(xNormal.PluginManager* p0, std.bs* p1, std.ge* p2)
+    internal unsafe static std.wstring* GetPluginNameFromPluginCategory(xNormal.PluginManager* p0, std.wstring* p1, std.ge* p2)
     {
         return InitString(p1, new string[] { "Image importer", "Image exporter", "Mesh importer", "Mesh exporter", "Renderer", "Tangent basis calculator", "Graphics driver", "Video maker", "Triangulator" }[*(int*)p2]);
     }
@@ -293,7 +293,7 @@ internal partial class Module1
     /// The class a plug-in of the category is written from (Plugin itself where the category adds no calls).
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static std.bs* GetTemplateNameFromPluginCategory(xNormal.PluginManager* p0, std.bs* p1, std.ge* p2)
+    internal unsafe static std.wstring* GetTemplateNameFromPluginCategory(xNormal.PluginManager* p0, std.wstring* p1, std.ge* p2)
     {
         return InitString(p1, "xNormalC_SDK_106." + new string[] { "ImageImporter", "ImageExporter", "MeshImporter", "MeshExporter", "Plugin", "TangentBasisCalculator", "GraphicsDrv", "Plugin", "Triangulator" }[*(int*)p2]);
     }
@@ -302,7 +302,7 @@ internal partial class Module1
     /// The SDK interface a plug-in of the category implements.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static std.bs* GetClassNameFromPluginCategory(xNormal.PluginManager* p0, std.bs* p1, std.ge* p2)
+    internal unsafe static std.wstring* GetClassNameFromPluginCategory(xNormal.PluginManager* p0, std.wstring* p1, std.ge* p2)
     {
         return InitString(p1, "xNormalC_SDK_106." + new string[] { "IImageImporter", "IImageExporter", "IMeshImporter", "IMeshExporter", "IRenderer", "ITangentBasisCalculator", "IGraphicsDrv", "IVideoMaker", "ITriangulator" }[*(int*)p2]);
     }
@@ -844,7 +844,7 @@ internal partial class Module1
     }
 
     // ImageLevels::empty(): true when the image container holds no image.
-    internal unsafe static bool bph(xNormalC_SDK_106.ImageLevels* p0)
+    internal unsafe static bool ImageLevelsEmpty(xNormalC_SDK_106.ImageLevels* p0)
     {
         return p0->m_count == 0;
     }
@@ -970,7 +970,7 @@ internal partial class Module1
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern std.bs* GetShortFriendlyName(xNormal.PluginManager* p0, std.bs* p1, std.ge* p2);
+    internal unsafe static extern std.wstring* GetShortFriendlyName(xNormal.PluginManager* p0, std.wstring* p1, std.ge* p2);
 
     /// <summary>
     /// The returned array must be released with LocalFree, imported below, and the int receives the
@@ -1113,9 +1113,9 @@ internal partial class Module1
         bdr(a, true, 0ul);
     }
 
-    internal unsafe static void DisposeStream(std.bs* a)
+    internal unsafe static void DisposeString(std.wstring* a)
     {
-        bdt(a, true, 0ul);
+        StringTidy(a, true, 0ul);
     }
 
     /// <summary>
@@ -1175,14 +1175,14 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static std.bs* AssignStream(std.bs* a, std.bs* _Right)
+    internal unsafe static std.wstring* AssignString(std.wstring* a, std.wstring* _Right)
     {
-        // Same self-assignment rule as AssignBuffer: bdt on a must not run when a is also the
-        // source for bfx.
+        // Same self-assignment rule as AssignBuffer: StringTidy on a must not run when a is also the
+        // source for StringCopy.
         if ((nint)a != (nint)_Right)
         {
-            bdt(a, true, 0ul);
-            bfx(a, _Right);
+            StringTidy(a, true, 0ul);
+            StringCopy(a, _Right);
         }
         return a;
     }
@@ -1285,7 +1285,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical, System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static gt* AllocGCHandle(gt* a)
+    internal unsafe static DistanceCalculatorDlgHandle* AllocGCHandle(DistanceCalculatorDlgHandle* a)
     {
         // Alloc(null) gives a normal handle with an empty target, which SetGCHandleTarget fills
         // later. The dialog stays reachable through the handle until FreeGCHandle.
@@ -1295,7 +1295,7 @@ internal partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void FreeGCHandle(gt* a)
+    internal unsafe static void FreeGCHandle(DistanceCalculatorDlgHandle* a)
     {
         System.IntPtr pointer = new System.IntPtr(*(long*)a);
         // The slot's first 8 bytes hold the handle as an integer, which is turned back into a
@@ -1308,7 +1308,7 @@ internal partial class Module1
     }
 
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static gt* SetGCHandleTarget(gt* a, xNormal.DistanceCalculatorDlg t)
+    internal unsafe static DistanceCalculatorDlgHandle* SetGCHandleTarget(DistanceCalculatorDlgHandle* a, xNormal.DistanceCalculatorDlg t)
     {
         System.IntPtr pointer = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
@@ -1318,7 +1318,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static xNormal.DistanceCalculatorDlg GetGCHandleTarget(gt* a)
+    internal unsafe static xNormal.DistanceCalculatorDlg GetGCHandleTarget(DistanceCalculatorDlgHandle* a)
     {
         System.IntPtr pointer = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
@@ -1483,7 +1483,7 @@ internal partial class Module1
     }
 
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static void FreeIoHandle(io* a)
+    internal unsafe static void FreeProgressHandle(ProgressDlgHandle* a)
     {
         System.IntPtr pointer = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
@@ -1493,7 +1493,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static xNormal.GenericProgressDlg GetProgressDialog(io* a)
+    internal unsafe static xNormal.GenericProgressDlg GetProgressDialog(ProgressDlgHandle* a)
     {
         System.IntPtr pointer = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
@@ -1584,7 +1584,7 @@ internal partial class Module1
     }
 
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static void FreePreviewHandle(jg* a)
+    internal unsafe static void FreePreviewHandle(PreviewDlgHandle* a)
     {
         System.IntPtr pointer = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
@@ -1594,7 +1594,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static xNormal.PreviewNewDlg GetPreviewDialog(jg* a)
+    internal unsafe static xNormal.PreviewNewDlg GetPreviewDialog(PreviewDlgHandle* a)
     {
         System.IntPtr pointer = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
@@ -1734,8 +1734,8 @@ internal partial class Module1
         xNormal.PluginManager* ptr = (xNormal.PluginManager*)(*(long*)a);
         if (ptr != null)
         {
-            // bqd runs on the manager before delete frees its memory.
-            bqd(ptr);
+            // PluginManagerDestructor runs on the manager before delete frees its memory.
+            PluginManagerDestructor(ptr);
             delete((void*) ptr);
         }
     }
@@ -1877,7 +1877,7 @@ internal partial class Module1
     internal unsafe static void ReportInitFailure(b.LanguageSupport* a)
     {
         // The message is stored before brh runs, so a throw from brh is reported with this text.
-        SetHandleHolderTarget((jt*) a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetHandleHolderTarget((MessageHandle*) a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         brh();
     }
 
@@ -1886,7 +1886,7 @@ internal partial class Module1
     {
         // The message is stored before registering, so if registration throws, the holder already
         // names this stage.
-        SetHandleHolderTarget((jt*) a, "The C++ module failed to load during registration for the unload events.\n");
+        SetHandleHolderTarget((MessageHandle*) a, "The C++ module failed to load during registration for the unload events.\n");
         // Registering the handler does not arm it on its own. OnProcessExit still waits for
         // UnloadRegistered to become nonzero.
         RegisterUnloadHandler(new System.EventHandler(OnProcessExit));
@@ -1972,14 +1972,14 @@ internal partial class Module1
     {
         // The first 8 bytes of a serve as the handle slot that the holder helpers below read and
         // write.
-        AllocHandleHolder((jt*) a);
+        AllocHandleHolder((MessageHandle*) a);
         return a;
     }
 
     [System.Security.SecurityCritical]
     internal unsafe static void ReleaseLanguageSupport(b.LanguageSupport* a)
     {
-        FreeHandleHolder((jt*) a);
+        FreeHandleHolder((MessageHandle*) a);
     }
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success), System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
@@ -1995,7 +1995,7 @@ internal partial class Module1
             // The message is stored before any work is done, so a failure at any later step is
             // reported with at least this text. Later stages may replace it with a more specific
             // one, as ReportInitFailure and ReportUnloadRegistrationFailure do.
-            SetHandleHolderTarget((jt*) a, "The C++ module failed to load.\n");
+            SetHandleHolderTarget((MessageHandle*) a, "The C++ module failed to load.\n");
             // The increment and the flag sit in the finally block of a constrained region. A
             // thread abort does not cut a finally block short, so bby and flag always change
             // together.
@@ -2022,7 +2022,7 @@ internal partial class Module1
             }
             // The message is read back from the holder, not from a local. The text that the
             // failing stage stored last is what the caller sees.
-            ThrowModuleLoadExceptionWithInner(GetHandleHolderTarget((jt*) a), innerException);
+            ThrowModuleLoadExceptionWithInner(GetHandleHolderTarget((MessageHandle*) a), innerException);
         }
         catch
         {
@@ -2032,12 +2032,12 @@ internal partial class Module1
             {
                 ReleaseAfterFailure(a, null);
             }
-            ThrowModuleLoadExceptionWithInner(GetHandleHolderTarget((jt*) a), null);
+            ThrowModuleLoadExceptionWithInner(GetHandleHolderTarget((MessageHandle*) a), null);
         }
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical]
-    internal unsafe static jt* AllocHandleHolder(jt* a)
+    internal unsafe static MessageHandle* AllocHandleHolder(MessageHandle* a)
     {
         // Alloc(null) creates a normal handle with no target. SetHandleHolderTarget fills it in
         // later. A normal handle keeps its target reachable until Free, so each Alloc needs a
@@ -2048,7 +2048,7 @@ internal partial class Module1
     }
 
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static void FreeHandleHolder(jt* a)
+    internal unsafe static void FreeHandleHolder(MessageHandle* a)
     {
         System.IntPtr pointer = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
@@ -2059,7 +2059,7 @@ internal partial class Module1
     }
 
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static jt* SetHandleHolderTarget(jt* a, string t)
+    internal unsafe static MessageHandle* SetHandleHolderTarget(MessageHandle* a, string t)
     {
         System.IntPtr pointer = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
@@ -2069,7 +2069,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static string GetHandleHolderTarget(jt* a)
+    internal unsafe static string GetHandleHolderTarget(MessageHandle* a)
     {
         System.IntPtr pointer = new System.IntPtr(*(long*)a);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle) pointer;
@@ -2382,7 +2382,7 @@ internal partial class Module1
     /// <summary>
     /// basic_string&lt;wchar_t&gt;::_Tidy: frees the buffer of a string made by InitString and leaves it empty.
     /// </summary>
-    internal unsafe static void bdt(std.bs* a, bool built, ulong newsize)
+    internal unsafe static void StringTidy(std.wstring* a, bool built, ulong newsize)
     {
         if (built && a->m_ptr != null)
         {
@@ -2395,7 +2395,7 @@ internal partial class Module1
     /// <summary>
     /// basic_string&lt;wchar_t&gt; copy: a takes its own copy of _Right's text.
     /// </summary>
-    internal unsafe static void bfx(std.bs* a, std.bs* _Right)
+    internal unsafe static void StringCopy(std.wstring* a, std.wstring* _Right)
     {
         InitString(a, ToManagedString(_Right));
     }
@@ -2403,7 +2403,7 @@ internal partial class Module1
     /// <summary>
     /// PluginManager destructor: releases every plug-in object it registered.
     /// </summary>
-    internal unsafe static void bqd(xNormal.PluginManager* a)
+    internal unsafe static void PluginManagerDestructor(xNormal.PluginManager* a)
     {
         PluginManagerDestroy(a);
     }
@@ -2411,7 +2411,7 @@ internal partial class Module1
     /// <summary>
     /// Fills the native wide string a with the text of value (null gives an empty string).
     /// </summary>
-    internal unsafe static std.bs* InitString(std.bs* a, string value)
+    internal unsafe static std.wstring* InitString(std.wstring* a, string value)
     {
         value = value ?? "";
         char* buffer = (char*)@new((ulong)(value.Length + 1) * 2ul);
@@ -2425,7 +2425,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static string ToManagedString(std.bs* a)
+    internal unsafe static string ToManagedString(std.wstring* a)
     {
         return (a == null || a->m_ptr == null) ? "" : new string(a->m_ptr, 0, (int)a->m_length);
     }

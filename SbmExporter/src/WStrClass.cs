@@ -12,12 +12,12 @@ internal struct WStr
 
   public static unsafe void AssignFrom(WStr* target, WStr* source)
   {
-    Module1.anp(target, source);
+    Module1.WStrAssign(target, source);
   }
 
   public static unsafe void Release(WStr* target)
   {
-    Module1.anq(target);
+    Module1.WStrRelease(target);
   }
 }
 
@@ -36,6 +36,6 @@ internal struct Point3
 
   public static unsafe void AssignFrom(Point3* target, Point3* source)
   {
-    Module1.anj(target, source);
+    Module1.Point3Copy(target, source);
   }
 }

@@ -133,24 +133,24 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>WStr::operator=: the target gets its own copy of the source's text.</summary>
-	internal static void anp(WStr* target, WStr* source)
+	internal static void WStrAssign(WStr* target, WStr* source)
 	{
 		if (target != source)
 		{
-			anq(target);
+			WStrRelease(target);
 			*(nint*)target = *(char**)source == null ? 0 : Marshal.StringToHGlobalUni(new string(*(char**)source));
 		}
 	}
 
 	/// <summary>WStr::~WStr.</summary>
-	internal static void anq(WStr* target)
+	internal static void WStrRelease(WStr* target)
 	{
 		Marshal.FreeHGlobal(*(nint*)target);
 		*(nint*)target = 0;
 	}
 
 	/// <summary>Point3's copy.</summary>
-	internal static void anj(Point3* target, Point3* source)
+	internal static void Point3Copy(Point3* target, Point3* source)
 	{
 		*target = *source;
 	}

@@ -9,14 +9,14 @@ namespace xNormal
     /// a worker thread as soon as it shows, with its progress and the front and back distances found so
     /// far; Stop ends the run early. "Write to lowpoly list" puts the distances into the visible lowpoly
     /// rows of the settings and closes with OK (the main window then shows them). The worker reports
-    /// through a progress callback that reaches this window by its gcroot (gt).
+    /// through a progress callback that reaches this window by its gcroot (DistanceCalculatorDlgHandle).
     /// </summary>
     internal sealed class DistanceCalculatorDlg : Form
     {
         private unsafe PluginManager* m_pPM;
         private unsafe Settings* m_pSettings;
         private unsafe std.gv* m_pDistances;
-        private unsafe gt* m_pSelf;
+        private unsafe DistanceCalculatorDlgHandle* m_pSelf;
         private System.Threading.Thread m_thread;
         private readonly ProgressCallback m_callback;
         private ProgressBar Progress;
@@ -30,7 +30,7 @@ namespace xNormal
             m_pSettings = settings;
             m_pDistances = (std.gv*)Module1.@new((ulong)sizeof(std.gv));
             *m_pDistances = new std.gv();
-            m_pSelf = Module1.SetGCHandleTarget(Module1.AllocGCHandle((gt*)Module1.@new((ulong)sizeof(gt))), this);
+            m_pSelf = Module1.SetGCHandleTarget(Module1.AllocGCHandle((DistanceCalculatorDlgHandle*)Module1.@new((ulong)sizeof(DistanceCalculatorDlgHandle))), this);
             m_callback = new DlgCallback(m_pSelf);
             Localize();
         }
@@ -163,9 +163,9 @@ namespace xNormal
         /// <summary>Shows the reports of the worker in the window its gcroot names.</summary>
         private sealed unsafe class DlgCallback : ProgressCallback
         {
-            private readonly gt* m_pDlg;
+            private readonly DistanceCalculatorDlgHandle* m_pDlg;
 
-            internal DlgCallback(gt* dlg)
+            internal DlgCallback(DistanceCalculatorDlgHandle* dlg)
             {
                 m_pDlg = dlg;
             }

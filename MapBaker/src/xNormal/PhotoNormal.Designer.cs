@@ -669,13 +669,13 @@ namespace xNormal
         {
             global::System.Boolean canGenerate;
             if (((this.m_stlImgLeft != null) 
-                        && (!Module1.bph(this.m_stlImgLeft)))
+                        && (!Module1.ImageLevelsEmpty(this.m_stlImgLeft)))
                         && (((this.m_stlImgRight != null) 
-                        && (!Module1.bph(this.m_stlImgRight)))
+                        && (!Module1.ImageLevelsEmpty(this.m_stlImgRight)))
                         && (((this.m_stlImgTop != null) 
-                        && (!Module1.bph(this.m_stlImgTop)))
+                        && (!Module1.ImageLevelsEmpty(this.m_stlImgTop)))
                         && ((this.m_stlImgBottom != null) 
-                        && (!Module1.bph(this.m_stlImgBottom))))))
+                        && (!Module1.ImageLevelsEmpty(this.m_stlImgBottom))))))
             {
                 canGenerate = true;
             }
@@ -685,7 +685,7 @@ namespace xNormal
             }
             this.PreviewMenu_Generate.Enabled = canGenerate;
             this.PreviewMenu_Copy.Enabled = !(((global::System.Object)(this.PreviewPicture.Image)) == (default(global::System.Object)));
-            this.PreviewMenu_Save.Enabled = (this.m_stlNM != null) && (!Module1.bph(this.m_stlNM));
+            this.PreviewMenu_Save.Enabled = (this.m_stlNM != null) && (!Module1.ImageLevelsEmpty(this.m_stlNM));
         }
         
         private void PreviewMenu_Copy_Click(global::System.Object sender, global::System.EventArgs e)

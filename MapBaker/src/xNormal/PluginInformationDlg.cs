@@ -68,9 +68,9 @@ namespace xNormal
 		/// <summary>
 		/// The text one of the category look-ups gives for category.
 		/// </summary>
-		internal static string CategoryText(delegate*<PluginManager*, std.bs*, std.ge*, std.bs*> lookup, PluginManager* pm, xNormalC_SDK_106.ePLUGIN_CATEGORY category)
+		internal static string CategoryText(delegate*<PluginManager*, std.wstring*, std.ge*, std.wstring*> lookup, PluginManager* pm, xNormalC_SDK_106.ePLUGIN_CATEGORY category)
 		{
-			std.bs text;
+			std.wstring text;
 			lookup(pm, &text, (std.ge*)&category);
 			try
 			{
@@ -78,7 +78,7 @@ namespace xNormal
 			}
 			finally
 			{
-				Module1.DisposeStream(&text);
+				Module1.DisposeString(&text);
 			}
 		}
 	}

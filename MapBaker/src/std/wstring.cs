@@ -1,0 +1,1 @@
+namespace std { [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 40)] internal unsafe struct wstring { internal char* m_ptr; internal ulong m_length; } }
