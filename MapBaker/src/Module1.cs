@@ -5,16 +5,16 @@ internal partial class Module1
     /// so native code can hold a pointer to it. The same holds for every field below.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State ProgressState;
+    internal static CrtImplementationDetails.Progress.State ProgressState;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static bool ExitRegistered;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State UnloadState;
+    internal static CrtImplementationDetails.Progress.State UnloadState;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State InitState;
+    internal static CrtImplementationDetails.Progress.State InitState;
 
     /// <summary>
     /// This is 0 until the first OnProcessExit call swaps it to 1. After that, further calls skip
@@ -30,7 +30,7 @@ internal partial class Module1
     internal static int UnloadRegistered;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State ShutdownState;
+    internal static CrtImplementationDetails.Progress.State ShutdownState;
 
     /// <summary>
     /// Capacity of the app-domain exit list in entries. _initatexit_app_domain sets it to 32, which
@@ -1783,24 +1783,24 @@ internal partial class Module1
     {
         // This is used when cleanup after a failed load fails as well. The first failure becomes
         // the inner exception and the cleanup failure the nested one.
-        throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
 
     internal static void ThrowModuleLoadException(string errorMessage)
     {
-        throw new b.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
 
     internal static void ThrowModuleLoadExceptionWithInner(string errorMessage, System.Exception innerException)
     {
-        throw new b.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
 
     internal static void RegisterUnloadHandler(System.EventHandler handler)
     {
-        // The handler is added to the list kept by b.ModuleUninitializer._ModuleUninitializer.
+        // The handler is added to the list kept by CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.
         // Adding the same handler twice adds it twice.
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
     [System.Security.SecuritySafeCritical]
@@ -1855,26 +1855,26 @@ internal partial class Module1
 
     internal static void ResetProgressState()
     {
-        ProgressState = b.Progress.State.Unregistered;
+        ProgressState = CrtImplementationDetails.Progress.State.Unregistered;
     }
 
     internal static void ResetInitState()
     {
-        InitState = b.Progress.State.Unregistered;
+        InitState = CrtImplementationDetails.Progress.State.Unregistered;
     }
 
     internal static void ResetShutdownState()
     {
-        ShutdownState = b.Progress.State.Unregistered;
+        ShutdownState = CrtImplementationDetails.Progress.State.Unregistered;
     }
 
     internal static void ResetUnloadState()
     {
-        UnloadState = b.Progress.State.Unregistered;
+        UnloadState = CrtImplementationDetails.Progress.State.Unregistered;
     }
 
     [System.Security.SecurityCritical]
-    internal unsafe static void ReportInitFailure(b.LanguageSupport* a)
+    internal unsafe static void ReportInitFailure(CrtImplementationDetails.LanguageSupport* a)
     {
         // The message is stored before brh runs, so a throw from brh is reported with this text.
         SetHandleHolderTarget((MessageHandle*) a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
@@ -1882,7 +1882,7 @@ internal partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void ReportUnloadRegistrationFailure(b.LanguageSupport* a)
+    internal unsafe static void ReportUnloadRegistrationFailure(CrtImplementationDetails.LanguageSupport* a)
     {
         // The message is stored before registering, so if registration throws, the holder already
         // names this stage.
@@ -1940,7 +1940,7 @@ internal partial class Module1
     }
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success), System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void ReleaseAfterFailure(b.LanguageSupport* a, System.Exception innerException)
+    internal unsafe static void ReleaseAfterFailure(CrtImplementationDetails.LanguageSupport* a, System.Exception innerException)
     {
         try
         {
@@ -1968,7 +1968,7 @@ internal partial class Module1
     }
 
     [System.Security.SecurityCritical]
-    internal unsafe static b.LanguageSupport* InitLanguageSupport(b.LanguageSupport* a)
+    internal unsafe static CrtImplementationDetails.LanguageSupport* InitLanguageSupport(CrtImplementationDetails.LanguageSupport* a)
     {
         // The first 8 bytes of a serve as the handle slot that the holder helpers below read and
         // write.
@@ -1977,13 +1977,13 @@ internal partial class Module1
     }
 
     [System.Security.SecurityCritical]
-    internal unsafe static void ReleaseLanguageSupport(b.LanguageSupport* a)
+    internal unsafe static void ReleaseLanguageSupport(CrtImplementationDetails.LanguageSupport* a)
     {
         FreeHandleHolder((MessageHandle*) a);
     }
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success), System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal unsafe static void LoadCppModule(b.LanguageSupport* a)
+    internal unsafe static void LoadCppModule(CrtImplementationDetails.LanguageSupport* a)
     {
         // flag records whether the bby increment below has already happened. The catch blocks undo
         // the increment only when it was taken. A decrement with no matching increment could bring
@@ -2249,9 +2249,9 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static System.ModuleHandle GetThisModuleHandle()
     {
-        // Tokens are resolved against the module that defines b.ThisModule. A token from any other
+        // Tokens are resolved against the module that defines CrtImplementationDetails.ThisModule. A token from any other
         // module names something else or fails.
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
@@ -2357,7 +2357,7 @@ internal partial class Module1
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void brv(b.LanguageSupport* p0);
+    internal unsafe static extern void brv(CrtImplementationDetails.LanguageSupport* p0);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]

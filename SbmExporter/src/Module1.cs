@@ -14,19 +14,19 @@ using System.Threading;
 internal unsafe partial class Module1
 {
 	[FixedAddressValueType]
-	internal static b.Progress.State LoaderProgress;
+	internal static CrtImplementationDetails.Progress.State LoaderProgress;
 	[FixedAddressValueType]
 	internal static bool StartupComplete;
 	[FixedAddressValueType]
-	internal static b.Progress.State InitProgress;
+	internal static CrtImplementationDetails.Progress.State InitProgress;
 	[FixedAddressValueType]
-	internal static b.Progress.State UnloadProgress;
+	internal static CrtImplementationDetails.Progress.State UnloadProgress;
 	[FixedAddressValueType]
 	internal static int UnloadGuard;
 	[FixedAddressValueType]
 	internal static int UnloadRegistered;
 	[FixedAddressValueType]
-	internal static b.Progress.State ShutdownProgress;
+	internal static CrtImplementationDetails.Progress.State ShutdownProgress;
 	[FixedAddressValueType]
 	internal static ulong __exit_list_size_app_domain;
 	[FixedAddressValueType]
@@ -916,22 +916,22 @@ internal unsafe partial class Module1
 
 	internal static void ThrowLoadHandlerException(Exception innerException, Exception nestedException)
 	{
-		throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage)
 	{
-		throw new b.ModuleLoadException(errorMessage);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
 	{
-		throw new b.ModuleLoadException(errorMessage, innerException);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 	}
 
 	internal static void RegisterUninitializer(EventHandler handler)
 	{
-		b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	[SecuritySafeCritical]
@@ -976,26 +976,26 @@ internal unsafe partial class Module1
 
 	internal static void ResetLoaderProgress()
 	{
-		LoaderProgress = b.Progress.State.Unregistered;
+		LoaderProgress = CrtImplementationDetails.Progress.State.Unregistered;
 	}
 
 	internal static void ResetUnloadProgress()
 	{
-		UnloadProgress = b.Progress.State.Unregistered;
+		UnloadProgress = CrtImplementationDetails.Progress.State.Unregistered;
 	}
 
 	internal static void ResetShutdownProgress()
 	{
-		ShutdownProgress = b.Progress.State.Unregistered;
+		ShutdownProgress = CrtImplementationDetails.Progress.State.Unregistered;
 	}
 
 	internal static void ResetInitProgress()
 	{
-		InitProgress = b.Progress.State.Unregistered;
+		InitProgress = CrtImplementationDetails.Progress.State.Unregistered;
 	}
 
 	[SecurityCritical]
-	internal static void FailAppDomainInit(b.LanguageSupport* support)
+	internal static void FailAppDomainInit(CrtImplementationDetails.LanguageSupport* support)
 	{
 		// The message is set before the default-domain initialization runs, so an exception from
 		// that call reports this stage.
@@ -1005,7 +1005,7 @@ internal unsafe partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void FailUnloadRegistration(b.LanguageSupport* support)
+	internal static void FailUnloadRegistration(CrtImplementationDetails.LanguageSupport* support)
 	{
 		// The message is set before registering, so a failure while adding the unload handler
 		// reports the registration stage.
@@ -1066,7 +1066,7 @@ internal unsafe partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static void ReleaseLoadLock(b.LanguageSupport* support, Exception innerException)
+	internal static void ReleaseLoadLock(CrtImplementationDetails.LanguageSupport* support, Exception innerException)
 	{
 		// This undoes the count taken in LoadNativeModule. If the cleanup itself throws, both the
 		// original and the nested exception are wrapped together so neither is lost.
@@ -1093,7 +1093,7 @@ internal unsafe partial class Module1
 	}
 
 	[SecurityCritical]
-	internal static b.LanguageSupport* InitLanguageSupportHandle(b.LanguageSupport* support)
+	internal static CrtImplementationDetails.LanguageSupport* InitLanguageSupportHandle(CrtImplementationDetails.LanguageSupport* support)
 	{
 		// Creates the handle that holds the current failure message. It must be freed with
 		// DisposeLanguageSupportHandle.
@@ -1102,7 +1102,7 @@ internal unsafe partial class Module1
 	}
 
 	[SecurityCritical]
-	internal static void DisposeLanguageSupportHandle(b.LanguageSupport* support)
+	internal static void DisposeLanguageSupportHandle(CrtImplementationDetails.LanguageSupport* support)
 	{
 		FreeNativeStateHandle((NativeBlock8C*)support);
 	}
@@ -1110,7 +1110,7 @@ internal unsafe partial class Module1
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static void LoadNativeModule(b.LanguageSupport* support)
+	internal static void LoadNativeModule(CrtImplementationDetails.LanguageSupport* support)
 	{
 		// The counter increment and the counted flag sit in the finally of an empty try inside a
 		// constrained region, so a thread abort can't land between them; the catch blocks then
@@ -1365,7 +1365,7 @@ internal unsafe partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	[SecurityCritical]

@@ -179,7 +179,7 @@ internal unsafe partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)] [SuppressUnmanagedCodeSecurity] internal static extern void DestroyContainerC(std.ContainerC* container);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)] [SuppressUnmanagedCodeSecurity] internal static extern void DestroyContainerD(std.ContainerD* container);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)] [SuppressUnmanagedCodeSecurity] internal static extern void DestroyHostGeometry(HostGeometry* geometry);
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)] [SuppressUnmanagedCodeSecurity] internal static extern void InitializeModule(b.LanguageSupport* support);
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)] [SuppressUnmanagedCodeSecurity] internal static extern void InitializeModule(CrtImplementationDetails.LanguageSupport* support);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)] [SuppressUnmanagedCodeSecurity] internal static extern void InitializeDefaultAppDomain();
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)] [SuppressUnmanagedCodeSecurity] internal static extern void RunProcessExit();
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)] [SuppressUnmanagedCodeSecurity] internal static extern void StoreManagedValue(object value);

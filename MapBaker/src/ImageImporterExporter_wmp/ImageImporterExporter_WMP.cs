@@ -288,7 +288,7 @@ internal class XmlOptionsWMP
 
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
     using Exception = System.Exception;
 

@@ -1,4 +1,4 @@
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>Load state of one part of the module's start-up (C++/CLI runtime support).</summary>
     internal class Progress

@@ -7,7 +7,7 @@ using System.Runtime.Serialization;
 using System.Security;
 using System.Threading;
 
-namespace b
+namespace CrtImplementationDetails
 {
   [Serializable]
   internal class ModuleLoadException : Exception
@@ -31,7 +31,7 @@ namespace b
   }
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
   [Serializable]
   internal class ModuleLoadExceptionHandlerException : ModuleLoadException
@@ -86,7 +86,7 @@ namespace b
   }
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
   /// <summary>
   /// A stack of handlers that run when the domain unloads or the process exits. They run most

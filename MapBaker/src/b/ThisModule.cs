@@ -1,2 +1,0 @@
-namespace b { /// <summary>Names this module: its type handle resolves metadata tokens.</summary>
-internal class ThisModule { } }
