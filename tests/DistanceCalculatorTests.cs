@@ -42,7 +42,7 @@ public unsafe class DistanceCalculatorTests : PluginManagerTestBase
     }
 
     /// <summary>Front and back distances of the calculator run through its natives.</summary>
-    private std.gv Calculate(string low, string high, xNormalC_SDK_106.ProgressCallback callback = null)
+    private std.FrontBackDistances Calculate(string low, string high, xNormalC_SDK_106.ProgressCallback callback = null)
     {
         xNormal.SettingsData s = new xNormal.SettingsData { NormalmapWidth = 64, NormalmapHeight = 64 };
         s.LowpolyFiles.Add(new xNormal.sLOWPOLY_FILE(low, 1f));
@@ -50,7 +50,7 @@ public unsafe class DistanceCalculatorTests : PluginManagerTestBase
         xNormal.Settings* settings = (xNormal.Settings*)Module1.NewManagedHolder(s, (ulong)sizeof(xNormal.Settings));
         xNormalC_SDK_106.IProgressCallback* progress = callback == null ? null : (xNormalC_SDK_106.IProgressCallback*)Module1.NewManagedHolder(callback, (ulong)sizeof(xNormalC_SDK_106.IProgressCallback));
         DistanceCalculator calculator;
-        std.gv result;
+        std.FrontBackDistances result;
         Module1.DistanceCalculatorInit(Module1.DistanceCalculatorConstruct(&calculator, settings, m_pm, progress), &result);
         Module1.FreeManagedHolder(progress);
         Module1.FreeManagedHolder(settings);
@@ -107,7 +107,7 @@ public unsafe class DistanceCalculatorTests : PluginManagerTestBase
     [Fact]
     public void TheFarthestLayerIsReachedOnBothSides()
     {
-        std.gv d = Calculate(Planes("low.obj", 0f), Planes("high.obj", 0.1f, 0.3f, -0.2f, -0.05f));
+        std.FrontBackDistances d = Calculate(Planes("low.obj", 0f), Planes("high.obj", 0.1f, 0.3f, -0.2f, -0.05f));
         Assert.Equal(0.3f, d.m_front, 3);
         Assert.Equal(0.2f, d.m_back, 3);
     }
@@ -115,7 +115,7 @@ public unsafe class DistanceCalculatorTests : PluginManagerTestBase
     [Fact]
     public void TheFarSideOfAClosedMeshIsNotTaken()
     {
-        std.gv d = Calculate(Cube("low.obj", 0.5f), Cube("high.obj", 0.6f));
+        std.FrontBackDistances d = Calculate(Cube("low.obj", 0.5f), Cube("high.obj", 0.6f));
         Assert.InRange(d.m_front, 0.1f, 0.3f);
         Assert.Equal(0f, d.m_back);
     }

@@ -9,7 +9,7 @@ using xNormalC_SDK_106;
 /// visible highpoly hit along the normal is its front distance, the farthest one against the normal its
 /// back distance, so every highpoly surface is reached; when the settings discard back-face hits (as
 /// the bake then does), only surfaces facing the way the lowpoly faces count, so the far side of a
-/// closed mesh is not taken. Init writes the largest of each found so far into its std.gv (front, back)
+/// closed mesh is not taken. Init writes the largest of each found so far into its std.FrontBackDistances (front, back)
 /// while it runs, reports each percent of the lowpoly faces done, and ends early when told to stop.
 /// The meshes are loaded as the bake loads them (MeshLoader), with the rows' scales and position offsets.
 /// </summary>
@@ -19,7 +19,7 @@ using xNormalC_SDK_106;
     internal PluginManager* m_pPM;
     internal IProgressCallback* m_progress;
 
-    internal static void Init(DistanceCalculator* self, std.gv* result)
+    internal static void Init(DistanceCalculator* self, std.FrontBackDistances* result)
     {
         SettingsData s = Module1.GetManaged<SettingsData>(self->m_settings);
         ProgressCallback progress = Module1.GetManaged<ProgressCallback>(self->m_progress) ?? new ProgressCallback();

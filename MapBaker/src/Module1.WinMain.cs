@@ -10,7 +10,7 @@ internal partial class Module1
         System.Windows.Forms.Application.EnableVisualStyles();
         System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
         // The manager is owned through an auto_ptr, released by DisposePluginManagerHolder.
-        std.js holder;
+        std.PluginManagerHolder holder;
         xNormal.PluginManager* pm = CreatePluginManager((xNormal.PluginManager*)@new((ulong)sizeof(xNormal.PluginManager)));
         *(long*)&holder = (long)pm;
         try

@@ -488,7 +488,7 @@ internal partial class Module1
     /// Runs the calculator; p1 receives the front and back distances, the largest found so far while it runs.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static void DistanceCalculatorInit(DistanceCalculator* p0, std.gv* p1)
+    internal unsafe static void DistanceCalculatorInit(DistanceCalculator* p0, std.FrontBackDistances* p1)
     {
         DistanceCalculator.Init(p0, p1);
     }
@@ -934,7 +934,7 @@ internal partial class Module1
     /// p6..p9 bright, intensity, contrast, gamma, p13 background; p12 (precision) and p1 are not needed.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static xNormalC_SDK_106.FloatImage* GetHemisphereCosineWithColor(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.Color* p13, xNormalC_SDK_106.IProgressCallback* p14)
+    internal unsafe static xNormalC_SDK_106.FloatImage* GetHemisphereCosineWithColor(std.GeometryHolder* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.Color* p13, xNormalC_SDK_106.IProgressCallback* p14)
     {
         return xNormal.SimpleAO.Image(GetManaged<xNormalC_SDK_106.Geometry>(p0), p2, p3, p4, p5, p6, p7, p8, p9, (int)p10, (int)p11, *p13);
     }
@@ -944,7 +944,7 @@ internal partial class Module1
     /// only how), into the vertex colours of p0; values as GetHemisphereCosineWithColor.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static void GetHemisphereCosine(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.IProgressCallback* p13)
+    internal unsafe static void GetHemisphereCosine(std.GeometryHolder* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, uint p5, float p6, float p7, float p8, float p9, uint p10, uint p11, uint p12, xNormalC_SDK_106.IProgressCallback* p13)
     {
         xNormal.SimpleAO.PerVertex(GetManaged<xNormalC_SDK_106.Geometry>(p0), p2, p3, p4, p6, p7, p8, p9, 180f);
     }
@@ -954,7 +954,7 @@ internal partial class Module1
     /// p5..p8 bright, intensity, contrast, gamma, p9 the cone angle in degrees.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static void GetHemisphereCosineLone(std.gc* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, float p5, float p6, float p7, float p8, float p9, xNormalC_SDK_106.IProgressCallback* p10)
+    internal unsafe static void GetHemisphereCosineLone(std.GeometryHolder* p0, xNormalC_SDK_106.ITangentBasisCalculator* p1, uint p2, xNormalC_SDK_106.eAO_DISTRIBUTION p3, float p4, float p5, float p6, float p7, float p8, float p9, xNormalC_SDK_106.IProgressCallback* p10)
     {
         xNormal.SimpleAO.PerVertex(GetManaged<xNormalC_SDK_106.Geometry>(p0), p2, p3, p4, p5, p6, p7, p8, p9);
     }
@@ -1327,7 +1327,7 @@ internal partial class Module1
         return (xNormal.DistanceCalculatorDlg)gCHandle.Target;
     }
 
-    internal unsafe static void DestroyDistanceCalculator(std.gu* a)
+    internal unsafe static void DestroyDistanceCalculator(std.DistanceCalculatorHolder* a)
     {
         // The holder's first 8 bytes hold the owned pointer. Null means nothing is owned, so
         // nothing is destroyed or freed.
@@ -1341,7 +1341,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ReleaseGv(std.gv* a)
+    internal unsafe static void ReleaseFrontBackDistances(std.FrontBackDistances* a)
     {
         bhy(a);
     }
@@ -1552,7 +1552,7 @@ internal partial class Module1
         return num;
     }
 
-    internal unsafe static void ReleaseGc(std.gc* a)
+    internal unsafe static void ReleaseGeometryHolder(std.GeometryHolder* a)
     {
         bnm(a);
     }
@@ -1728,7 +1728,7 @@ internal partial class Module1
         bqo(a);
     }
 
-    internal unsafe static void DisposePluginManagerHolder(std.js* a)
+    internal unsafe static void DisposePluginManagerHolder(std.PluginManagerHolder* a)
     {
         // A null slot means no manager is owned and nothing is released.
         xNormal.PluginManager* ptr = (xNormal.PluginManager*)(*(long*)a);
@@ -2303,7 +2303,7 @@ internal partial class Module1
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void bhy(std.gv* p0);
+    internal unsafe static extern void bhy(std.FrontBackDistances* p0);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -2315,7 +2315,7 @@ internal partial class Module1
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void bnm(std.gc* p0);
+    internal unsafe static extern void bnm(std.GeometryHolder* p0);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]

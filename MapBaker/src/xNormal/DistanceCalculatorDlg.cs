@@ -15,7 +15,7 @@ namespace xNormal
     {
         private unsafe PluginManager* m_pPM;
         private unsafe Settings* m_pSettings;
-        private unsafe std.gv* m_pDistances;
+        private unsafe std.FrontBackDistances* m_pDistances;
         private unsafe DistanceCalculatorDlgHandle* m_pSelf;
         private System.Threading.Thread m_thread;
         private readonly ProgressCallback m_callback;
@@ -28,8 +28,8 @@ namespace xNormal
             InitializeComponent();
             m_pPM = pm;
             m_pSettings = settings;
-            m_pDistances = (std.gv*)Module1.@new((ulong)sizeof(std.gv));
-            *m_pDistances = new std.gv();
+            m_pDistances = (std.FrontBackDistances*)Module1.@new((ulong)sizeof(std.FrontBackDistances));
+            *m_pDistances = new std.FrontBackDistances();
             m_pSelf = Module1.SetGCHandleTarget(Module1.AllocGCHandle((DistanceCalculatorDlgHandle*)Module1.@new((ulong)sizeof(DistanceCalculatorDlgHandle))), this);
             m_callback = new DlgCallback(m_pSelf);
             Localize();
@@ -84,7 +84,7 @@ namespace xNormal
             {
                 string error = null;
                 IProgressCallback* progress = (IProgressCallback*)Module1.NewManagedHolder(m_callback, (ulong)sizeof(IProgressCallback));
-                std.gu holder = new std.gu();
+                std.DistanceCalculatorHolder holder = new std.DistanceCalculatorHolder();
                 try
                 {
                     *(DistanceCalculator**)&holder = Module1.DistanceCalculatorConstruct((DistanceCalculator*)Module1.@new((ulong)sizeof(DistanceCalculator)), m_pSettings, m_pPM, progress);

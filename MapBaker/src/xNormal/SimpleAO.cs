@@ -86,7 +86,7 @@ namespace xNormal
         internal static FloatImage* HalfSphereByCols(PluginManager* pm, string inMesh, string outMesh, bool useCPU, int distribution, uint nRays, float* values)
         {
             Geometry geometry = MeshLoader.Load(pm, inMesh, 0, values[0]);
-            std.gc* gc = (std.gc*)Module1.NewManagedHolder(geometry, (ulong)sizeof(std.gc));
+            std.GeometryHolder* gc = (std.GeometryHolder*)Module1.NewManagedHolder(geometry, (ulong)sizeof(std.GeometryHolder));
             System.Text.StringBuilder err = new System.Text.StringBuilder();
             IString* pFile = (IString*)Module1.NewManagedHolder(new System.Text.StringBuilder(outMesh), (ulong)sizeof(IString));
             IString* pErr = (IString*)Module1.NewManagedHolder(err, (ulong)sizeof(IString));

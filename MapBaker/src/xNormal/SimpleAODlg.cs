@@ -1400,11 +1400,11 @@ namespace xNormal {
       // Image tab: the AO of the UV layout saved by the image exporter of the file's extension;
       // Per-vertex tab: the AO as vertex colours of the output mesh.
       xNormalC_SDK_106.FloatImage* img = null;
-      std.gc* gc = null;
+      std.GeometryHolder* gc = null;
       Cursor = Cursors.WaitCursor;
       try {
         if(OutputTab.SelectedTab == ImageTabPage) {
-          gc = (std.gc*)Module1.NewManagedHolder(MeshLoader.Load(m_pPM, InputMeshFile.Text, (uint)SmoothNormals.SelectedIndex, (float)MeshScale.Value), (ulong)sizeof(std.gc));
+          gc = (std.GeometryHolder*)Module1.NewManagedHolder(MeshLoader.Load(m_pPM, InputMeshFile.Text, (uint)SmoothNormals.SelectedIndex, (float)MeshScale.Value), (ulong)sizeof(std.GeometryHolder));
           Color c = AOImgBackgroundColorPanel.BackColor;
           xNormalC_SDK_106.Color bg = new xNormalC_SDK_106.Color { r = c.R / 255f, g = c.G / 255f, b = c.B / 255f, a = 1f };
           img = Module1.GetHemisphereCosineWithColor(gc, null, (uint)NSamples.Value, (xNormalC_SDK_106.eAO_DISTRIBUTION)AODistribution.SelectedIndex, (float)AOBias.Value, (uint)Padding.Value,

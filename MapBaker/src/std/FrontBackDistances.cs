@@ -1,0 +1,2 @@
+// The result of the ray distance calculator (DistanceCalculatorInit): the front and back distances.
+namespace std { [Microsoft.VisualC.DebugInfoInPDB] [Microsoft.VisualC.MiscellaneousBits(64)] [System.Runtime.CompilerServices.NativeCppClass] [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct FrontBackDistances { internal float m_front, m_back; } }
