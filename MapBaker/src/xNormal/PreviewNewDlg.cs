@@ -245,8 +245,7 @@ namespace xNormal
         internal bool NotifyProgressFromThread(string str, int pct)
         {
             object[] parameters = new object[] { str, pct };
-            bool ret = (bool)Invoke(new NotifyProgressDel(NotifyProgress), parameters);
-            return ret;
+            return (bool)Invoke(new NotifyProgressDel(NotifyProgress), parameters);
         }
 
         internal unsafe IRenderCallback* GetRenderCallback()
