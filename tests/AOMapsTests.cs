@@ -83,11 +83,12 @@ public unsafe class AOMapsTests : MainWindowTestBase
         ((Button)Field(m_form, "GenerateCurvatureMapOptionsButton")).PerformClick();
         ((Button)Field(m_form, "GenerateTranslucencyMapOptionsButton")).PerformClick();
         Assert.Equal(11, m_form.OwnedForms.Length);
+        MethodInfo closing = typeof(Form).GetMethod("OnFormClosing", BindingFlags.Instance | BindingFlags.NonPublic);
         foreach (Form dialog in m_form.OwnedForms)
         {
             FormClosingEventArgs user = new FormClosingEventArgs(CloseReason.UserClosing, false), owner = new FormClosingEventArgs(CloseReason.FormOwnerClosing, false);
-            typeof(Form).GetMethod("OnFormClosing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { user });
-            typeof(Form).GetMethod("OnFormClosing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { owner });
+            closing.Invoke(dialog, new object[] { user });
+            closing.Invoke(dialog, new object[] { owner });
             Assert.True(user.Cancel && !owner.Cancel, dialog.Name);
         }
     }

@@ -62,8 +62,8 @@ public unsafe class BakeInputsTests : MainWindowTestBase
         OnWindow<xNormal.MultiHighLoadDlg>(dlg =>
         {
             foreach (var text in new[] { ("FolderPath", m_dir), ("StartingName", "rock"), ("MeshExtension", ".obj"), ("ImageExtension", "tga") })
-                ((TextBox)typeof(xNormal.MultiHighLoadDlg).GetField(text.Item1, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg)).Text = text.Item2;
-            ((Button)typeof(xNormal.MultiHighLoadDlg).GetField("DoItButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg)).PerformClick();
+                ((TextBox)Field(dlg, text.Item1)).Text = text.Item2;
+            ((Button)Field(dlg, "DoItButton")).PerformClick();
         });
         Call("HighpolyContextMenu_LoadMeshFolder_Click", null, EventArgs.Empty);
 
@@ -78,8 +78,8 @@ public unsafe class BakeInputsTests : MainWindowTestBase
         using (xNormal.MultiHighLoadDlg dlg = new xNormal.MultiHighLoadDlg(m_pm))
         {
             foreach (var text in new[] { ("StartingName", "rock"), ("FolderPath", m_dir) })
-                ((TextBox)typeof(xNormal.MultiHighLoadDlg).GetField(text.Item1, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg)).Text = text.Item2;
-            Assert.True(((Button)typeof(xNormal.MultiHighLoadDlg).GetField("DoItButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg)).Enabled);
+                ((TextBox)Field(dlg, text.Item1)).Text = text.Item2;
+            Assert.True(((Button)Field(dlg, "DoItButton")).Enabled);
         }
     }
 
